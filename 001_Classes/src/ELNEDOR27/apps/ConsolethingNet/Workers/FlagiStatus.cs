@@ -1,0 +1,11 @@
+namespace FENLETEC.Classes.Workers
+{
+    public enum FlagiStatus
+    {
+        Pracuje,
+        BrakPolaczenia,
+        Wylączony,
+        Bezczynny,
+        NowaWiadomosc
+    }
+}

@@ -1,0 +1,9 @@
+namespace FENLETEC.Classes.Workers
+{
+    public enum FlagiWorks
+    {
+        PobierzKursEuro,
+        SprawdzAktualizacje, 
+        SprawdzInformacjeFENLETEC
+    }
+}

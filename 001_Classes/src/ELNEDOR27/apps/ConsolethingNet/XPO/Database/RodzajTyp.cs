@@ -1,0 +1,9 @@
+namespace FENLETEC.Classes.XPO.Database
+{
+    public enum RodzajTyp
+    {
+        Nieaktywny = 0,
+        Aktywny = 1,
+        Specjalny = 2
+    }
+}

@@ -1,0 +1,7 @@
+namespace FENLETEC.Classes.eDeklaracje
+{
+    public interface IGminaPodatek
+    {
+        string Wojewodztwo { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using FENLETEC.Classes.SimpleLogger;
+using FENLETEC.Classes.XPO.Database;
+using FENLETEC.Classes.XPO.Extensions;
+using DevExpress.Data.Filtering;
+using Mono.Security.X509;
+
+namespace FENLETEC.Classes.GiiF
+{
+	public static class GiiFDict
+    {
+        public static TypNotDictionary Notarialny = new TypNotDictionary();
+        public static TypTraDictionary Transfer = new TypTraDictionary();
+    }
+}

@@ -1,0 +1,61 @@
+using System.ComponentModel;
+namespace FENLETEC.Classes.GiiF.Gotowka {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(T2Dokument))]
+    [System.Xml.Serialization.XmlRootAttribute("TrescDokumentu", Namespace="http://crd.gov.pl/xml/schematy/struktura/2009/11/16/", IsNullable=false)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://crd.gov.pl/xml/schematy/struktura/2009/11/16/")]
+    public abstract class TrescDokumentuTyp {
+        private rodzajTyp rodzajField;
+        
+        private bool rodzajFieldSpecified;
+        
+        private string formatField;
+        
+        private kodowanieTyp kodowanieField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public rodzajTyp rodzaj {
+            get {
+                return this.rodzajField;
+            }
+            set {
+                this.rodzajField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool rodzajSpecified {
+            get {
+                return this.rodzajFieldSpecified;
+            }
+            set {
+                this.rodzajFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string format {
+            get {
+                return this.formatField;
+            }
+            set {
+                this.formatField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public kodowanieTyp kodowanie {
+            get {
+                return this.kodowanieField;
+            }
+            set {
+                this.kodowanieField = value;
+            }
+        }
+    }
+}

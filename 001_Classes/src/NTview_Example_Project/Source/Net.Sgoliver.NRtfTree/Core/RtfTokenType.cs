@@ -1,0 +1,13 @@
+namespace Net.Sgoliver.NRtfTree.Core
+{
+    public enum RtfTokenType
+    {
+        None,
+        Keyword,
+        Control,
+        Text,
+        Eof,
+        GroupStart,
+        GroupEnd
+    }
+}

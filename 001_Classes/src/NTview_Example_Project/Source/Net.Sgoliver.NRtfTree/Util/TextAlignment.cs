@@ -1,0 +1,10 @@
+namespace Net.Sgoliver.NRtfTree.Util
+{
+    public enum TextAlignment
+    {
+        Left,
+        Right,
+        Centered,
+        Justified
+    }
+}

@@ -1,0 +1,61 @@
+using FluentNHibernate.Mapping;
+using FENLETEC.Classes.FluNH.Entities;
+
+
+namespace FENLETEC.Classes.FluNH.Mappings
+{   public class ZestJpkVatXmlMap : ClassMap<ZestJpkVatXml>
+    {
+        public ZestJpkVatXmlMap()
+        {
+            Table("zestjpkvatxml");
+            Id(x => x.IdZestJpkVatXml)
+                .Column("ID_ZestJpkVatXml")
+                .Length(20)
+                .Default(0);
+            Map(x => x.IdUslugodawcy)
+                .Column("id_uslugodawcy")
+                .Length(20);
+            Map(x => x.Uwagi)
+                .Column("uwagi")
+                .Length(100)
+                .Default("")
+                .Not.Nullable();
+            Map(x => x.Tworca)
+                .Column("tworca")
+                .Length(30)
+                .Default("")
+                .Not.Nullable();
+            Map(x => x.TypZakresu)
+                .Column("typZakresu")
+                .Length(4);
+            Map(x => x.DataOd)
+                .Column("dataOd")
+                .CustomSqlType("DateTime");
+
+            Map(x => x.DataDo)
+                .Column("dataDo")
+                .CustomSqlType("DateTime");
+            Map(x => x.Korekta)
+                .Column("korekta")
+                .Length(1);
+            Map(x => x.Netto)
+                .Column("netto")
+                .Not.Nullable()
+                .Default("0");
+            Map(x => x.Podatek)
+                .Column("podatek")
+                .Not.Nullable()
+                .Default("0");
+            Map(x => x.InneUstawieniaXML)
+                .Column("inneUstawieniaXML")
+                .Default("")
+                .Not.Nullable();
+            Map(x => x.IdPlik)
+               .Column("plikid")
+               .Length(20)
+               .Not.Nullable()
+               .Default("0");
+
+        }
+    }
+}

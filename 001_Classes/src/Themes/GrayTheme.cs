@@ -1,0 +1,8 @@
+namespace FENLETEC.Classes.Themes
+{
+    public sealed class GrayTheme : ThemeBase
+    {
+        public GrayTheme() : base()
+        { }
+    }
+}

@@ -1,0 +1,4 @@
+namespace XDesigner.RTF
+{
+    public delegate void ProgressEventHandler(object sender, ProgressEventArgs args);
+}

@@ -1,0 +1,10 @@
+namespace XDesigner.RTF
+{
+    public enum RTFAlignment
+    {
+        Left,
+        Center,
+        Right,
+        Justify
+    }
+}

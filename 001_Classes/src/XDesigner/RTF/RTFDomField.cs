@@ -1,0 +1,11 @@
+namespace XDesigner.RTF
+{
+    public enum RTFDomFieldMethod
+    {
+        None,
+        Dirty,
+        Edit,
+        Lock,
+        Priv
+    }
+}

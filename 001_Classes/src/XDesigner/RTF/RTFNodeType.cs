@@ -1,0 +1,13 @@
+namespace XDesigner.RTF
+{
+    public enum RTFNodeType
+    {
+        Root,
+        Keyword,
+        ExtKeyword,
+        Control,
+        Text,
+        Group,
+        None
+    }
+}

@@ -1,0 +1,14 @@
+namespace XDesigner.RTF
+{
+    public enum RTFTokenType
+    {
+        None,
+        Keyword,
+        ExtKeyword,
+        Control,
+        Text,
+        Eof,
+        GroupStart,
+        GroupEnd
+    }
+}

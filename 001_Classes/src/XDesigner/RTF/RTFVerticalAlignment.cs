@@ -1,0 +1,9 @@
+namespace XDesigner.RTF
+{
+    public enum RTFVerticalAlignment
+    {
+        Top,
+        Middle,
+        Bottom
+    }
+}

@@ -1,0 +1,8 @@
+namespace FENLETEC.Classes.Xml
+{
+    public class OfflineXsd
+    {
+        public string Link = "";
+        public string Xsd = "";
+    }
+}

@@ -1,0 +1,16 @@
+namespace FENLETEC.Classes.DBQueries
+{
+    public sealed class UpdateDataBaseVersion2_7_11 : DataBaseQueries
+    {
+        public UpdateDataBaseVersion2_7_11()
+        {
+            queries = new DataBase.Queries();
+            queries.Add("INSERT INTO Rodzaj VALUES('54','51','Czynność wyjazdowa','1','0','0','0','0')");
+        }
+
+        public static DataBase.Queries Create()
+        {
+            return (new UpdateDataBaseVersion2_7_11()).Queries;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace ELNEDOR.PrintLib
+{
+    public enum BindType
+    {
+        None,
+        Left,
+        Right,
+        Up,
+        Down
+    }
+}

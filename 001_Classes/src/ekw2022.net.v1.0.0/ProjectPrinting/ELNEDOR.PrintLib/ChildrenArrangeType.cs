@@ -1,0 +1,9 @@
+namespace ELNEDOR.PrintLib
+{
+    public enum ChildrenArrangeType
+    {
+        Horizontall,
+        Verticall,
+        NoChildren
+    }
+}

@@ -1,0 +1,8 @@
+namespace FENLETEC.Classes.GiiF.Rest
+{
+    public enum GiifFilesFolderType
+    {
+        Temp,
+        Local,
+    }
+}

@@ -1,0 +1,11 @@
+namespace FENLETEC.Controls
+{
+    public enum GradientMode
+    {
+        Vertical,
+        VerticalCenter,
+        Horizontal,
+        HorizontalCenter,
+        Diagonal
+    }
+}

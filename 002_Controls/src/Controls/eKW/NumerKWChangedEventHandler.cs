@@ -1,0 +1,4 @@
+namespace FENLETEC.Controls.eKW
+{
+    public delegate void NumerKWChangedEventHandler(object sender);
+}

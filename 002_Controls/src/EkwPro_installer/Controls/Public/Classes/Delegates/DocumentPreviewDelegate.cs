@@ -1,0 +1,6 @@
+using System;
+
+namespace FENLETEC.Controls
+{
+    public delegate void DocumentPreviewDelegate(string fileName, Byte[] fileData);
+}

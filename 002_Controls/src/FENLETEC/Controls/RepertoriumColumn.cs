@@ -1,0 +1,6 @@
+namespace FENLETEC.Controls {
+    using System.Windows.Forms;
+    
+    
+    public enum RepertoriumColumnType { parent, leaf }
+}

@@ -1,0 +1,224 @@
+#pragma warning disable 1591
+namespace NordeZa {
+    using System;
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ms.gov.pl/ekw/epw/2015/01")]
+    public class NotZadanieRodzaj1Podtyp5Typ {
+        
+        private string stanWCzasieZalozeniaKWField;
+        
+        private OznaczenieWydzialu oznaczenieWydzialuField;
+        
+        private PolozenieDzialkiTyp[] polozeniaDzialekField;
+        
+        private PolozenieBudynkuDoWpisuTypDzialka1[] polozeniaBudynkowField;
+        
+        private PolozenieUrzadzeniaTypDzialka1[] polozeniaUrzadzenField;
+        
+        private bool dzialIOModyfikowanyField;
+        
+        private bool uzytkowanieWieczystePosiadaField;
+        
+        private UzytkowanieWieczysteTyp uzytkowanieWieczysteField;
+        
+        private object[] itemsField;
+        
+        private bool dzialISpModyfikowanyField;
+        
+        private object[] items1Field;
+        
+        private object[] items2Field;
+        
+        private object[] items3Field;
+        
+        private bool dzialIIModyfikowanyField;
+        
+        private object[] items4Field;
+        
+        private object[] items5Field;
+        
+        public NotZadanieRodzaj1Podtyp5Typ() {
+            this.dzialIOModyfikowanyField = true;
+            this.uzytkowanieWieczystePosiadaField = true;
+            this.dzialISpModyfikowanyField = true;
+            this.dzialIIModyfikowanyField = true;
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string stanWCzasieZalozeniaKW {
+            get {
+                return this.stanWCzasieZalozeniaKWField;
+            }
+            set {
+                this.stanWCzasieZalozeniaKWField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public OznaczenieWydzialu oznaczenieWydzialu {
+            get {
+                return this.oznaczenieWydzialuField;
+            }
+            set {
+                this.oznaczenieWydzialuField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("polozeniaDzialek", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public PolozenieDzialkiTyp[] polozeniaDzialek {
+            get {
+                return this.polozeniaDzialekField;
+            }
+            set {
+                this.polozeniaDzialekField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("polozeniaBudynkow", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public PolozenieBudynkuDoWpisuTypDzialka1[] polozeniaBudynkow {
+            get {
+                return this.polozeniaBudynkowField;
+            }
+            set {
+                this.polozeniaBudynkowField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("polozeniaUrzadzen", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public PolozenieUrzadzeniaTypDzialka1[] polozeniaUrzadzen {
+            get {
+                return this.polozeniaUrzadzenField;
+            }
+            set {
+                this.polozeniaUrzadzenField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public bool dzialIOModyfikowany {
+            get {
+                return this.dzialIOModyfikowanyField;
+            }
+            set {
+                this.dzialIOModyfikowanyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public bool uzytkowanieWieczystePosiada {
+            get {
+                return this.uzytkowanieWieczystePosiadaField;
+            }
+            set {
+                this.uzytkowanieWieczystePosiadaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public UzytkowanieWieczysteTyp uzytkowanieWieczyste {
+            get {
+                return this.uzytkowanieWieczysteField;
+            }
+            set {
+                this.uzytkowanieWieczysteField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("trescZadaniaISpPosiada", typeof(bool), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlElementAttribute("wpisDzialISp", typeof(DzialISpTyp), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public object[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public bool dzialISpModyfikowany {
+            get {
+                return this.dzialISpModyfikowanyField;
+            }
+            set {
+                this.dzialISpModyfikowanyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("daneWlascicieli", typeof(DaneWlascicielaTyp), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlElementAttribute("daneWlascicieliPosiada", typeof(bool), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public object[] Items1 {
+            get {
+                return this.items1Field;
+            }
+            set {
+                this.items1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("daneWlascicieliWyodrebnionychLokali", typeof(WlascicielWyodrebnionegoLokaluTyp), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlElementAttribute("daneWlascicieliWyodrebnionychLokaliPosiada", typeof(bool), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public object[] Items2 {
+            get {
+                return this.items2Field;
+            }
+            set {
+                this.items2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("uzytkownikWieczysty", typeof(DaneWlascicielaTyp), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlElementAttribute("uzytkownikWieczystyPosiada", typeof(bool), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public object[] Items3 {
+            get {
+                return this.items3Field;
+            }
+            set {
+                this.items3Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public bool dzialIIModyfikowany {
+            get {
+                return this.dzialIIModyfikowanyField;
+            }
+            set {
+                this.dzialIIModyfikowanyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("dzialIII", typeof(DzialIIITyp), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlElementAttribute("dzialIIIModyfikowany", typeof(bool), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public object[] Items4 {
+            get {
+                return this.items4Field;
+            }
+            set {
+                this.items4Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("dzialIV", typeof(DzialIVRozszerzonyNotariuszaTyp), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlElementAttribute("dzialIVModyfikowany", typeof(bool), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public object[] Items5 {
+            get {
+                return this.items5Field;
+            }
+            set {
+                this.items5Field = value;
+            }
+        }
+    }
+}
+#pragma warning restore 1591

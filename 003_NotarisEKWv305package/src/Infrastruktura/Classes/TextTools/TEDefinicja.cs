@@ -1,0 +1,8 @@
+namespace EKW.Classes.TextTools
+{
+    public enum TEDefinicjaEnum
+    {
+        Zawiera,
+        NieZawiera
+    }
+}

@@ -1,0 +1,9 @@
+namespace EKW.Classes.Xml
+{
+    public class OfflineXsd
+    {
+        public string Link = "";
+        public string Xsd = "";
+    }
+
+}
