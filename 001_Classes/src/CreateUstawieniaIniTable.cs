@@ -1,4 +1,3 @@
-using FENLETEC.Classes.Ustawienia;
 using FENLETEC.DataBase;
 
 namespace FENLETEC.Classes.DBQueries

@@ -1,4 +1,3 @@
-using FENLETEC.Classes.eDUZPL;
 using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.DB;

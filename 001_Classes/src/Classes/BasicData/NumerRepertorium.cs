@@ -171,6 +171,7 @@ namespace FENLETEC.Classes.BasicData
 				i++;
 				for (; i < caly.Length && caly[i] != ']'; i++)
 					poprtxt += caly[i].ToString();
+				i++;
 			}
 			i++;
 

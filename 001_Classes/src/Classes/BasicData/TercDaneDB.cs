@@ -3,7 +3,6 @@ using System.Data;
 using FENLETEC.Classes.BasicData.Bazowe;
 
 using static FENLETEC.DB.BD;
-using static FENLETEC.ParserXML.Parser;
 using static FENLETEC.DB.Vars;
 using System.Windows.Forms;
 using FENLETEC.DB;

@@ -12,7 +12,6 @@ using FENLETEC.Classes.SimpleLogger;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.XPO.Database;
-using FENLETEC.Classes.XPO.Database.DBUtils;
 using FENLETEC.Classes.XPO.Database.Views;
 using FENLETEC.DataBase;
 using FENLETEC.DB;

@@ -1,5 +1,4 @@
 using FENLETEC.Classes.Configuration;
-using FENLETEC.Classes.Reports;
 using FENLETEC.DataBase;
 using FENLETEC.DB;
 using MySql.Data.MySqlClient;

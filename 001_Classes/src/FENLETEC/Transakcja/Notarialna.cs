@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using FENLETEC.Classes.Attributes;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.TextTools;
-using static FENLETEC.Classes.Extensions.Debug;
 using FENLETEC.Classes.GiiF.Notarialna;
 using System.Linq.Expressions;
 

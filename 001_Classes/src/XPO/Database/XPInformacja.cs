@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Koduj.Classes;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 

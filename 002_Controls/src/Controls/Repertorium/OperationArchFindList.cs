@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using FENLETEC.DB.BD;
+using static FENLETEC.DB.BD;
 
 namespace FENLETEC.Controls.Repertorium
 {

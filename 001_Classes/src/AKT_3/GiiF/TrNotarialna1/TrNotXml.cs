@@ -7,7 +7,6 @@ using FENLETEC.Classes.Properties;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.Xml;
-using NordeZa.clsData;
 using System.Xml.Serialization;
 
 namespace FENLETEC.Classes.GiiF.TrNotarialna1

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FENLETEC.Classes.Firebird;
 using FENLETEC.Classes.GiiF;
 using FENLETEC.Classes.GiiF.TrNotarialna;
 using FENLETEC.Classes.GiiF.TrNotarialna1;

@@ -6,8 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Ini;
-using FluDB;
+using static FENLETEC.Classes.FluNH.FluDB;
 using FENLETEC.Classes.Properties;
 
 namespace FENLETEC.Classes.FluNH.Entities

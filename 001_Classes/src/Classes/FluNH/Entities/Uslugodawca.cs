@@ -2,7 +2,7 @@ using System;
 using FENLETEC.Classes.Configuration;
 using NHibernate;
 using FENLETEC.Classes.FluNH.Base;
-using FluDB;
+using static FENLETEC.Classes.FluNH.FluDB;
 using System.IO;
 
 namespace FENLETEC.Classes.FluNH.Entities

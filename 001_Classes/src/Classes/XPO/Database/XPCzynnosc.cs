@@ -1,15 +1,11 @@
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Classes.NHibernate.Classes;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Extensions;
-using FENLETEC.Classes.XPO.Notatki;
-using FENLETEC.Data.Notaris;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static FENLETEC.Classes.NHibernate.CriteriaHelper;
 
 #nullable enable
 namespace FENLETEC.Classes.XPO.Database

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Classes.ValidationRules;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
 using DevExpress.XtraEditors.DXErrorProvider;

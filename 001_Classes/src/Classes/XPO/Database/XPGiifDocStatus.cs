@@ -1,5 +1,4 @@
 using System;
-using FENLETEC.Classes.XPO.Collections;
 using DevExpress.Xpo;
 
 namespace FENLETEC.Classes.XPO.Database;

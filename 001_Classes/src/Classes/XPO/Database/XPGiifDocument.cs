@@ -2,10 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Classes.XPO.Collections;
-using FENLETEC.Classes.XPO.Data;
 using DevExpress.Xpo;
-using TransakGiif;
 
 namespace FENLETEC.Classes.XPO.Database;
 

@@ -1,6 +1,4 @@
 using System;
-using FENLETEC.Classes.XPO.Collections;
-using FENLETEC.Classes.XPO.Data;
 using FENLETEC.Classes.XPO.Extensions;
 using DevExpress.Xpo;
 

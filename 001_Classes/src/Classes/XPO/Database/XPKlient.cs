@@ -1,6 +1,5 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using Koduj.Classes;
 
 namespace FENLETEC.Classes.XPO.Database
 {

@@ -1,7 +1,5 @@
-using FENLETEC.Classes.FluNH.DB;
-using FENLETEC.Classes.FluNH.FluDB;
+using static FENLETEC.Classes.FluNH.FluDB;
 using FENLETEC.Classes.GiiF;
-using FENLETEC.Classes.Handle;
 using FENLETEC.Classes.Properties;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Extensions;

@@ -1,5 +1,4 @@
 using FENLETEC.Classes.Extensions;
-using FENLETEC.Classes.Handle;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.Classes.XPO.FinanceXp;

@@ -4,7 +4,6 @@ using System.Linq;
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.SimpleLogger;
-using FENLETEC.Classes.XPO.Collections;
 using FENLETEC.Classes.XPO.Extensions;
 using DevExpress.Xpo;
 

@@ -6,7 +6,6 @@ using FluentNHibernate;
 using FluentNHibernate.Mapping;
 using NHibernate;
 using NHibernate.Linq;
-using EDEK.Classes.Entities;
 namespace FENLETEC.Classes.FluNH.Entities {
   public class ZestSD2 {
     private List<eDStatus> statusy;

@@ -1,6 +1,5 @@
 using NordeZa.WnioskiStorage;
 using System.Xml.Serialization;
-using static NordeZa.WnioskiStorage.EKWTyp;
 
 namespace NordeZa
 {
@@ -27,29 +26,6 @@ namespace NordeZa
 
 namespace NordeZa.Typy
 {
-    public interface IDisplay
-    {
-        string Rodzaj { get; }
-        string Tresc { get; }
-        string Opis { get; }
-    }
-
-    public interface IDisplayLp
-    {
-        string Lp { get; }
-        void SetLp(int lp);
-    }
-
-    public interface IDisplayPodmiot
-    {
-        string Podmiot { get; }
-    }
-
-    public interface IDisplayTresc
-    {
-        string Tresc { get; }
-    }
-
     public enum EKWRodzajWnioskuTyp
     {
         Unknown = 0,

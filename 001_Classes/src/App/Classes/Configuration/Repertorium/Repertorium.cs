@@ -2,12 +2,11 @@ using System;
 using System.Xml;
 
 using FENLETEC.DB;
-using FENLETEC.DB.Classes;
 
 using FENLETEC.Classes;
 using FENLETEC.Classes.Attributes;
 
-using RepertoriumConfiguration2;
+using static FENLETEC.Classes.Configuration.RepertoriumConfiguration2;
 
 namespace FENLETEC.Classes.Configuration.Repertorium
 {

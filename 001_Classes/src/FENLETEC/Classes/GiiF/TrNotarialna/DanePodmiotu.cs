@@ -1,14 +1,10 @@
 using System;
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using FENLETEC.Classes.PersMan.Databese.DB;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.DB;
 using FENLETEC.Classes.TextTools;
-using FENLETEC.Classes.PersMan;
-using FENLETEC.Classes.PersMan.Database.DB;
 using FENLETEC.Classes.GiiF.Notarialna;
-using FENLETEC.Classes.Logg;
 
 namespace FENLETEC.Classes.GiiF.TrNotarialna
 {

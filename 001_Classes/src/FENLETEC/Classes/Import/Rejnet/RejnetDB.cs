@@ -1,6 +1,5 @@
 using FENLETEC.Classes.SimpleLogger;
 using FENLETEC.Classes.XPO.Database;
-using FENLETEC.Classes.XPO.DB;
 using FENLETEC.Classes.XPO.Extensions;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;

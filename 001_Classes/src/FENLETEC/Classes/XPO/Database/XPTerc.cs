@@ -2,7 +2,6 @@ using FENLETEC.Classes.Properties;
 using FENLETEC.Classes.Teryt.Import.Terc;
 using FENLETEC.Classes.Teryt.Import.TercZmiany;
 using FENLETEC.Classes.TextTools;
-using FENLETEC.Classes.VS.Controls;
 using FENLETEC.Classes.Xml;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.DB;

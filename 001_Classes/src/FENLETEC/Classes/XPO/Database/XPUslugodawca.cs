@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using FENLETEC.Classes.XPO.Iface;
 using System.ComponentModel;
 
 using DevExpress.Data.Filtering;
@@ -12,7 +11,6 @@ using DevExpress.Xpo.Events;
 
 using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.Configuration;
-using NordeZa.Definicje;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.DB;
 

@@ -3,7 +3,6 @@ using System;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.XPO.Database;
 using System.Xml.Serialization;
-using CommonClasses;
 using FENLETEC.DB;
 
 namespace FENLETEC.Classes.GiiF.Transakcja

@@ -14,20 +14,12 @@ using System.Data.SqlClient;
 using NHibernate.Mapping;
 using static MySqlX.XDevAPI.Relational.Column;
 //
-using FENLETEC.Classes.FluBase;
 using FENLETEC.Classes.FluNH;
 using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes.FluNH.Base;
-using FENLETEC.Classes.FluNH.Conv;
-using FENLETEC.Classes.FluNH.Flu;
-using FENLETEC.Classes.FluNH.Guids;
-using FENLETEC.Classes.FluNH.FluDB;
-using FENLETEC.Classes.FluNH.FluDBVars;
-using FENLETEC.Classes.FluNH.QOver;
+using static FENLETEC.Classes.FluNH.FluDB;
 
 
-using FENLETEC.Classes.Log;
-using FENLETEC.Classes.Polecenia;
 using FENLETEC.DB;
 
 namespace FENLETEC.Classes.FluNH.Entities

@@ -1,5 +1,5 @@
 using FENLETEC.Classes.FluNH.Base;
-using FENLETEC.Classes.FluNH.FluDB;
+using static FENLETEC.Classes.FluNH.FluDB;
 using FENLETEC.DB;
 using FluentNHibernate.Mapping;
 using NHibernate;

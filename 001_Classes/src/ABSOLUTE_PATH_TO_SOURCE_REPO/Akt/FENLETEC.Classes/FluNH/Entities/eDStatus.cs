@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using FENLETEC.Classes.FluNH.Base;
-using FENLETEC.Classes.FluNH.FluDB;
+using static FENLETEC.Classes.FluNH.FluDB;
 
 namespace FENLETEC.Classes.FluNH.Entities
 {

@@ -4,8 +4,6 @@ using FENLETEC.Classes.Attributes;
 using System.Xml;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using FENLETEC.Classes.Activators;
-using FENLETEC.Classes.Controller;
 using FENLETEC.Classes.Properties;
 using FENLETEC.Classes.Configuration.Repertorium;
 

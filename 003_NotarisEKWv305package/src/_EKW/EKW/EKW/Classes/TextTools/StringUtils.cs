@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using EKW.Classes;
-using EKWLib.GSDef;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.IO;
