@@ -516,8 +516,8 @@ namespace FENLETEC.Classes
         private static string[][] units = new string[2][];
 
         static private string[] lgz21 = {"", "jeden", "dwie", "trzy", "cztery", "pięć", "sześć", "siedem", "osiem", "dziewięć", "dziesięć",
-                                     "jedenaście", "dwanaście", "trzynaście", "czternaście", "piętnście", "szesnaście", "siedemnaście",
-                                     "osiemnaście", "dziewietnaście", "dwadzieścia", "dwadzieścia jeden"};
+                                     "jedenaście", "dwanaście", "trzynaście", "czternaście", "piętnaście", "szesnaście", "siedemnaście",
+                                     "osiemnaście", "dziewiętnaście", "dwadzieścia", "dwadzieścia jeden"};
 
         static private string[] lgz10 = {"", "dziesięć", "dwadzieścia", "trzydzieści", "czterdzieści", "pięćdziesiąt", "sześćdziesiąt",
                                      "siedemdziesiąt", "osiemdziesiąt", "dziewięćdziesiąt"};
@@ -531,8 +531,8 @@ namespace FENLETEC.Classes
                                               new string[3] {"bilion", "biliony", "bilionów"}};
 
         static private string[] lgp21 = {"", "jeden", "dwa", "trzy", "cztery", "pięć", "sześć", "siedem", "osiem", "dziewięć", "dziesięć",
-                                     "jedenaście", "dwanaście", "trzynaście", "czternaście", "piętnście", "szesnaście", "siedemnaście",
-                                     "osiemnaście", "dziewietnaście", "dwadzieścia", "dwadzieścia jeden"};
+                                     "jedenaście", "dwanaście", "trzynaście", "czternaście", "piętnaście", "szesnaście", "siedemnaście",
+                                     "osiemnaście", "dziewiętnaście", "dwadzieścia", "dwadzieścia jeden"};
 
         static private string[][] lpz21 = {
                                         new string[3] {"zerowa", "zerowe","zerowych"},

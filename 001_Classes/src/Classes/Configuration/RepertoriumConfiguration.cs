@@ -312,7 +312,7 @@ namespace FENLETEC.Classes.Configuration
 		/// </summary>
 		public static void Load()
 		{
-			string path = EdytorConfiguration.SavePath + "\\repertorium.ini";
+			string path = Path.Combine(EdytorConfiguration.SavePath, "repertorium.ini");
 
 			if (!File.Exists(path))
 			{
@@ -425,7 +425,7 @@ namespace FENLETEC.Classes.Configuration
 		/// </summary>
 		public static void Save()
 		{
-			XmlTextWriter writer = new XmlTextWriter(EdytorConfiguration.SavePath + "\\repertorium.ini", null);
+			XmlTextWriter writer = new XmlTextWriter(Path.Combine(EdytorConfiguration.SavePath, "repertorium.ini"), null);
 			writer.Formatting = Formatting.Indented;
 
 			writer.WriteStartDocument(true);

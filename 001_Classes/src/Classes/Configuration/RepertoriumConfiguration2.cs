@@ -53,7 +53,7 @@ namespace FENLETEC.Classes.Configuration
                 if (mSavePath == "")
                 {
                     mSavePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-                    mSavePath = mSavePath.Remove(mSavePath.LastIndexOf('\\'));
+                    mSavePath = mSavePath.Remove(mSavePath.LastIndexOf(Path.DirectorySeparatorChar));
                 }
 
                 return mSavePath;
@@ -91,7 +91,7 @@ namespace FENLETEC.Classes.Configuration
         /// </summary>
         public static void ReadConfiguration()
         {
-            string path = SavePath + "\\rep.ini";
+            string path = Path.Combine(SavePath, "rep.ini");
 
             if (!System.IO.File.Exists(path))
             {
@@ -144,7 +144,7 @@ namespace FENLETEC.Classes.Configuration
             try
             {
                 loaded = true;
-                writer = new XmlTextWriter(EdytorConfiguration.SavePath + "\\rep.ini", Encoding.UTF8);
+                writer = new XmlTextWriter(Path.Combine(EdytorConfiguration.SavePath, "rep.ini"), Encoding.UTF8);
 
                 writer.Formatting = Formatting.Indented;
                 writer.WriteStartDocument(true);

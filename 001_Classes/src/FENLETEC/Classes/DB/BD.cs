@@ -657,7 +657,7 @@ namespace FENLETEC.DB
                 query = "UPDATE " + table + " SET " + plikKol + "=?file WHERE " + idKol + " = " + idValue.ToString();
                 command.Connection = this.GetConnection();
                 command.CommandText = query;
-                command.Parameters.Add("?file", file);
+                command.Parameters.AddWithValue("?file", file);
                 command.ExecuteNonQuery();
             }
             catch (Exception ex)

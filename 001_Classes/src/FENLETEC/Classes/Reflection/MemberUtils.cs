@@ -64,7 +64,7 @@ namespace FENLETEC.Classes.Reflection
 
         /// <summary>Checks if defined property or field exist in a class</summary> 
         /// <returns>True if property exist</returns>
-        public static bool PropertyExist(Type type, string name)
+        public static bool PropertyExist(this Type type, string name)
         {
             foreach (var p in name.Split(new char[] { '.' })) // split name of property on path of properties
             {
@@ -89,7 +89,7 @@ namespace FENLETEC.Classes.Reflection
 
         /// <summary>Gets type of property, look for field first. </summary>
         /// <returns>Property type or null if none found</returns>
-        public static Type GetPropertyType(object objRef, string propOName)
+        public static Type GetPropertyType(this object objRef, string propOName)
         {
             object v = GetPropertyValue<object>(objRef, propOName);
 
@@ -107,7 +107,7 @@ namespace FENLETEC.Classes.Reflection
 
         /// <summary>Gets value of property </summary>
         /// <returns>Property value or null if none found</returns>
-        public static T GetPropertyValue<T>(object obj, string name, bool allowNull = false)
+        public static T GetPropertyValue<T>(this object obj, string name, bool allowNull = false)
         {
             object o = GetPropertyValue(obj, name);
             if (o == null && !allowNull) { return default(T); }
@@ -116,7 +116,7 @@ namespace FENLETEC.Classes.Reflection
 
         /// <summary>Gets value of property </summary>
         /// <returns>Property value or null if none found</returns>
-        public static object GetPropertyValue(object obj, string name)
+        public static object GetPropertyValue(this object obj, string name)
         {
             object value = obj;
             foreach (var p in name.Split(new char[] { '.' })) // split name of property on path of properties
@@ -143,7 +143,7 @@ namespace FENLETEC.Classes.Reflection
 
         /// <summary>Sets value of property </summary>
         /// <returns>True on success</returns>
-        public static bool SetPropertyValue<T>(object obj, string name, T value)
+        public static bool SetPropertyValue<T>(this object obj, string name, T value)
         {
             MemberInfo[] members = null;
             string[] names = name.Split(new char[] { '.' }); // split name of property on path of properties

@@ -9,7 +9,7 @@ namespace FENLETEC.Classes.TextTools
 {
     public static class StringUtils
     {
-        public static string ReplaceNonIsoChars(string text)
+        public static string ReplaceNonIsoChars(this string text)
         {
             // '\v' - ctrl+k ';' - zamiana na spacje
 
@@ -20,7 +20,7 @@ namespace FENLETEC.Classes.TextTools
                     Replace("–", "-").Replace("\v", " ");
             return "";
         }
-        public static string RemoweWhiteChars(string input)
+        public static string RemoweWhiteChars(this string input)
         {
             return Regex.Replace(input, @"[^\w\.\'@-]", "");
         }
@@ -38,7 +38,7 @@ namespace FENLETEC.Classes.TextTools
             }
             return "";
         }
-        public static string RemoveOutsidePattern(string text, string regex)
+        public static string RemoveOutsidePattern(this string text, string regex)
         {
             var sb = new StringBuilder();
             foreach (var regexChar in Regex.Matches(text, regex))
@@ -50,7 +50,7 @@ namespace FENLETEC.Classes.TextTools
         {
             return Regex.Replace(text, @"&#x?[^;]{2,4};", string.Empty);
         }
-        public static string RemNonNIPChars(string input)
+        public static string RemNonNIPChars(this string input)
         {
             char[] znaki = input.ToCharArray();
             input = "";
@@ -63,7 +63,7 @@ namespace FENLETEC.Classes.TextTools
             }
             return input;
         }
-        public static string RemDoubled(string sinput, char znak)
+        public static string RemDoubled(this string sinput, char znak)
         {
             for (int i = 0; i < sinput.Length; i++)
             {
@@ -76,7 +76,7 @@ namespace FENLETEC.Classes.TextTools
             }
             return sinput;
         }
-        public static string RemDoubled(string sinput, char znak, int min)
+        public static string RemDoubled(this string sinput, char znak, int min)
         {
             if (min < 1) return sinput;
 
@@ -107,7 +107,7 @@ namespace FENLETEC.Classes.TextTools
             }
             return output;
         }
-        public static string RemDoubled(string sinput, char[] znaki, int min)
+        public static string RemDoubled(this string sinput, char[] znaki, int min)
         {
             if (znaki.Length > 0 && min > 0)
             {
@@ -116,7 +116,7 @@ namespace FENLETEC.Classes.TextTools
             }
             return sinput;
         }
-        public static string RemNonNumberChars(string input, bool allowSign = false)
+        public static string RemNonNumberChars(this string input, bool allowSign = false)
         {
             char[] znaki = input.ToCharArray();
             input = "";
@@ -149,7 +149,7 @@ namespace FENLETEC.Classes.TextTools
 
             return false;
         }
-        public static bool IsDigitsOnly(string str)
+        public static bool IsDigitsOnly(this string str)
         {
             foreach (char c in str)
                 if (c < '0' || c > '9')
@@ -240,7 +240,7 @@ namespace FENLETEC.Classes.TextTools
 
         private const string _constPass = "PLACEHOLDER_PASSWORD";
 
-        public static string EncryptAES(string plainText, string sharedSecret = _constPass)
+        public static string EncryptAES(this string plainText, string sharedSecret = _constPass)
         {
             if (string.IsNullOrEmpty(plainText))
                 return "";
@@ -288,7 +288,7 @@ namespace FENLETEC.Classes.TextTools
 
             return outStr;
         }
-        public static string DecryptAES(string cipherText, string sharedSecret = _constPass)
+        public static string DecryptAES(this string cipherText, string sharedSecret = _constPass)
         {
             if (string.IsNullOrEmpty(cipherText))
                 return "";
@@ -379,7 +379,7 @@ namespace FENLETEC.Classes.TextTools
             var bytes = Encoding.GetEncoding("Cyrillic").GetBytes(s);
             return Encoding.ASCII.GetString(bytes).ToLower();
         }
-        public static string After(string from, string after)
+        public static string After(this string from, string after)
         {
             string toRet = "";
             if (string.IsNullOrEmpty(from) || after == null)
