@@ -1,0 +1,239 @@
+// Stand-in for the XPO collections, written from the project's calls, not taken from the vendor: XPCollection<T>
+// loads the objects of a class that fit a criteria, in the order of its sort properties; an association collection
+// holds the objects that refer to their owner; XPCursor pages through a class; Session.Query<T>() gives LINQ.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo.DB;
+using DevExpress.Xpo.Metadata;
+
+namespace DevExpress.Xpo
+{
+    public enum SortDirection
+    {
+        None,
+        Ascending,
+        Descending
+    }
+
+    public class SortProperty
+    {
+        public string PropertyName { get; set; }
+        public SortingDirection Direction { get; set; }
+
+        public SortProperty() { }
+
+        public SortProperty(string propertyName, SortingDirection direction)
+        {
+            PropertyName = propertyName;
+            Direction = direction;
+        }
+    }
+
+    public class SortingCollection : List<SortProperty>
+    {
+        public SortingCollection(params SortProperty[] sortProperties) : base(sortProperties) { }
+    }
+
+    public abstract class XPBaseCollection : IEnumerable
+    {
+        public abstract IEnumerator GetEnumerator();
+
+        /// <summary>Objects loaded so far (an association collection that was never read holds none).</summary>
+        internal abstract IEnumerable<XPBaseObject> LoadedObjects { get; }
+
+        internal abstract void Attach(XPBaseObject obj);
+
+        internal abstract void Detach(XPBaseObject obj);
+    }
+
+    public class XPCollection<T> : XPBaseCollection, IList<T>, IList where T : XPBaseObject
+    {
+        private List<T> items;
+        private readonly XPBaseObject owner;
+        private readonly XPMemberInfo ownerMember;
+
+        public Session Session { get; set; }
+        public CriteriaOperator Filter { get; set; }
+        public CriteriaOperator Criteria { get; set; }
+        public SortingCollection Sorting { get; set; } = new SortingCollection();
+        public bool DeleteObjectOnRemove { get; set; }
+
+        public XPCollection() : this(XpoDefault.Session) { }
+
+        public XPCollection(Session session) : this(session, (CriteriaOperator)null) { }
+
+        public XPCollection(Session session, CriteriaOperator criteria, params SortProperty[] sortProperties)
+        {
+            Session = session;
+            Criteria = criteria;
+            Sorting = new SortingCollection(sortProperties ?? new SortProperty[0]);
+        }
+
+        internal XPCollection(Session session, XPBaseObject owner, XPMemberInfo ownerMember)
+        {
+            Session = session;
+            this.owner = owner;
+            this.ownerMember = ownerMember;
+        }
+
+        private List<T> Items
+        {
+            get
+            {
+                if (items == null)
+                    Load();
+                return items;
+            }
+        }
+
+        internal override IEnumerable<XPBaseObject> LoadedObjects
+        {
+            get { return (IEnumerable<XPBaseObject>)items ?? Enumerable.Empty<XPBaseObject>(); }
+        }
+
+        public void Load()
+        {
+            if (items != null)
+                return;
+            IEnumerable<XPBaseObject> loaded;
+            if (owner != null)
+                loaded = owner.IsNewObject ? Enumerable.Empty<XPBaseObject>() : Session.Load(Session.GetClassInfo(typeof(T)), new BinaryOperator(Session.Associations.ReferenceFor(owner, ownerMember).Name, owner), null);
+            else
+                loaded = Session.Load(Session.GetClassInfo(typeof(T)), Criteria, null);
+            var list = loaded.Cast<T>().Where(o => Filter == null || Filter.Fits(o));
+            items = Session.Sort(list, Sorting).ToList();
+        }
+
+        public void Reload()
+        {
+            items = null;
+        }
+
+        public void SuspendChangedEvents() { }
+
+        public void ResumeChangedEvents() { }
+
+        public int Count
+        {
+            get { return Items.Count; }
+        }
+
+        public T this[int index]
+        {
+            get { return Items[index]; }
+            set { Items[index] = value; }
+        }
+
+        public int Add(T newObject)
+        {
+            if (owner != null)
+                Session.Associations.ReferenceFor(owner, ownerMember).SetValue(newObject, owner);
+            if (!Items.Contains(newObject))
+                Items.Add(newObject);
+            return Items.IndexOf(newObject);
+        }
+
+        public bool Remove(T theObject)
+        {
+            bool removed = Items.Remove(theObject);
+            if (removed && owner != null)
+            {
+                if (DeleteObjectOnRemove)
+                    theObject.Delete();
+                else
+                    Session.Associations.ReferenceFor(owner, ownerMember).SetValue(theObject, null);
+            }
+            return removed;
+        }
+
+        internal override void Attach(XPBaseObject obj)
+        {
+            if (items != null && !items.Contains((T)obj))
+                items.Add((T)obj);
+        }
+
+        internal override void Detach(XPBaseObject obj)
+        {
+            items?.Remove((T)obj);
+        }
+
+        public override IEnumerator GetEnumerator()
+        {
+            return Items.ToList().GetEnumerator();
+        }
+
+        IEnumerator<T> IEnumerable<T>.GetEnumerator()
+        {
+            return Items.ToList().GetEnumerator();
+        }
+
+        public int IndexOf(T item) { return Items.IndexOf(item); }
+        public void Insert(int index, T item) { Add(item); }
+        public void RemoveAt(int index) { Remove(Items[index]); }
+        void ICollection<T>.Add(T item) { Add(item); }
+        public void Clear() { foreach (T item in Items.ToList()) Remove(item); }
+        public bool Contains(T item) { return Items.Contains(item); }
+        public void CopyTo(T[] array, int arrayIndex) { Items.CopyTo(array, arrayIndex); }
+        public bool IsReadOnly { get { return false; } }
+        object IList.this[int index] { get { return Items[index]; } set { Items[index] = (T)value; } }
+        int IList.Add(object value) { return Add((T)value); }
+        bool IList.Contains(object value) { return Items.Contains(value as T); }
+        int IList.IndexOf(object value) { return Items.IndexOf(value as T); }
+        void IList.Insert(int index, object value) { Add((T)value); }
+        void IList.Remove(object value) { Remove((T)value); }
+        bool IList.IsFixedSize { get { return false; } }
+        void ICollection.CopyTo(Array array, int index) { ((ICollection)Items).CopyTo(array, index); }
+        bool ICollection.IsSynchronized { get { return false; } }
+        object ICollection.SyncRoot { get { return this; } }
+    }
+
+    /// <summary>Pages through the objects of a class that fit a criteria (PageSize objects a query).</summary>
+    public class XPCursor : IEnumerable
+    {
+        private readonly Session session;
+        private readonly Type classType;
+        private readonly CriteriaOperator criteria;
+        private readonly SortProperty[] sorting;
+
+        public int PageSize { get; set; } = 100;
+
+        public XPCursor(Session session, Type classType) : this(session, classType, null) { }
+
+        public XPCursor(Session session, Type classType, CriteriaOperator criteria, params SortProperty[] sortProperties)
+        {
+            this.session = session;
+            this.classType = classType;
+            this.criteria = criteria;
+            sorting = sortProperties;
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            XPClassInfo ci = session.GetClassInfo(classType);
+            var sort = sorting != null && sorting.Length > 0 ? sorting : new[] { new SortProperty(ci.KeyProperty.Name, SortingDirection.Ascending) };
+            for (int skip = 0; ; skip += PageSize)
+            {
+                List<XPBaseObject> page = session.Load(ci, criteria, sort, skip, PageSize).ToList();
+                foreach (XPBaseObject o in page)
+                    yield return o;
+                if (page.Count < PageSize)
+                    yield break;
+            }
+        }
+    }
+
+    /// <summary>LINQ over the objects of a class (Where, Join, GroupBy, Select, Count, First, ToList).</summary>
+    public class XPQuery<T> : EnumerableQuery<T> where T : XPBaseObject
+    {
+        public XPQuery(Session session) : base(Objects(session)) { }
+
+        private static IEnumerable<T> Objects(Session session)
+        {
+            foreach (XPBaseObject o in session.Load(session.GetClassInfo(typeof(T)), null, null))
+                yield return (T)o;
+        }
+    }
+}
