@@ -35,7 +35,7 @@ namespace FENLETEC.Classes.XPO.Database {
 			}
 		}
 
-		[Extensions.Disp(Name = "Pozostałe", Description = "Pozostałe opłaty pobrane, kalkulaja z czynności.")]
+		[Classes.Extensions.Disp(Name = "Pozostałe", Description = "Pozostałe opłaty pobrane, kalkulaja z czynności.")]
 		public decimal OtherSum {
 			get {
 				decimal ret = 0;
@@ -43,7 +43,7 @@ namespace FENLETEC.Classes.XPO.Database {
 				return ret;
 			}
 		}
-		[Extensions.Disp(Name = "Spadki i darowizny", Description = "Spadki i darowizny, kalkulacja z czynności.")]
+		[Classes.Extensions.Disp(Name = "Spadki i darowizny", Description = "Spadki i darowizny, kalkulacja z czynności.")]
 		public decimal SdSum {
 			get {
 				decimal ret = 0;
@@ -51,7 +51,7 @@ namespace FENLETEC.Classes.XPO.Database {
 				return ret;
 			}
 		}
-		[Extensions.Disp(Name = "PCC", Description = "PCC, kalkulacja z czynności.")]
+		[Classes.Extensions.Disp(Name = "PCC", Description = "PCC, kalkulacja z czynności.")]
 		public decimal PccSum {
 			get {
 				decimal ret = 0;
@@ -59,7 +59,7 @@ namespace FENLETEC.Classes.XPO.Database {
 				return ret;
 			}
 		}
-		[Extensions.Disp(Name = "Sądowa", Description = "Sądowa, kalkulacja z czynności.")]
+		[Classes.Extensions.Disp(Name = "Sądowa", Description = "Sądowa, kalkulacja z czynności.")]
 		public decimal SadowaSum {
 			get {
 				decimal ret = 0;
@@ -67,7 +67,7 @@ namespace FENLETEC.Classes.XPO.Database {
 				return ret;
 			}
 		}
-		[Extensions.Disp(Name = "Za wpis RS", Description = "RS, kalkulacja z czynności.")]
+		[Classes.Extensions.Disp(Name = "Za wpis RS", Description = "RS, kalkulacja z czynności.")]
 		public decimal RsSum {
 			get {
 				decimal ret = 0;
@@ -75,7 +75,7 @@ namespace FENLETEC.Classes.XPO.Database {
 				return ret;
 			}
 		}
-		[Extensions.Disp(Name = "Za wpis CREWAN", Description = "CREWAN, kalkulacja z czynności.")]
+		[Classes.Extensions.Disp(Name = "Za wpis CREWAN", Description = "CREWAN, kalkulacja z czynności.")]
 		public decimal CrewanSum {
 			get {
 				decimal ret = 0;
@@ -83,7 +83,7 @@ namespace FENLETEC.Classes.XPO.Database {
 				return ret;
 			}
 		}
-		[Extensions.Disp(Name = "Za druk księgi wieczystej", Description = "KW, kalkulacja z czynności.")]
+		[Classes.Extensions.Disp(Name = "Za druk księgi wieczystej", Description = "KW, kalkulacja z czynności.")]
 		public decimal KsiegaWieczystaSum {
 			get {
 				decimal ret = 0;
@@ -91,7 +91,7 @@ namespace FENLETEC.Classes.XPO.Database {
 				return ret;
 			}
 		}
-		[Extensions.Disp(Name = "Skarbowa", Description = "")]
+		[Classes.Extensions.Disp(Name = "Skarbowa", Description = "")]
 		public decimal SkarbowaSum {
 			get {
 				decimal ret = 0;

@@ -1,7 +1,6 @@
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Extensions;
-using FENLETEC.Classes.XPO.FinanceXp;
 using DevExpress.Xpo;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ using System.Data;
 using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.SimpleLogger;
-using FENLETEC.Classes.Utils;
+using static FENLETEC.Classes.Utils;
 using FENLETEC.Classes.XPO.Extensions;
 using FENLETEC.DataBase;
 using FENLETEC.DB;

@@ -76,7 +76,7 @@ namespace FENLETEC.Classes.XPO.Database.Views
         }
 
         [Size(20), ValueConverter(typeof(StringToEnumValueConverter<FakturaFormaZaplaty>))]
-        [Extensions.Disp(Name = "Forma płatności", Group = "", Description = "Forma płatnośi", Editable = true)]
+        [Classes.Extensions.Disp(Name = "Forma płatności", Group = "", Description = "Forma płatnośi", Editable = true)]
         public FakturaFormaZaplaty FormaPlatnosci
         {
             set { base.SetPropertyValue<FakturaFormaZaplaty>("FormaPlatnosci", ref fFormaPlatnosci, value); }
