@@ -1,4 +1,5 @@
 using FENLETEC.Classes.Attributes;
+using EKW.Classes.Attributes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
