@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB.Exceptions;
-using Microsoft.Data.Odbc;
 using Microsoft.Win32;
 
 using FENLETEC;

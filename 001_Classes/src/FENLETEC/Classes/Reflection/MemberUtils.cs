@@ -8,7 +8,7 @@ namespace FENLETEC.Classes.Reflection
 {
     public static class MemberUtils
     {
-        public static string PropertiesToString(object o, BindingFlags flags = BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance)
+        public static string PropertiesToString(this object o, BindingFlags flags = BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance)
         {
             if (o == null)
             {
