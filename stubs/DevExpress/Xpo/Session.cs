@@ -60,7 +60,8 @@ namespace DevExpress.Xpo
             return GetConnectionProvider(connectionString, autoCreateOption, out toDispose);
         }
 
-        /// <summary>XpoProvider=MySql;... opens MySQL/MariaDB through MySql.Data; XpoProvider=InMemoryDataSet keeps data in memory.</summary>
+        /// <summary>XpoProvider=MySql;... (or a MySQL connection string without XpoProvider, as Session.ConnectionString of a
+        /// connected session gives it) opens MySQL/MariaDB through MySql.Data; XpoProvider=InMemoryDataSet keeps data in memory.</summary>
         public static IDataStore GetConnectionProvider(string connectionString, AutoCreateOption autoCreateOption, out IDisposable[] objectsToDisposeOnDisconnect)
         {
             var builder = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = connectionString };
@@ -71,6 +72,7 @@ namespace DevExpress.Xpo
             switch ((provider ?? "").ToString().ToLowerInvariant())
             {
                 case "mysql":
+                case "":
                     store = MySqlConnectionProvider.Create(builder.ConnectionString, autoCreateOption);
                     break;
                 case "inmemorydataset":
