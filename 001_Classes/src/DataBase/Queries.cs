@@ -20,7 +20,7 @@ namespace FENLETEC.DataBase
             this.Add(query);
         }
 
-        public Queries(string[] queries)
+        public Queries(params string[] queries)
         {
             base.AddRange(queries);
         }

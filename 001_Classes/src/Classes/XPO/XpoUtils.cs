@@ -34,6 +34,10 @@ namespace FENLETEC.Classes.XPO
             Value = value;
             Name = name;
         }
+
+        public ValName(XPClassInfo classInfo, string name) : this(classInfo.TableName, name) { }
+
+        public ValName(XPMemberInfo memberInfo, string name) : this(memberInfo.MappingField, name) { }
     }
 
 
@@ -45,6 +49,14 @@ namespace FENLETEC.Classes.XPO
     /// </summary>
     public static class XpoUtils
     {
+        /// <summary>
+        /// Opis propercji klasy trwałej (nazwa kolumny w MappingField).
+        /// </summary>
+        public static XPMemberInfo GetMemberInfo(this XPClassInfo classInfo, string name)
+        {
+            return classInfo.GetMember(name);
+        }
+
         /// <summary>
         /// Zwraca nazwę kolumny w bazie danych dla propercji wskazanej wyrażeniem, np. NC&lt;Typ&gt;(x => x.Nazwa)
         /// </summary>

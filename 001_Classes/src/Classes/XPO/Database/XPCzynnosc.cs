@@ -45,6 +45,8 @@ namespace FENLETEC.Classes.XPO.Database
 
         public XPCzynnosc(Session session) : base(session) { }
 
+        public static DevExpress.Xpo.Metadata.XPClassInfo XPClassInfo => XpoDefault.Session.GetClassInfo(typeof(XPCzynnosc));
+
         public override void AfterConstruction()
         {
             base.AfterConstruction();

@@ -22,6 +22,8 @@ namespace FENLETEC.Classes.XPO.Database
         [NonPersistent]
         public WierszeFaktury WierszeEdit { get; set; } = new WierszeFaktury();
         
+        public static DevExpress.Xpo.Metadata.XPClassInfo XPClassInfo => XpoDefault.Session.GetClassInfo(typeof(XPFaktura));
+
         public XPFaktura(Session session) : base(session)
         {
         }

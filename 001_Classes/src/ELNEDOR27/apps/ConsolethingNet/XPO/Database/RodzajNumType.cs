@@ -3,6 +3,7 @@ namespace FENLETEC.Classes.XPO.Database
     public enum RodzajNumType
     {
         All = 0,
+        Wszystkie = All,
         Special = 1,
         Stats = 2,
         SumLeft = 3,
