@@ -58,7 +58,19 @@ namespace DevExpress.Xpo
         public Session Session { get; set; }
         public CriteriaOperator Filter { get; set; }
         public CriteriaOperator Criteria { get; set; }
-        public SortingCollection Sorting { get; set; } = new SortingCollection();
+        private SortingCollection sorting = new SortingCollection();
+
+        /// <summary>Sort order; setting it re-sorts objects already loaded.</summary>
+        public SortingCollection Sorting
+        {
+            get { return sorting; }
+            set
+            {
+                sorting = value ?? new SortingCollection();
+                if (items != null)
+                    items = Session.Sort(items, sorting).ToList();
+            }
+        }
         public bool DeleteObjectOnRemove { get; set; }
 
         public XPCollection() : this(XpoDefault.Session) { }
