@@ -1,4 +1,5 @@
 using System.Xml.Serialization;
+namespace NordeZa;
 
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.1055.0")]

@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Xml.Serialization;
+namespace NordeZa {
 
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.1055.0")]
@@ -392,6 +393,7 @@ public partial class WniosekPostepowaniaWieczystoksiegowegoTypWniosekNotariusza 
     }
 }
 
+}
 namespace NordeZa
 {
     using System;

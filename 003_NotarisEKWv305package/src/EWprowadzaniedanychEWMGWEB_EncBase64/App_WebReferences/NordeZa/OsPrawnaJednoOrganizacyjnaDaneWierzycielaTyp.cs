@@ -1,0 +1,67 @@
+#pragma warning disable 1591
+namespace NordeZa {
+    using System;
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ms.gov.pl/ekw/epw/2015/01")]
+    public class OsPrawnaJednoOrganizacyjnaDaneWierzycielaTyp {
+        
+        private string nazwaField;
+        
+        private string regonField;
+        
+        private string siedzibaField;
+        
+        private string krsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string nazwa {
+            get {
+                return this.nazwaField;
+            }
+            set {
+                this.nazwaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string regon {
+            get {
+                return this.regonField;
+            }
+            set {
+                this.regonField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string siedziba {
+            get {
+                return this.siedzibaField;
+            }
+            set {
+                this.siedzibaField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string krs {
+            get {
+                return this.krsField;
+            }
+            set {
+                this.krsField = value;
+            }
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,67 @@
+#pragma warning disable 1591
+namespace NordeZa {
+    using System;
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ms.gov.pl/ekw/epw/2015/01")]
+    public class OsobaFizycznaTyp {
+        
+        private string imie1Field;
+        
+        private string nazwisko1Field;
+        
+        private string nazwisko2Field;
+        
+        private string peselField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string imie1 {
+            get {
+                return this.imie1Field;
+            }
+            set {
+                this.imie1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string nazwisko1 {
+            get {
+                return this.nazwisko1Field;
+            }
+            set {
+                this.nazwisko1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string nazwisko2 {
+            get {
+                return this.nazwisko2Field;
+            }
+            set {
+                this.nazwisko2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string pesel {
+            get {
+                return this.peselField;
+            }
+            set {
+                this.peselField = value;
+            }
+        }
+    }
+}
+#pragma warning restore 1591

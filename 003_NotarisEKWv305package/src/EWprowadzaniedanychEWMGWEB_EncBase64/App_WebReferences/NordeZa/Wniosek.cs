@@ -1,0 +1,32 @@
+#pragma warning disable 1591
+namespace NordeZa {
+    using System;
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ms.gov.pl/ekw/epw/2015/01")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://ms.gov.pl/ekw/epw/2015/01", IsNullable=false)]
+    public class Wniosek {
+        
+        private WniosekPostepowaniaWieczystoksiegowegoTyp trescWnioskuField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public WniosekPostepowaniaWieczystoksiegowegoTyp trescWniosku {
+            get {
+                return this.trescWnioskuField;
+            }
+            set {
+                this.trescWnioskuField = value;
+            }
+        }
+    }
+}
+#pragma warning restore 1591
