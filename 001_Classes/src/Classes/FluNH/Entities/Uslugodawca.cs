@@ -1,5 +1,6 @@
 using System;
 using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.DataBase;
 using NHibernate;
 using FENLETEC.Classes.FluNH.Base;
 using static FENLETEC.Classes.FluNH.FluDB;
@@ -380,6 +381,16 @@ namespace FENLETEC.Classes.FluNH.Entities
                 uslugodawca = session.Get<Uslugodawca>(id);
             }
             NHEntitiBase.SesionPostInit(ref session, ref sessionP);
+            return uslugodawca;
+        }
+        /// <summary>
+        /// Usługodawca o podanym id, a gdy go nie ma w bazie - nowy, pusty usługodawca
+        /// </summary>
+        public static Uslugodawca Create(Int64 id)
+        {
+            Uslugodawca uslugodawca = GetById(id);
+            if (uslugodawca == null)
+                uslugodawca = new Uslugodawca();
             return uslugodawca;
         }
         public virtual void Delete()

@@ -43,6 +43,15 @@ namespace FENLETEC.Classes.FluNH
             }
         }
 
+        // Encje pisane pod nazwą DravoliaFDB (Plik, Rodzaj, eDStatus, eDKodyGminDel) korzystają z tej samej bazy co NotarisFDB
+        public static FluDBo DravoliaFDB
+        {
+            get
+            {
+                return NotarisFDB;
+            }
+        }
+
         public static FluentConfiguration CreateFluentConfiguration(string server, string dataBase, string user, string pass, int port = 0)
         {
             if (port <= 0)

@@ -18,6 +18,7 @@ using FENLETEC.Classes.FluNH;
 using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes.FluNH.Base;
 using static FENLETEC.Classes.FluNH.FluDB;
+using StatusRodzajuEnum = FENLETEC.Classes.BasicData.StatusRodzaju.Typ;
 
 
 using FENLETEC.DB;
