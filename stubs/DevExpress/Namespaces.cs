@@ -5,3 +5,4 @@ namespace DevExpress.Xpo.DB.Helpers { internal static class NamespaceMarker { } 
 namespace DevExpress.Xpo.Metadata.Helpers { internal static class NamespaceMarker { } }
 namespace DevExpress.Xpo.Events { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPrinting.Export.Text { internal static class NamespaceMarker { } }
