@@ -15,7 +15,7 @@ namespace FENLETEC.DB
             this.Port = 3307;
             this.Database = "fenletec";
             this.UserID = "fenletec";
-            this.Password = "<db-password>";
+            this.Password = "DB_PASSWORD";
             AutoLogin = false;
         }
 

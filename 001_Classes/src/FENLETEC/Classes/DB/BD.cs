@@ -16,7 +16,7 @@ namespace FENLETEC.DB
         const string constAdimnName = "admin";
         const string constAdimnPass = "<ADMIN_DB_PASSWORD>";
         const string constUserName = "fenletec";
-        const string constUserPass = "<USER_DB_PASSWORD>";
+        const string constUserPass = "DB_PASSWORD";
         const string constRootName = "root";
         const string constRootPass = "";
         private MySQLConnection polaczenie = null;

@@ -22,7 +22,7 @@ namespace FENLETEC.Classes.FluNH
                 if (user.Length == 0)
                 {
                     user = "fenletec";
-                    pass = "<db-password>";
+                    pass = "DB_PASSWORD";
                 }
                 FluentConfiguration = FluDB.CreateFluentConfiguration(server, dataBase, user, pass, port);
                 NHConfiguration = FluentConfiguration.BuildConfiguration();
@@ -34,7 +34,7 @@ namespace FENLETEC.Classes.FluNH
             if (dbPars.AutoLogin)
             {
                 dbPars.UserID = "fenletec";
-                dbPars.Password = "<db-password>";
+                dbPars.Password = "DB_PASSWORD";
                 dbPars.Port = 3307;
             }
             FluentConfiguration = FluDB.CreateFluentConfiguration(dbPars.Server, dbPars.Database, dbPars.UserID, dbPars.Password, dbPars.Port);
