@@ -6,7 +6,7 @@ using FENLETEC.Classes.Configuration;
 using FENLETEC.Classes.BasicData.Bazowe;
 
 using FENLETEC.Classes.BasicData;
-using Convertions = FENLETEC.Classes.BasicData.Convertions;
+using Convertions = FENLETEC.Classes.Convertions;
 using FENLETEC.Classes.DataBase;
 
 namespace FENLETEC.Classes.BasicData

@@ -4,7 +4,7 @@ namespace FENLETEC.Classes.DBQueries
 	{
 		public UpdateDataBaseVersion2()
 		{
-			queries = new DataBase.Queries(new string[] {
+			queries = new FENLETEC.DataBase.Queries(new string[] {
 													"CREATE TABLE IF NOT EXISTS informacja (id_informacji bigint(20) NOT NULL  AUTO_INCREMENT, data  datetime, wersja varchar(30), operacja varchar(100),  osoba varchar(100), komentarz text, UNIQUE (id_informacji) );",
 													"CREATE TABLE IF NOT EXISTS Osoba_GIIF (id_osoby BIGINT NOT NULL AUTO_INCREMENT, imie VARCHAR(100), nazwisko VARCHAR(100), stanowisko VARCHAR(100), telefon VARCHAR(50), faks VARCHAR(50), telefon_komorkowy VARCHAR(50), email VARCHAR(50), UNIQUE (id_osoby));",
 													"CREATE TABLE IF NOT EXISTS Karta_transakcji (id_karty BIGINT NOT NULL AUTO_INCREMENT, id_czynnosci BIGINT NOT NULL, id_podmiotu_wydajacego BIGINT NOT NULL, id_podmiotu_w_imieniu BIGINT NOT NULL, id_beneficjenta BIGINT NOT NULL, id_osoby BIGINT NOT NULL, numer_karty BIGINT NOT NULL, nip VARCHAR(15), numer_ewidencyjny_transakcji BIGINT, numer_rejestracji_transakcji VARCHAR(12), data_rejestracji_transakcji DATE, numer_jednostki_organizacyjnej BIGINT, status INT(2), kod_rodzaju_transakcji VARCHAR(4), kod_powiazania_transakcji VARCHAR(1), kod_transakcji_podejrzanej VARCHAR(4), sposob_wydania_dyspozycji VARCHAR(1), numer_dokumentu_transakcji VARCHAR(12), data_realizacji_transakcji DATE, miejsce_transakcji VARCHAR(35), kwota_transakcji DOUBLE, jednostka_transakcji VARCHAR(3), kwota_po_zamianie DOUBLE, jednostka_po_zamianie VARCHAR(3), numer_rachunku_zrodlowego VARCHAR(56), numer_rachunku_docelowego VARCHAR(56), uwagi TEXT, UNIQUE (id_karty));",
@@ -41,7 +41,7 @@ namespace FENLETEC.Classes.DBQueries
 											});
 		}
 
-		public static DataBase.Queries Create()
+		public static FENLETEC.DataBase.Queries Create()
 		{
 			return ( new UpdateDataBaseVersion2() ).Queries;
 		}

@@ -4,12 +4,12 @@ namespace FENLETEC.Classes.DBQueries
 	{
 		public UpdateDataBaseVersion2_1_0()
 		{
-			queries = new DataBase.Queries( new string[] {
+			queries = new FENLETEC.DataBase.Queries( new string[] {
 						"ALTER IGNORE TABLE Powiazanie_czynnosc_faktura CHANGE id_czynnosci id_czynnosci BIGINT NOT NULL"
 					} );
 		}
 
-		public static DataBase.Queries Create()
+		public static FENLETEC.DataBase.Queries Create()
 		{
 			return ( new UpdateDataBaseVersion2_1_0() ).Queries;
 		}

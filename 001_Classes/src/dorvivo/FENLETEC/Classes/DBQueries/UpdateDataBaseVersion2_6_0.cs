@@ -6,7 +6,7 @@ namespace FENLETEC.Classes.DBQueries
 	{
 		public UpdateDataBaseVersion2_6_0()
 		{
-			queries = new DataBase.Queries();
+			queries = new FENLETEC.DataBase.Queries();
 			queries.Add( "ALTER IGNORE TABLE oplata MODIFY stawka_podatku double" );
 			queries.Add( "ALTER IGNORE TABLE czynnosc MODIFY numer_repertorium varchar(255) NOT NULL UNIQUE" );
 
@@ -25,7 +25,7 @@ namespace FENLETEC.Classes.DBQueries
 
 		}
 
-		public static DataBase.Queries Create()
+		public static FENLETEC.DataBase.Queries Create()
 		{
 			return ( new UpdateDataBaseVersion2_6_0() ).Queries;
 		}

@@ -6,7 +6,7 @@ namespace FENLETEC.Classes.DBQueries
 	{
 		public UpdateDataBaseVersion2_7_0()
 		{
-			queries = new DataBase.Queries();
+			queries = new FENLETEC.DataBase.Queries();
 			queries.Add( "ALTER IGNORE TABLE klient ADD mail VARCHAR(100) AFTER obywatelstwo" );
 			queries.Add( "ALTER IGNORE TABLE klient ADD rodzaj int(4) DEFAULT '1' AFTER mail" );
 			queries.Add( "ALTER IGNORE TABLE klient ADD tel VARCHAR(100) AFTER rodzaj" );
@@ -20,7 +20,7 @@ namespace FENLETEC.Classes.DBQueries
 			queries.AddRange( CreateRodzajKlientaTable.InsertDefault() );
 		}
 
-		public static DataBase.Queries Create()
+		public static FENLETEC.DataBase.Queries Create()
 		{
 			return ( new UpdateDataBaseVersion2_7_0() ).Queries;
 		}

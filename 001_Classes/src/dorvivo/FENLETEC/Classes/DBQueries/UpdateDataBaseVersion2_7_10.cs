@@ -4,11 +4,11 @@ namespace FENLETEC.Classes.DBQueries
 	{
 		public UpdateDataBaseVersion2_7_10()
 		{
-			queries = new DataBase.Queries();
+			queries = new FENLETEC.DataBase.Queries();
             queries.Add("ALTER IGNORE TABLE faktura ADD gotowka DOUBLE  NULL AFTER id_korygowanej");
 		}
 
-		public static DataBase.Queries Create()
+		public static FENLETEC.DataBase.Queries Create()
 		{
 			return ( new UpdateDataBaseVersion2_7_10() ).Queries;
 		}

@@ -4,11 +4,11 @@ namespace FENLETEC.Classes.DBQueries
     {
         public UpdateDataBaseVersion2_7_11()
         {
-            queries = new DataBase.Queries();
+            queries = new FENLETEC.DataBase.Queries();
             queries.Add("INSERT INTO Rodzaj VALUES('54','51','Czynność wyjazdowa','1','0','0','0','0')");
         }
 
-        public static DataBase.Queries Create()
+        public static FENLETEC.DataBase.Queries Create()
         {
             return (new UpdateDataBaseVersion2_7_11()).Queries;
         }
