@@ -1,4 +1,5 @@
 #region Using directives
+using FENLETEC.Classes.GiiF.Transfer;
 
 
 

@@ -1,6 +1,7 @@
 using System;
 
 #region Using directives
+using FENLETEC.Classes.GiiF.Transfer;
 
 
 

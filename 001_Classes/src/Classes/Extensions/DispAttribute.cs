@@ -20,6 +20,8 @@ namespace FENLETEC.Classes.Extensions
 		public string Regex { get; set; } = "";
 		public int LenMin { get; set; }
 		public int LenMax { get; set; }
+		/// <summary>Wartości słownika typu (np. ValueDesc ze schematu GIIF), uzupełniane przy odczycie słowników.</summary>
+		public System.Collections.Generic.List<object> Values { get; set; } = new System.Collections.Generic.List<object>();
 
 		/// <summary>
 		/// Atrybut klasy obiektu (lub jej klas bazowych).

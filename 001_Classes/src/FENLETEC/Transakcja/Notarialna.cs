@@ -12,6 +12,8 @@ using FENLETEC.Classes.GiiF.Notarialna;
 using System.Linq.Expressions;
 
 namespace FENLETEC.Classes.GiiF.TrNotarialna {
+	using ItemsChoiceType4 = FENLETEC.Classes.GiiF.Notarialna1.ItemsChoiceType3;
+	using ItemsChoiceType5 = FENLETEC.Classes.GiiF.Notarialna1.ItemsChoiceType4;
 	[System.Xml.Serialization.XmlTypeAttribute(Namespace="TrNotarialna1")]
 	public class OsobaFizycznaUpowazniona : Transakcja.OsobaFizycznaUpowaznionaBase {
 
@@ -128,7 +130,7 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna {
 						k.NumerDokumentuTożsamości.ToUpper(), attr.Regex);
 				} else {
 					this.SeriaINumerDokumentu = StringUtils.ReplaceChars(
-						k.NumerDokumentuTożsamości.ToUpper(), "\r\n\t ");
+						k.NumerDokumentuTożsamości.ToUpper(), "\r\n\t ", "");
 				}
 			}
 		}

@@ -1,5 +1,6 @@
 namespace FENLETEC.Classes.GiiF.Notarialna {
     using System.Xml.Serialization;
+    using FENLETEC.Classes.GiiF.Transfer;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]

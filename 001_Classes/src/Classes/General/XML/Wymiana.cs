@@ -3,6 +3,8 @@ using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.ComponentModel;
+using FENLETEC.Classes.GiiF.Notarialna;
+using FENLETEC.Classes.GiiF.Transfer;
 
 namespace FENLETEC.Classes.GiiF.Wymiana
 {

@@ -12,6 +12,8 @@ using System.Xml.Serialization;
 
 namespace FENLETEC.Classes.GiiF.TrNotarialna
 {
+    using ItemsChoiceType3 = FENLETEC.Classes.GiiF.Notarialna1.ItemsChoiceType2;
+    using ItemChoiceType1 = FENLETEC.Classes.GiiF.Transfer.ItemChoiceType1;
     [XmlTypeAttribute(Namespace = "TrNotarialna1")]
     [Disp(Name = "Przedmiot", Description = "Przedmiot.", Typ = "TDanePrzedmiotu")]
     public class Przedmiot

@@ -7,10 +7,13 @@ using System.Xml.Serialization;
 using System.Linq.Expressions;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.XPO.Database;
+using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.GiiF.Notarialna;
 
 namespace FENLETEC.Classes.GiiF.TrNotarialna
 {
+    using ItemsChoiceType2 = FENLETEC.Classes.GiiF.Notarialna1.ItemsChoiceType5;
+    using ItemChoiceType = FENLETEC.Classes.GiiF.Transfer.ItemChoiceType1;
     [Disp(Name = "Adres TERYT", Description = "Adres TERYT.", Typ = "TAdresTERYT")]
     public class AdresTeryt
     {

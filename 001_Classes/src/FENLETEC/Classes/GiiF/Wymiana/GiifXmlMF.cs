@@ -1,6 +1,6 @@
-using FENLETEC.Classes.GiiF.Transakcja;
 using System;
 using System.Xml.Serialization;
+using FENLETEC.Classes.GiiF.Transfer;
 
 namespace FENLETEC.Classes.GiiF.Wymiana
 {

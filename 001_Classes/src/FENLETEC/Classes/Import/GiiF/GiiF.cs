@@ -2,7 +2,6 @@ using FENLETEC.Classes.SimpleLogger;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
 using DevExpress.Data.Filtering;
-using Mono.Security.X509;
 
 namespace FENLETEC.Classes.GiiF
 {

@@ -1,4 +1,5 @@
 using FENLETEC.Classes.XPO.Database;
+using NordeZa.Typy;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,6 @@
 namespace FENLETEC.Classes.GiiF.Transfer {
     using System.Xml.Serialization;
+    using FENLETEC.Classes.GiiF.Notarialna;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]

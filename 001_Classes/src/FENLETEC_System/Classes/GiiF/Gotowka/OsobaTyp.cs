@@ -1,6 +1,7 @@
 using System.ComponentModel;
 namespace FENLETEC.Classes.GiiF.Gotowka {
     using System.Xml.Serialization;
+    using FENLETEC.Classes.GiiF.Transfer;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]

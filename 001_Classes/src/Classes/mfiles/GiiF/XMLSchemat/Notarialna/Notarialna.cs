@@ -106,6 +106,11 @@ namespace FENLETEC.Classes.GiiF.Notarialna1 {
 
 namespace FENLETEC.Classes.GiiF.Notarialna {
     using System.Xml.Serialization;
+    using FENLETEC.Classes.GiiF.Transfer;
+    using ItemsChoiceType2 = FENLETEC.Classes.GiiF.Notarialna1.ItemsChoiceType5;
+    using ItemsChoiceType3 = FENLETEC.Classes.GiiF.Notarialna1.ItemsChoiceType2;
+    using ItemsChoiceType4 = FENLETEC.Classes.GiiF.Notarialna1.ItemsChoiceType3;
+    using ItemsChoiceType5 = FENLETEC.Classes.GiiF.Notarialna1.ItemsChoiceType4;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
     [System.SerializableAttribute()]

@@ -19,6 +19,8 @@ namespace FENLETEC.Classes.XPO.Database
         [Disp(Name = "Błąd UPO", Description = "Wysłanie ale są błędy.")]
         S6UpoErr = 6,
         [Disp(Name = "UPO Poprawne", Description = "Wysłanie i UPO poprawne.")]
-        S7UpoOK = 7
+        S7UpoOK = 7,
+        [Disp(Name = "Podpisana", Description = "Karta zatwierdzona (podpisana); od tego statusu karty nie można usunąć.")]
+        ZatwierdzonaWUI = S4Pospisana
     }
 }

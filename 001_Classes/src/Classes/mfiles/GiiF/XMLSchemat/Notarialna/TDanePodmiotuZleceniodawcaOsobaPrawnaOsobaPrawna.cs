@@ -1,0 +1,11 @@
+namespace FENLETEC.Classes.GiiF.Notarialna {
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://crd.gov.pl/wzor/2023/02/20/12196/")]
+    public class TDanePodmiotuZleceniodawcaOsobaPrawnaOsobaPrawna : TOsobaPrawna {
+    }
+}
