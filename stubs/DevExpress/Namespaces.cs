@@ -6,3 +6,4 @@ namespace DevExpress.Xpo.Metadata.Helpers { internal static class NamespaceMarke
 namespace DevExpress.Xpo.Events { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraPrinting.Export.Text { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors { internal static class NamespaceMarker { } }

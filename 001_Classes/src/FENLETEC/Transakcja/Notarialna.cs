@@ -12,6 +12,8 @@ using FENLETEC.Classes.GiiF.Notarialna;
 using System.Linq.Expressions;
 
 namespace FENLETEC.Classes.GiiF.TrNotarialna {
+	using ItemsChoiceType4 = FENLETEC.Classes.GiiF.Notarialna1.ItemsChoiceType3;
+	using ItemsChoiceType5 = FENLETEC.Classes.GiiF.Notarialna1.ItemsChoiceType4;
 	[System.Xml.Serialization.XmlTypeAttribute(Namespace="TrNotarialna1")]
 	public class OsobaFizycznaUpowazniona : Transakcja.OsobaFizycznaUpowaznionaBase {
 
@@ -121,14 +123,14 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna {
 			if (k.NumerDokumentuTożsamości.Length>0) {
 				this.RodzajDokumentuFromStr("DO");
 				var attr = 
-					Attributes.AttributeUtils.From<DispAttribute>(() => this.SeriaINumerDokumentu);
+					EKW.Classes.Attributes.AttributeUtils.From<DispAttribute>(() => this.SeriaINumerDokumentu);
 				if (attr != null) {
 					GiiFDict.Notarialny.UpdateDispAttribute(attr);
 					this.SeriaINumerDokumentu = StringUtils.RemoveOutsidePattern(
 						k.NumerDokumentuTożsamości.ToUpper(), attr.Regex);
 				} else {
 					this.SeriaINumerDokumentu = StringUtils.ReplaceChars(
-						k.NumerDokumentuTożsamości.ToUpper(), "\r\n\t ");
+						k.NumerDokumentuTożsamości.ToUpper(), "\r\n\t ", "");
 				}
 			}
 		}

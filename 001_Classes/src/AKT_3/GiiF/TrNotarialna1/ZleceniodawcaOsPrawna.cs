@@ -107,7 +107,7 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna1
             if (k.NumerDokumentuTożsamości.Length > 0)
             {
                 RodzajDokumentuFromStr("DO");
-                DispAttribute d = Attributes.AttributeUtils.From<DispAttribute>(() => SeriaINumerDokumentu);
+                DispAttribute d = EKW.Classes.Attributes.AttributeUtils.From<DispAttribute>(() => SeriaINumerDokumentu);
                 if (d != null)
                 {
                     GiiFDict.Notarialny.UpdateDispAttribute(d);
