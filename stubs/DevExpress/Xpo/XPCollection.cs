@@ -37,9 +37,13 @@ namespace DevExpress.Xpo
         public SortingCollection(params SortProperty[] sortProperties) : base(sortProperties) { }
     }
 
-    public abstract class XPBaseCollection : IEnumerable
+    public abstract class XPBaseCollection : IEnumerable, IDisposable
     {
-        public abstract IEnumerator GetEnumerator();
+        public void Dispose() { }
+
+        IEnumerator IEnumerable.GetEnumerator() { return EnumerateObjects(); }
+
+        internal abstract IEnumerator EnumerateObjects();
 
         /// <summary>Objects loaded so far (an association collection that was never read holds none).</summary>
         internal abstract IEnumerable<XPBaseObject> LoadedObjects { get; }
@@ -172,12 +176,12 @@ namespace DevExpress.Xpo
             items?.Remove((T)obj);
         }
 
-        public override IEnumerator GetEnumerator()
+        internal override IEnumerator EnumerateObjects()
         {
-            return Items.ToList().GetEnumerator();
+            return GetEnumerator();
         }
 
-        IEnumerator<T> IEnumerable<T>.GetEnumerator()
+        public IEnumerator<T> GetEnumerator()
         {
             return Items.ToList().GetEnumerator();
         }

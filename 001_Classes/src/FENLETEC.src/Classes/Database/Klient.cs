@@ -142,7 +142,7 @@ namespace FENLETEC.Classes.XPO.Database
         public void ParseOpisEKW()
         {
             TATokens T = new TATokens(Opis);
-            if (RodzajOsoby == RodzajOsobyEnum.Fizyczna)
+            if (RodzajOsoby == RodzajOsobyEnum.OsobaFizyczna)
             {
                 TATokens ti = new TATokens(Imie);
                 ti.Tokenize();

@@ -841,7 +841,7 @@ namespace FENLETEC.Classes.DataBase
             }
             else
             {
-                return op + "[" + value.ToStringPLN(2) + "]";
+                return op + "[" + ((decimal)value).ToStringPLN(2) + "]";
             }
         }
 

@@ -164,7 +164,7 @@ namespace FENLETEC.Classes.TextTools
         /// <param name="available">Lista dostępnych znaków</param>
         /// <param name="checkCase">Czy sprawdzać wielkość lister</param>
         /// <returns>niedozwolone znaki usunięte</returns>
-        public static string RemCharsNotAvaiable(string input, string available, bool checkCase)
+        public static string RemCharsNotAvaiable(string input, string available, bool checkCase = false)
         {
             string output = "";
             if (!checkCase)
