@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo.DB;
 using DevExpress.Xpo.Metadata;
@@ -242,14 +243,65 @@ namespace DevExpress.Xpo
     }
 
     /// <summary>LINQ over the objects of a class (Where, Join, GroupBy, Select, Count, First, ToList).</summary>
-    public class XPQuery<T> : EnumerableQuery<T> where T : XPBaseObject
+    public class XPQuery<T> : XPQueryable<T> where T : XPBaseObject
     {
-        public XPQuery(Session session) : base(Objects(session)) { }
+        public XPQuery(Session session) : base(Objects(session).AsQueryable().Expression) { }
 
         private static IEnumerable<T> Objects(Session session)
         {
             foreach (XPBaseObject o in session.Load(session.GetClassInfo(typeof(T)), null, null))
                 yield return (T)o;
+        }
+    }
+
+    /// <summary>A query run in memory as the database would run it: a member or method of a null value gives no value, not an exception.</summary>
+    public class XPQueryable<T> : IOrderedQueryable<T>, IQueryProvider
+    {
+        public XPQueryable(Expression expression) { Expression = expression; }
+
+        public Expression Expression { get; }
+        public Type ElementType { get { return typeof(T); } }
+        public IQueryProvider Provider { get { return this; } }
+        public IEnumerator<T> GetEnumerator() { return Execute<IEnumerable<T>>(Expression).GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+
+        public IQueryable<TE> CreateQuery<TE>(Expression expression) { return new XPQueryable<TE>(expression); }
+
+        public IQueryable CreateQuery(Expression expression)
+        {
+            Type element = expression.Type.GetInterfaces().Concat(new[] { expression.Type }).First(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>)).GetGenericArguments()[0];
+            return (IQueryable)Activator.CreateInstance(typeof(XPQueryable<>).MakeGenericType(element), expression);
+        }
+
+        public TResult Execute<TResult>(Expression expression)
+        {
+            Expression nullSafe = new NullPropagation().Visit(expression);
+            return ((IQueryProvider)new EnumerableQuery<T>(nullSafe)).Execute<TResult>(nullSafe);
+        }
+
+        public object Execute(Expression expression) { return Execute<object>(expression); }
+
+        private class NullPropagation : ExpressionVisitor
+        {
+            private static Expression Guard(Expression instance, Expression access)
+            {
+                if (instance == null || instance.Type.IsValueType || instance is ParameterExpression || instance is ConstantExpression)
+                    return access;
+                return Expression.Condition(Expression.Equal(instance, Expression.Constant(null, instance.Type)), Expression.Default(access.Type), access);
+            }
+
+            protected override Expression VisitMember(MemberExpression node)
+            {
+                Expression instance = Visit(node.Expression);
+                return Guard(instance, node.Update(instance));
+            }
+
+            protected override Expression VisitMethodCall(MethodCallExpression node)
+            {
+                Expression instance = Visit(node.Object);
+                MethodCallExpression call = node.Update(instance, Visit(node.Arguments));
+                return call.Type == typeof(void) ? call : Guard(instance, call);
+            }
         }
     }
 }
