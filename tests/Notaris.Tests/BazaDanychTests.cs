@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using DevExpress.Xpo;
+using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.MaintenanceTools;
+using FENLETEC.Classes.XPO;
+using FENLETEC.Classes.XPO.Database;
+using FENLETEC.DB;
+using Xunit;
+
+namespace Notaris.Tests
+{
+    /// <summary>Tworzenie tabel bazy, reindeksacja i poprawa tekstów (DBTools).</summary>
+    [Collection("Baza")]
+    public class BazaDanychTests
+    {
+        private static string[] Tabele(Session s)
+        {
+            return s.ExecuteQuery("SHOW TABLES").ResultSet[0].Rows.Select(r => r.Values[0].ToString()).ToArray();
+        }
+
+        private static Session CzystaBaza()
+        {
+            Session s = XPDB.NotarisXDB.SesionNew();
+            foreach (string t in Tabele(s))
+                s.ExecuteNonQuery("DROP TABLE `" + t + "`");
+            XPDB.NotarisXDB.CreateTableAll();
+            return s;
+        }
+
+        [Fact]
+        public void PustaBazaDostajeWszystkieTabele()
+        {
+            Session s = CzystaBaza();
+            var typy = (Type[])typeof(XPODBo).GetField("persistentTypes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            string[] tabele = Tabele(s).Select(t => t.ToLower()).ToArray();
+            Assert.All(typy, t => Assert.Contains(s.GetClassInfo(t).TableName.ToLower(), tabele));
+        }
+
+        [Fact]
+        public void ReindeksacjaNumerujeOdJednegoIPoprawiaOdwolania()
+        {
+            Session s = CzystaBaza();
+            foreach (long id in new long[] { 10, 20 })
+                new XPCzynnosc(s) { Id_czynnosci = id, Numer_repertorium = "A " + id + "/2026", Strony = "", Tresc = "", Uwagi = "", Tytul = "" }.Save();
+            var op = new XPOplata(s) { Oid = 7, Czynnosc = s.GetObjectByKey<XPCzynnosc>(20L) };
+            op.Save();
+
+            DBTools.ReindexDatabase(RepertoriumConfiguration.IP, RepertoriumConfiguration.Baza, "fenletec", "DB_PASSWORD", RepertoriumConfiguration.Port, DBType.MySQLNet);
+
+            Assert.Equal("1,2", s.ExecuteScalar("SELECT GROUP_CONCAT(id_czynnosci ORDER BY id_czynnosci) FROM czynnosc"));
+            Assert.Equal("A 20/2026", s.ExecuteScalar("SELECT numer_repertorium FROM czynnosc WHERE id_czynnosci = 2"));
+            Assert.Equal("1:2", s.ExecuteScalar("SELECT CONCAT(id_oplaty, ':', id_czynnosci) FROM oplata"));
+        }
+
+        [Fact]
+        public void PoprawTextZmieniaTylkoWskazanyTekst()
+        {
+            Session s = CzystaBaza();
+            new XPKlient(s) { Imie = "Jan", Nazwisko = "Kowalsky" }.Save();
+            new XPKlient(s) { Imie = "Ewa", Nazwisko = "Nowak" }.Save();
+
+            BD.SExNonQuery(DBTools.PoprawText("klient", "nazwisko", "sky", "ski"));
+
+            Assert.Equal("Kowalski,Nowak", s.ExecuteScalar("SELECT GROUP_CONCAT(nazwisko ORDER BY nazwisko) FROM klient"));
+            Assert.Equal("Jan,Ewa", s.ExecuteScalar("SELECT GROUP_CONCAT(imie ORDER BY nazwisko) FROM klient"));
+        }
+    }
+}
