@@ -22,8 +22,8 @@ namespace Notaris.Tests
         private static Session CzystaBaza()
         {
             Session s = XPDB.NotarisXDB.SesionNew();
-            foreach (string t in Tabele(s))
-                s.ExecuteNonQuery("DROP TABLE `" + t + "`");
+            foreach (var t in s.ExecuteQuery("SHOW FULL TABLES").ResultSet[0].Rows)
+                s.ExecuteNonQuery("DROP " + (t.Values[1].ToString() == "VIEW" ? "VIEW" : "TABLE") + " `" + t.Values[0] + "`");
             XPDB.NotarisXDB.CreateTableAll();
             return s;
         }
@@ -35,6 +35,52 @@ namespace Notaris.Tests
             var typy = (Type[])typeof(XPODBo).GetField("persistentTypes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             string[] tabele = Tabele(s).Select(t => t.ToLower()).ToArray();
             Assert.All(typy, t => Assert.Contains(s.GetClassInfo(t).TableName.ToLower(), tabele));
+        }
+
+        private static void Aktualizuj()
+        {
+            var tak = new System.Windows.Forms.Timer { Interval = 200 };
+            tak.Tick += (o, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList()) f.DialogResult = System.Windows.Forms.DialogResult.Yes; };
+            tak.Start();
+            DBTools.UpdateDataBaseToCurrent(RepertoriumConfiguration.IP, RepertoriumConfiguration.Baza, "fenletec", "DB_PASSWORD", RepertoriumConfiguration.Port, null);
+            tak.Stop();
+        }
+
+        [Fact]
+        public void StarszaBazaDochodziDoBiezacejWersji()
+        {
+            Session s = CzystaBaza();
+            s.ExecuteNonQuery("ALTER TABLE giiftransakcja DROP COLUMN DlaGiif");
+            s.ExecuteNonQuery("INSERT INTO informacja (data, wersja, operacja, osoba, komentarz) VALUES (NOW(), '4.1.13', 'Aktualizacja', 'System', '')");
+
+            Aktualizuj();
+            Assert.Equal(FENLETEC.Classes.AKTVersion.ActualVersion, FENLETEC.Classes.DataBase.Informacja.CurrentDBVersion());
+            Assert.Equal(1, s.ExecuteQuery("SHOW KEYS FROM ulic WHERE Key_name = 'KodSimc_Idx'").ResultSet[0].Rows.Length);
+            Assert.Equal(1, s.ExecuteQuery("SHOW COLUMNS FROM giiftransakcja LIKE 'DlaGiif'").ResultSet[0].Rows.Length);
+
+            string[] tabele = Tabele(s);
+            Aktualizuj();
+            Assert.Equal(FENLETEC.Classes.AKTVersion.ActualVersion, FENLETEC.Classes.DataBase.Informacja.CurrentDBVersion());
+            Assert.Equal(tabele, Tabele(s));
+        }
+
+        [Fact]
+        public void KopiaIOdtworzenieBazyPrzywracajaRekord()
+        {
+            Session s = CzystaBaza();
+            var k = new XPKlient(s) { Imie = "Jan", Nazwisko = "Kowalski" };
+            k.Save();
+            string ip = RepertoriumConfiguration.IP, baza = RepertoriumConfiguration.Baza;
+            int port = RepertoriumConfiguration.Port;
+
+            Assert.True(DBTools.BackupCopy(ip, baza, "fenletec", "DB_PASSWORD", port, "fenletec_kopia_testu"));
+            k.Delete();
+            Assert.Equal(0L, Convert.ToInt64(s.ExecuteScalar("SELECT COUNT(*) FROM klient")));
+
+            DBTools.BackupRestore(ip, baza, "fenletec", "DB_PASSWORD", port, "fenletec_kopia_testu");
+            XPDB.NotarisXDB = null;
+            Assert.Equal("Kowalski", XPDB.NotarisXDB.SesionNew().ExecuteScalar("SELECT nazwisko FROM klient"));
+            new BD(DBSysUsers.Admin, ip, baza, port).ExNonQuery("DROP DATABASE fenletec_kopia_testu");
         }
 
         [Fact]

@@ -652,10 +652,10 @@ namespace FENLETEC.Classes.MaintenanceTools
                 }
 
                 bd.ExNonQuery(q);
-                bd.ExNonQuery("FLUSH TABLES WITH READ LOCK");
+                bd.ExNonQuery("FLUSH TABLES");
                 foreach (var t in l)
                 {
-                    bd.ExNonQuery("BACKUP TABLE " + t + " TO './" + bd_kopia + "'");
+                    bd.ExNonQuery("CREATE TABLE " + bd_kopia + "." + t + " LIKE " + t + "; INSERT INTO " + bd_kopia + "." + t + " SELECT * FROM " + t);
                     Logger.LogCnt(Logger.Level.Info, "Skopiowano ", l.Count);
                 }
 
@@ -720,7 +720,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                 var acc = RepertoriumConfiguration.AutoLogin;
                 RepertoriumConfiguration.AutoLogin = false;
                 var con = new XpoTableCheckUtils();
-                XPDB.NotarisXDB = new XPODBo(serwer, baza_danych_kopia, port, "admin", "<ADMIN_PASSWORD>");
+                XPDB.NotarisXDB = new XPODBo(serwer, baza_danych_kopia, port, "admin", "ADMIN_PASSWORD");
                 var ses = XPDB.NotarisXDB.SesionNew(true, false);
                 foreach (var t in l_kopia)
                 {
@@ -728,16 +728,16 @@ namespace FENLETEC.Classes.MaintenanceTools
                 }
 
                 q.Clear();
-                q.Add("FLUSH TABLES WITH READ LOCK");
+                q.Add("FLUSH TABLES");
                 foreach (var t in l_kopia)
                 {
-                    q.Add("BACKUP TABLE " + t + " TO './" + baza_danych + "'");
+                    q.Add("CREATE TABLE " + baza_danych + "." + t + " LIKE " + t + "; INSERT INTO " + baza_danych + "." + t + " SELECT * FROM " + t);
                 }
 
                 q.Add("UNLOCK TABLES");
                 bd_k.ExNonQuery(q);
 
-                XPDB.NotarisXDB = new XPODBo(serwer, baza_danych, port, "admin", "<ADMIN_PASSWORD>");
+                XPDB.NotarisXDB = new XPODBo(serwer, baza_danych, port, "admin", "ADMIN_PASSWORD");
                 ses = XPDB.NotarisXDB.SesionNew(true, false);
                 foreach (var t in l_kopia)
                 {

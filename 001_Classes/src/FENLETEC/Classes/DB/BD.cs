@@ -14,7 +14,7 @@ namespace FENLETEC.DB
     public class BD : IDisposable
     {
         const string constAdimnName = "admin";
-        const string constAdimnPass = "<ADMIN_DB_PASSWORD>";
+        const string constAdimnPass = "ADMIN_PASSWORD";
         const string constUserName = "fenletec";
         const string constUserPass = "DB_PASSWORD";
         const string constRootName = "root";
