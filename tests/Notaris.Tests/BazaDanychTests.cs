@@ -19,7 +19,7 @@ namespace Notaris.Tests
             return s.ExecuteQuery("SHOW TABLES").ResultSet[0].Rows.Select(r => r.Values[0].ToString()).ToArray();
         }
 
-        private static Session CzystaBaza()
+        internal static Session CzystaBaza()
         {
             Session s = XPDB.NotarisXDB.SesionNew();
             foreach (var t in s.ExecuteQuery("SHOW FULL TABLES").ResultSet[0].Rows)
@@ -37,13 +37,19 @@ namespace Notaris.Tests
             Assert.All(typy, t => Assert.Contains(s.GetClassInfo(t).TableName.ToLower(), tabele));
         }
 
-        private static void Aktualizuj()
+        /// <summary>Na pytania programu (MessageBox) odpowiada "Tak".</summary>
+        internal static void ZOdpowiedziaTak(Action akcja)
         {
             var tak = new System.Windows.Forms.Timer { Interval = 200 };
             tak.Tick += (o, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList()) f.DialogResult = System.Windows.Forms.DialogResult.Yes; };
             tak.Start();
-            DBTools.UpdateDataBaseToCurrent(RepertoriumConfiguration.IP, RepertoriumConfiguration.Baza, "fenletec", "DB_PASSWORD", RepertoriumConfiguration.Port, null);
+            akcja();
             tak.Stop();
+        }
+
+        private static void Aktualizuj()
+        {
+            ZOdpowiedziaTak(() => DBTools.UpdateDataBaseToCurrent(RepertoriumConfiguration.IP, RepertoriumConfiguration.Baza, "fenletec", "DB_PASSWORD", RepertoriumConfiguration.Port, null));
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using Xunit;
 namespace Notaris.Tests
 {
     /// <summary>Pliki ustawień programu: zapis, odczyt i wartości domyślne.</summary>
+    [Collection("Baza")]
     public class KonfiguracjaTests
     {
         private static string Plik(string nazwa)

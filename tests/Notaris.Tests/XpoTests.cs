@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Notaris.Tests
 {
-    /// <summary>Baza MariaDB z .ci/run: testy na niej idą po kolei.</summary>
+    /// <summary>Baza MariaDB z .ci/run i plik ustawień, który czyta połączenie z nią: testy na nich idą po kolei.</summary>
     [CollectionDefinition("Baza", DisableParallelization = true)]
     public class BazaCollection { }
 
@@ -44,6 +44,7 @@ namespace Notaris.Tests
             finally
             {
                 RepertoriumConfiguration.AutoLogin = true;
+                RepertoriumConfiguration.User = RepertoriumConfiguration.Haslo = "";
                 XPDB.NotarisXDB = null;
             }
             Assert.True(XPDB.NotarisXDB.Session.IsConnected);
