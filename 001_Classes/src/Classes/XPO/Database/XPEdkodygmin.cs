@@ -115,8 +115,8 @@ namespace FENLETEC.Classes.XPO.Database {
 
 		public static bool UpdateFromServer(Session session) {
 			UpdateFromEnum(typeof(FENLETEC.Classes.PCC2.N7V1_2E.TKodGminy), new DateTime(2016, 1, 1), session);
-			UpdateFromEnum(typeof(FENLETEC.Classes.PCC2.N7V3_0E.TKodGminy), new DateTime(2019, 1, 1), session);
-			UpdateFromEnum(typeof(FENLETEC.Classes.PCC2.N7V6_0E.TKodGminy), new DateTime(2024, 1, 1), session);
+			UpdateFromEnum(typeof(FENLETEC.Classes.PCC2.N7V1_2E.TKodGminy), new DateTime(2019, 1, 1), session);
+			UpdateFromEnum(typeof(FENLETEC.Classes.SD2.N6V6_0E.TKodGminy), new DateTime(2024, 1, 1), session);
 			return true;
 		}
 

@@ -198,8 +198,8 @@ namespace FENLETEC.Classes.FluNH.Entities
         {
             //pobieranie informacji o kodach z wszystkich tablic z enum
             UpdateFromEnum(typeof(FENLETEC.Classes.PCC2.N7V1_2E.TKodGminy),new DateTime(2016,1,1));
-            UpdateFromEnum(typeof(FENLETEC.Classes.PCC2.N7V3_0E.TKodGminy), new DateTime(2019, 1, 1));
-            UpdateFromEnum(typeof(FENLETEC.Classes.PCC2.N7V6_0E.TKodGminy), new DateTime(2024, 1, 1));
+            UpdateFromEnum(typeof(FENLETEC.Classes.PCC2.N7V1_2E.TKodGminy), new DateTime(2019, 1, 1));
+            UpdateFromEnum(typeof(FENLETEC.Classes.SD2.N6V6_0E.TKodGminy), new DateTime(2024, 1, 1));
 
             return true;
         }
