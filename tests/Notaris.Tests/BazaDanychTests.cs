@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using DevExpress.Xpo;
 using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.DataIntegrity;
 using FENLETEC.Classes.MaintenanceTools;
 using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.XPO.Database;
@@ -116,6 +117,34 @@ namespace Notaris.Tests
 
             Assert.Equal("Kowalski,Nowak", s.ExecuteScalar("SELECT GROUP_CONCAT(nazwisko ORDER BY nazwisko) FROM klient"));
             Assert.Equal("Jan,Ewa", s.ExecuteScalar("SELECT GROUP_CONCAT(imie ORDER BY nazwisko) FROM klient"));
+        }
+
+        [Fact]
+        public void ZamkniecieDniaWskazujeCzynnosciBezKartyTransakcjiINumeruStatystycznego()
+        {
+            Session s = CzystaBaza();
+            RepertoriumConfiguration2.Repertorium.KartaTransakcji.Sprawdz = true;
+            RepertoriumConfiguration2.Repertorium.Zestawienia.SprawdzNumeryStatystyczne = true;
+            XPOstatnie_id ostatnie = XPOstatnie_id.Load(s);
+            ostatnie.Data_repertorium = new DateTime(2026, 3, 2);
+            ostatnie.Save();
+            s.ExecuteNonQuery("INSERT INTO kurs_euro (data, wartosc) VALUES ('2026-03-02', 4.3)");
+            s.ExecuteNonQuery("INSERT INTO rodzaj (id_rodzaju, numer, nazwa, status, nowy_numer_id) VALUES (5, 12, 'umowa sprzedaży', 1, 0)");
+            foreach (long id in new long[] { 1, 2, 3 })
+            {
+                s.ExecuteNonQuery("INSERT INTO czynnosc (id_czynnosci, id_uslugodawcy, id_zast_not, id_ref_czy, numer_repertorium, rodzina_oplat, data, znacznik_czasu, strony, tresc, uwagi, tytul, status, numer_aktu, analiza_id_uslugodawcy) " +
+                                  "VALUES (" + id + ", 1, 0, 0, '" + id + "/2026', 0, '2026-03-0" + (id == 3 ? 1 : 2) + "', NOW(), '', '', '', '', 'DZISIEJSZY', 0, 0)");
+                new XPOplata(s) { Oid = id, Czynnosc = s.GetObjectByKey<XPCzynnosc>(id), Wartosc_przedmiotu = 500000 }.Save();
+            }
+            s.ExecuteNonQuery("INSERT INTO karta_transakcji (id_karty, id_czynnosci) VALUES (1, 1); INSERT INTO powiazanie_czynnosc_rodzaj (id_powiazania, id_czynnosci, id_rodzaju) VALUES (1, 1, 5)");
+
+            Assert.False(DataIntegrity.RepertoriumCloseDayIntegrityCheck(out string komunikat));
+            Assert.StartsWith("Następujące czynności repertorium nie mają przypisanych kart transakcji:\n\n2/2026\n\n" +
+                              "Następujące czynności repertorium nie mają nadanych numerów statystycznych:\n\n2/2026\n\nUWAGA", komunikat);
+
+            s.ExecuteNonQuery("INSERT INTO karta_transakcji (id_karty, id_czynnosci) VALUES (2, 2); INSERT INTO powiazanie_czynnosc_rodzaj (id_powiazania, id_czynnosci, id_rodzaju) VALUES (2, 2, 5)");
+            Assert.True(DataIntegrity.RepertoriumCloseDayIntegrityCheck(out komunikat));
+            Assert.Equal("", komunikat);
         }
     }
 }

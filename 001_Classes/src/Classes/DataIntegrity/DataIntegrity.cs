@@ -32,7 +32,7 @@ namespace FENLETEC.Classes.DataIntegrity
                 dt = OstatnieId.CurrentData().DataRepertorium;
 				if (RepertoriumConfiguration2.Repertorium.KartaTransakcji.Sprawdz)
 				{
-                    RepertoriumOperationData[] giifops = RepertoriumOperations.CreateGIIFOperations(true, dt);
+                    RepertoriumOperationData[] giifops = RepertoriumOperations.CreateGIIFOperations(true, dt).ToArray();
 
                     foreach (RepertoriumOperationData opp in giifops)
                     {

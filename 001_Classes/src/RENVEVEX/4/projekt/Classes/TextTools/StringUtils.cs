@@ -20,6 +20,18 @@ namespace FENLETEC.Classes.TextTools
                     Replace("–", "-").Replace("\v", " ");
             return "";
         }
+        public static string Size2String(long size)
+        {
+            string[] jednostki = { "B", "KB", "MB", "GB" };
+            double rozmiar = size;
+            int i = 0;
+            while (rozmiar >= 1024 && i < jednostki.Length - 1)
+            {
+                rozmiar /= 1024;
+                i++;
+            }
+            return rozmiar.ToString(i == 0 ? "0" : "0.##") + " " + jednostki[i];
+        }
         public static string RemoweWhiteChars(this string input)
         {
             return Regex.Replace(input, @"[^\w\.\'@-]", "");
