@@ -104,6 +104,29 @@ namespace Notaris.Tests
         }
 
         [Fact]
+        public void KlienciRejNetPrzeniesieniRazDoBazyNotarisa()
+        {
+            using (var pg = new Npgsql.NpgsqlConnection("Server=127.0.0.1;Port=5432;User ID=postgres;Password=postgres;Database=RejNetOffice"))
+            {
+                pg.Open();
+                new Npgsql.NpgsqlCommand("DROP TABLE IF EXISTS \"Klienci\"; CREATE TABLE \"Klienci\" (\"ID\" int PRIMARY KEY, \"strNazwa1\" text, " +
+                    "\"Adres_strMiejscowosc\" text, \"Identyfikator_strPesel\" text, \"Identyfikator_intTypDokT\" int, \"Identyfikator_strNumerDokT\" text, \"strRodziceImiona\" text); " +
+                    "INSERT INTO \"Klienci\" VALUES (1, 'Kowalski Jan Maria', 'Kraków', '80010112345', 2, 'AB123456', 'Adam, Ewa'), (2, 'Notus', 'Warszawa', NULL, 0, NULL, NULL)", pg).ExecuteNonQuery();
+            }
+            var rejnet = new FENLETEC.Classes.Import.Rejnet.RejnetDB();
+            Assert.True(rejnet.Connected());
+            Assert.Equal(2, rejnet.KlienciCnt());
+
+            Assert.Equal(2, rejnet.KlienciImport(true));
+            var kowalski = s.FindObject<XPKlient>(CriteriaOperator.Parse("Nazwisko = 'Kowalski'"));
+            Assert.Equal("Jan Maria Kraków 80010112345 PA AB123456", string.Join(" ", kowalski.Imie, kowalski.Imie2, kowalski.Miejscowosc, kowalski.Pesel, kowalski.Rodzaj_dokumentu_tozsamosci, kowalski.Numer_dokumentu_tozsamosci));
+            Assert.Equal("Rodzince: Adam, Ewa,", kowalski.Opis);
+            Assert.Equal(2, s.FindObject<XPKlient>(CriteriaOperator.Parse("Nazwa = 'Notus'")).Rodzaj);
+            Assert.Equal(0, rejnet.KlienciImport(true));
+            Assert.Equal(2L, Convert.ToInt64(s.ExecuteScalar("SELECT COUNT(*) FROM klient")));
+        }
+
+        [Fact]
         public void SesjaWPamieciBezBazy()
         {
             var k = new XPKlient(XPDB.SessionTmp) { Id_klienta = 7, Nazwisko = "Wiśniewska" };

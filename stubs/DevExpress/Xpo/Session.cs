@@ -61,7 +61,8 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>XpoProvider=MySql;... (or a MySQL connection string without XpoProvider, as Session.ConnectionString of a
-        /// connected session gives it) opens MySQL/MariaDB through MySql.Data; XpoProvider=InMemoryDataSet keeps data in memory.</summary>
+        /// connected session gives it) opens MySQL/MariaDB through MySql.Data; XpoProvider=Postgres reads PostgreSQL through Npgsql;
+        /// XpoProvider=InMemoryDataSet keeps data in memory.</summary>
         public static IDataStore GetConnectionProvider(string connectionString, AutoCreateOption autoCreateOption, out IDisposable[] objectsToDisposeOnDisconnect)
         {
             var builder = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = connectionString };
@@ -74,6 +75,9 @@ namespace DevExpress.Xpo
                 case "mysql":
                 case "":
                     store = MySqlConnectionProvider.Create(builder.ConnectionString, autoCreateOption);
+                    break;
+                case "postgres":
+                    store = new PostgreSqlConnectionProvider(new Npgsql.NpgsqlConnection(builder.ConnectionString), autoCreateOption);
                     break;
                 case "inmemorydataset":
                     store = new InMemoryDataStore(autoCreateOption);
