@@ -15,7 +15,6 @@ namespace DevExpress.Xpo.DB
     public class PostgreSqlConnectionProvider : DataStoreBase
     {
         private readonly NpgsqlConnection connection;
-        private NpgsqlTransaction transaction;
 
         public PostgreSqlConnectionProvider(NpgsqlConnection connection, AutoCreateOption autoCreateOption) : base(autoCreateOption)
         {
@@ -44,7 +43,7 @@ namespace DevExpress.Xpo.DB
             {
                 try
                 {
-                    var command = new NpgsqlCommand(sql, connection, transaction);
+                    var command = new NpgsqlCommand(sql, connection);
                     for (int i = 0; i < parameters.Length; i++)
                         command.Parameters.AddWithValue("p" + i, parameters[i] ?? DBNull.Value);
                     return action(command);
@@ -115,26 +114,17 @@ namespace DevExpress.Xpo.DB
 
         internal override void BeginTransaction()
         {
-            lock (connection)
-                transaction = connection.BeginTransaction();
+            throw new NotSupportedException("Baza PostgreSQL jest tylko do odczytu");
         }
 
         internal override void CommitTransaction()
         {
-            lock (connection)
-            {
-                transaction?.Commit();
-                transaction = null;
-            }
+            throw new NotSupportedException("Baza PostgreSQL jest tylko do odczytu");
         }
 
         internal override void RollbackTransaction()
         {
-            lock (connection)
-            {
-                transaction?.Rollback();
-                transaction = null;
-            }
+            throw new NotSupportedException("Baza PostgreSQL jest tylko do odczytu");
         }
 
         internal override int ExecuteNonQuery(string sql)
