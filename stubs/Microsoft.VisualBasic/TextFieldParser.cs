@@ -24,7 +24,6 @@ namespace Microsoft.VisualBasic.FileIO
 
         public string[] Delimiters { get; set; } = new string[0];
         public bool TrimWhiteSpace { get; set; } = true;
-        public bool HasFieldsEnclosedInQuotes { get; set; } = true;
         public FieldType TextFieldType { get; set; } = FieldType.Delimited;
 
         public TextFieldParser(string path) : this(new StreamReader(path, Encoding.UTF8, true)) { }
@@ -51,7 +50,7 @@ namespace Microsoft.VisualBasic.FileIO
                     {
                         Delimiter = Delimiters.Length > 0 ? Delimiters[0] : ",",
                         TrimOptions = TrimWhiteSpace ? TrimOptions.Trim : TrimOptions.None,
-                        Mode = HasFieldsEnclosedInQuotes ? CsvMode.RFC4180 : CsvMode.NoEscape,
+                        Mode = CsvMode.RFC4180,
                         IgnoreBlankLines = true,
                         BadDataFound = null,
                     };

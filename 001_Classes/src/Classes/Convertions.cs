@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Globalization;
 using System.Text.RegularExpressions;
 
@@ -96,8 +95,7 @@ namespace FENLETEC.Classes
 			decimal wynik;
 			if (string.IsNullOrWhiteSpace(wartosc))
 				return 0;
-			wartosc = wartosc.Trim().Replace(" ", "").Replace("\u00a0", "").Replace(',', '.');
-			return decimal.TryParse(wartosc, NumberStyles.Float, CultureInfo.InvariantCulture, out wynik) ? wynik : 0;
+			return decimal.TryParse(ToStringMySql(wartosc), NumberStyles.Float, CultureInfo.InvariantCulture, out wynik) ? wynik : 0;
 		}
 
 		public static string ToStringMySql(double wartosc)
@@ -131,14 +129,6 @@ namespace FENLETEC.Classes
 			return zeroGdyBlad || wartosc == null || wartosc is DBNull ? 0 : Convert.ToInt32(wartosc);
 		}
 
-		public static long ToInt64(this object wartosc)
-		{
-			long wynik;
-			if (long.TryParse(Convert.ToString(wartosc).Trim(), out wynik))
-				return wynik;
-			return wartosc == null || wartosc is DBNull ? 0 : Convert.ToInt64(wartosc);
-		}
-
 		public static T ToEnum<T>(string wartosc) where T : struct
 		{
 			T wynik;
@@ -153,16 +143,6 @@ namespace FENLETEC.Classes
 			return Regex.Match(tekst ?? "", @"\d+").Value;
 		}
 
-		public static string decToBin(int wartosc)
-		{
-			return Convert.ToString(wartosc, 2).PadLeft(8, '0');
-		}
-
-		public static int binToDec(string wartosc)
-		{
-			return Convert.ToInt32(wartosc, 2);
-		}
-
 		/// <summary>
 		/// Kwota w zapisie polskim, np. 1 234,50.
 		/// </summary>
@@ -174,11 +154,6 @@ namespace FENLETEC.Classes
 		public static string ToStringPL(this double wartosc, int miejsc)
 		{
 			return ToStringPL(Convert.ToDecimal(wartosc), miejsc);
-		}
-
-		public static SizeF RealFontSize(this Graphics g, Font font, string tekst)
-		{
-			return g.MeasureString(tekst, font);
 		}
 	}
 }

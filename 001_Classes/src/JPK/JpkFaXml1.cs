@@ -5,7 +5,7 @@ using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.Xml;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
-using static FENLETEC.Classes.XPO.XPDB;
+using FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.DB;
 using DevExpress.Xpo;
 using System;

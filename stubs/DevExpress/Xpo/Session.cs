@@ -29,8 +29,6 @@ namespace DevExpress.Xpo
             Store = (DataStoreBase)provider;
         }
 
-        public SimpleDataLayer(XPDictionary dictionary, IDataStore provider) : this(provider) { }
-
         public IDbConnection Connection
         {
             get { return Store.Connection; }
@@ -61,8 +59,7 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>XpoProvider=MySql;... (or a MySQL connection string without XpoProvider, as Session.ConnectionString of a
-        /// connected session gives it) opens MySQL/MariaDB through MySql.Data; XpoProvider=Postgres reads PostgreSQL through Npgsql;
-        /// XpoProvider=InMemoryDataSet keeps data in memory.</summary>
+        /// connected session gives it) opens MySQL/MariaDB through MySql.Data; XpoProvider=Postgres reads PostgreSQL through Npgsql.</summary>
         public static IDataStore GetConnectionProvider(string connectionString, AutoCreateOption autoCreateOption, out IDisposable[] objectsToDisposeOnDisconnect)
         {
             var builder = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = connectionString };
@@ -78,9 +75,6 @@ namespace DevExpress.Xpo
                     break;
                 case "postgres":
                     store = new PostgreSqlConnectionProvider(new Npgsql.NpgsqlConnection(builder.ConnectionString), autoCreateOption);
-                    break;
-                case "inmemorydataset":
-                    store = new InMemoryDataStore(autoCreateOption);
                     break;
                 default:
                     throw new NotSupportedException("Dostawca XPO nieobsługiwany: " + provider);
@@ -134,11 +128,6 @@ namespace DevExpress.Xpo
         public IDataLayer DataLayer
         {
             get { return Layer; }
-        }
-
-        public XPDictionary Dictionary
-        {
-            get { return XPDictionary.Default; }
         }
 
         public bool IsConnected
@@ -340,19 +329,14 @@ namespace DevExpress.Xpo
             return objects.Count == 0 ? null : expression.Evaluate(objects[0]);
         }
 
-        internal IEnumerable<XPBaseObject> Load(XPClassInfo ci, CriteriaOperator criteria, IList<SortProperty> sorting, int skip = 0, int take = 0)
+        internal IEnumerable<XPBaseObject> Load(XPClassInfo ci, CriteriaOperator criteria, IList<SortProperty> sorting)
         {
             bool filtered;
             List<Dictionary<string, object>> rows = Store.Select(ci, criteria, out filtered);
             IEnumerable<XPBaseObject> objects = rows.Select(r => Materialize(ci, r)).Where(o => o != null && !o.IsDeleted).ToList();
             if (!filtered && !ReferenceEquals(criteria, null))
                 objects = objects.Where(o => criteria.Fits(o)).ToList();
-            objects = Sort(objects, sorting);
-            if (skip > 0)
-                objects = objects.Skip(skip);
-            if (take > 0)
-                objects = objects.Take(take);
-            return objects.ToList();
+            return Sort(objects, sorting).ToList();
         }
 
         internal IEnumerable<T> Sort<T>(IEnumerable<T> objects, IList<SortProperty> sorting)
@@ -523,7 +507,6 @@ namespace DevExpress.Xpo
                     foreach (XPBaseObject child in collection.LoadedObjects.ToList())
                         if (child.IsNewObject || child.IsChanged)
                             Save(child);
-                obj.RaiseSaved();
             }
             finally
             {
@@ -554,7 +537,6 @@ namespace DevExpress.Xpo
             }
             obj.IsDeleted = true;
             Associations.Deleted(obj);
-            obj.RaiseDeleted();
         }
 
         private static bool IsDefault(object value)

@@ -43,13 +43,9 @@ namespace DevExpress.Xpo
 
         protected virtual void OnSaving() { }
 
-        protected virtual void OnSaved() { }
-
         protected virtual void OnLoaded() { }
 
         protected virtual void OnDeleting() { }
-
-        protected virtual void OnDeleted() { }
 
         protected virtual void BeginEdit() { }
 
@@ -58,10 +54,8 @@ namespace DevExpress.Xpo
         protected virtual void CancelEdit() { }
 
         internal void RaiseSaving() { OnSaving(); }
-        internal void RaiseSaved() { OnSaved(); }
         internal void RaiseLoaded() { OnLoaded(); }
         internal void RaiseDeleting() { OnDeleting(); }
-        internal void RaiseDeleted() { OnDeleted(); }
 
         public virtual void Save()
         {
@@ -160,13 +154,7 @@ namespace DevExpress.Xpo
         protected XPLiteObject(Session session) : base(session) { }
     }
 
-    public abstract class XPCustomObject : XPBaseObject
-    {
-        protected XPCustomObject() { }
-        protected XPCustomObject(Session session) : base(session) { }
-    }
-
-    public class XPObject : XPCustomObject
+    public class XPObject : XPBaseObject
     {
         private int oid;
 

@@ -207,7 +207,7 @@ namespace DevExpress.Xpo
         object ICollection.SyncRoot { get { return this; } }
     }
 
-    /// <summary>Pages through the objects of a class that fit a criteria (PageSize objects a query).</summary>
+    /// <summary>The objects of a class that fit a criteria, in order (read with one query, whatever the PageSize).</summary>
     public class XPCursor : IEnumerable
     {
         private readonly Session session;
@@ -231,14 +231,8 @@ namespace DevExpress.Xpo
         {
             XPClassInfo ci = session.GetClassInfo(classType);
             var sort = sorting != null && sorting.Length > 0 ? sorting : new[] { new SortProperty(ci.KeyProperty.Name, SortingDirection.Ascending) };
-            for (int skip = 0; ; skip += PageSize)
-            {
-                List<XPBaseObject> page = session.Load(ci, criteria, sort, skip, PageSize).ToList();
-                foreach (XPBaseObject o in page)
-                    yield return o;
-                if (page.Count < PageSize)
-                    yield break;
-            }
+            foreach (XPBaseObject o in session.Load(ci, criteria, sort))
+                yield return o;
         }
     }
 

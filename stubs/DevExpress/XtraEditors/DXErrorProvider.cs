@@ -2,19 +2,9 @@
 // vendor: objects that report validation errors of their properties to the editors bound to them.
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType
-    {
-        None,
-        Default,
-        Information,
-        Warning,
-        Critical
-    }
-
     public class ErrorInfo
     {
         public string ErrorText { get; set; } = "";
-        public ErrorType ErrorType { get; set; } = ErrorType.Default;
     }
 
     public interface IDXDataErrorInfo

@@ -8,6 +8,8 @@ using System.Text;
 using System.Data;
 
 using static FENLETEC.DB.BD;
+using static FENLETEC.Configuration.Konfiguracja;
+using static FENLETEC.AktMng.AktMng;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Windows.Forms.LinkLabel;
 using FENLETEC.Classes.Configuration;

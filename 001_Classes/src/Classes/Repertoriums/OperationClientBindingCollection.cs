@@ -4,6 +4,7 @@ using System.Collections;
 
 using FENLETEC.DB;
 using FENLETEC.Classes.Central;
+using FENLETEC.Classes.Repertoriums.DoubleShots;
 
 namespace FENLETEC.Classes
 {

@@ -3,8 +3,11 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using FENLETEC.DataBase;
+using FENLETEC.Classes.Settings;
 
+using FENLETEC.Classes.Repertoriums.DoubleShots;
 using FENLETEC.Classes.Central;
+using FENLETEC.Classes.Statements;
 
 namespace FENLETEC.Classes
 {

@@ -9,7 +9,7 @@ using FENLETEC.Classes.Properties;
 
 namespace FENLETEC.Classes.eDeklaracje.PCC2.N7V3_0E
 {
-    public class ePCC2 : eDeklaracjaBase<global::FENLETEC.Classes.PCC2.N7V3_0E.Deklaracja>, IeDeklaracjaPCC2, IeDeklaracjaSD2
+    public class ePCC2 : eDeklaracja<global::FENLETEC.Classes.PCC2.N7V3_0E.Deklaracja>, IeDeklaracjaPCC2, IeDeklaracjaSD2
     {
         static public DateTime DataOdS { get => new DateTime(2016, 01, 22); }
         public DateTime DataOd { get => DataOdS; }

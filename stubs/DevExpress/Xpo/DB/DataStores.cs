@@ -81,6 +81,33 @@ namespace DevExpress.Xpo.DB
             return new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         }
 
+        /// <summary>The values of the reader's current result set, null for the database's NULL.</summary>
+        internal static List<object[]> Values(IDataReader reader)
+        {
+            var rows = new List<object[]>();
+            while (reader.Read())
+            {
+                var values = new object[reader.FieldCount];
+                for (int i = 0; i < values.Length; i++)
+                    values[i] = reader.IsDBNull(i) ? null : reader.GetValue(i);
+                rows.Add(values);
+            }
+            return rows;
+        }
+
+        /// <summary>The rows of the reader's current result set by column name.</summary>
+        internal static List<Dictionary<string, object>> Rows(IDataReader reader)
+        {
+            string[] names = Enumerable.Range(0, reader.FieldCount).Select(reader.GetName).ToArray();
+            return Values(reader).Select(values =>
+            {
+                var row = NewRow();
+                for (int i = 0; i < names.Length; i++)
+                    row[names[i]] = values[i];
+                return row;
+            }).ToList();
+        }
+
         internal abstract IDbConnection Connection { get; }
         internal abstract bool IsConnected { get; }
 
@@ -98,17 +125,17 @@ namespace DevExpress.Xpo.DB
 
         internal virtual int ExecuteNonQuery(string sql)
         {
-            throw new NotSupportedException("Magazyn danych w pamięci nie wykonuje SQL");
+            throw new NotSupportedException("Ten magazyn danych nie wykonuje takiego SQL");
         }
 
         internal virtual object ExecuteScalar(string sql)
         {
-            throw new NotSupportedException("Magazyn danych w pamięci nie wykonuje SQL");
+            throw new NotSupportedException("Ten magazyn danych nie wykonuje takiego SQL");
         }
 
         internal virtual SelectedData ExecuteQuery(string sql)
         {
-            throw new NotSupportedException("Magazyn danych w pamięci nie wykonuje SQL");
+            throw new NotSupportedException("Ten magazyn danych nie wykonuje takiego SQL");
         }
 
         public virtual void Dispose() { }
@@ -292,18 +319,8 @@ namespace DevExpress.Xpo.DB
 
         private List<Dictionary<string, object>> Rows(MySqlCommand command)
         {
-            var rows = new List<Dictionary<string, object>>();
             using (var reader = command.ExecuteReader())
-            {
-                while (reader.Read())
-                {
-                    var row = NewRow();
-                    for (int i = 0; i < reader.FieldCount; i++)
-                        row[reader.GetName(i)] = reader.IsDBNull(i) ? null : reader.GetValue(i);
-                    rows.Add(row);
-                }
-            }
-            return rows;
+                return Rows(reader);
         }
 
         /// <summary>Runs a statement on the class's table; a missing table is created first when the schema may be created.</summary>
@@ -483,17 +500,7 @@ namespace DevExpress.Xpo.DB
                 using (var reader = Command(sql).ExecuteReader())
                 {
                     do
-                    {
-                        var rows = new List<SelectStatementResultRow>();
-                        while (reader.Read())
-                        {
-                            var values = new object[reader.FieldCount];
-                            for (int i = 0; i < values.Length; i++)
-                                values[i] = reader.IsDBNull(i) ? null : reader.GetValue(i);
-                            rows.Add(new SelectStatementResultRow(values));
-                        }
-                        results.Add(new SelectStatementResult(rows.ToArray()));
-                    }
+                        results.Add(new SelectStatementResult(Values(reader).Select(v => new SelectStatementResultRow(v)).ToArray()));
                     while (reader.NextResult());
                 }
                 return new SelectedData(results.ToArray());

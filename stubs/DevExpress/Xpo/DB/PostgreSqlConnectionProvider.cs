@@ -55,36 +55,15 @@ namespace DevExpress.Xpo.DB
             }
         }
 
-        private static List<object[]> Read(NpgsqlCommand command, out string[] names)
-        {
-            var rows = new List<object[]>();
-            using (var reader = command.ExecuteReader())
-            {
-                names = Enumerable.Range(0, reader.FieldCount).Select(reader.GetName).ToArray();
-                while (reader.Read())
-                {
-                    var values = new object[reader.FieldCount];
-                    for (int i = 0; i < values.Length; i++)
-                        values[i] = reader.IsDBNull(i) ? null : reader.GetValue(i);
-                    rows.Add(values);
-                }
-            }
-            return rows;
-        }
-
         /// <summary>All rows of the class's table; the session applies the criteria.</summary>
         internal override List<Dictionary<string, object>> Select(XPClassInfo ci, CriteriaOperator criteria, out bool filtered)
         {
             filtered = false;
-            string[] names = null;
-            var rows = Sql("SELECT * FROM \"" + ci.TableName + "\"", c => Read(c, out names));
-            return rows.Select(values =>
+            return Sql("SELECT * FROM \"" + ci.TableName + "\"", c =>
             {
-                var row = NewRow();
-                for (int i = 0; i < names.Length; i++)
-                    row[names[i]] = values[i];
-                return row;
-            }).ToList();
+                using (var reader = c.ExecuteReader())
+                    return Rows(reader);
+            });
         }
 
         internal override object SelectColumn(XPClassInfo ci, object key, string column)
@@ -127,22 +106,10 @@ namespace DevExpress.Xpo.DB
             throw new NotSupportedException("Baza PostgreSQL jest tylko do odczytu");
         }
 
-        internal override int ExecuteNonQuery(string sql)
-        {
-            return Sql(sql, c => c.ExecuteNonQuery());
-        }
-
         internal override object ExecuteScalar(string sql)
         {
             object value = Sql(sql, c => c.ExecuteScalar());
             return value is DBNull ? null : value;
-        }
-
-        internal override SelectedData ExecuteQuery(string sql)
-        {
-            string[] names;
-            var rows = Sql(sql, c => Read(c, out names));
-            return new SelectedData(new SelectStatementResult(rows.Select(v => new SelectStatementResultRow(v)).ToArray()));
         }
     }
 }

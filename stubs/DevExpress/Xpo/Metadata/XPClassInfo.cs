@@ -36,11 +36,6 @@ namespace DevExpress.Xpo.Metadata
             }
         }
 
-        public XPClassInfo GetClassInfo(object obj)
-        {
-            return GetClassInfo(obj.GetType());
-        }
-
         public IEnumerable<ReflectionClassInfo> Classes
         {
             get { lock (classes) return classes.Values.ToList(); }
@@ -129,8 +124,6 @@ namespace DevExpress.Xpo.Metadata
                 }
             }
             KeyProperty = members.FirstOrDefault(m => m.IsKey) ?? members.FirstOrDefault(m => m.Name == "Oid");
-            if (KeyProperty != null)
-                KeyProperty.IsKey = true;
         }
 
         public override string ToString()
@@ -153,7 +146,7 @@ namespace DevExpress.Xpo.Metadata
         public string Name { get; }
         public string MappingField { get; }
         public Type MemberType { get; }
-        internal bool IsKey { get; set; }
+        internal bool IsKey { get; private set; }
         internal bool IsAutoGenerate { get; }
         internal bool IsPersistent { get; }
         internal bool IsDelayed { get; }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.ComponentModel;
 using System.Reflection.Emit;
+using CopyEventHandlers = EKW.Classes.Reflection.CopyEventHandlers;
 
 
 

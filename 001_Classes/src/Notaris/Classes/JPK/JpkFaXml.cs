@@ -18,7 +18,7 @@ using FENLETEC.Classes.JPK.FA;
 using FENLETEC.Classes.XPO.Database;
 using DevExpress.Xpo;
 using FENLETEC.Classes.XPO.Extensions;
-using static FENLETEC.Classes.XPO.XPDB;
+using FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.Classes.Control;
 
 namespace FENLETEC.Classes.JPK

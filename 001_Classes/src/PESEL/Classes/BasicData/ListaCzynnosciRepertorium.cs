@@ -28,10 +28,7 @@ namespace FENLETEC.Classes.BasicData
         public static ListaCzynnosciRepertorium CreateMsNot(DateTime data)
         {
             ListaCzynnosciRepertorium lista = new ListaCzynnosciRepertorium();
-            DataTable vTable = BD.SExQueryDT("SELECT id_czynnosci, id_uslugodawcy, id_zast_not, id_ref_czy, numer_repertorium, numerRepC, numerRepRef, " +
-                                             "rodzina_oplat, data, znacznik_czasu, strony, tresc, potwierdzenie_odbioru, dane_faktury, uwagi, " +
-                                             "autor, komentarz, status, tytul, numer_aktu, analiza_uwagi, analiza_opis, analiza_data, analiza_id_uslugodawcy " +
-                                             "FROM Czynnosc WHERE data='" + Convertions.DateRToM(data, Convertions.DateMode.yyyyMMdd) +
+            DataTable vTable = BD.SExQueryDT("SELECT * FROM Czynnosc WHERE data='" + Convertions.DateRToM(data, Convertions.DateMode.yyyyMMdd) +
                                              "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY id_czynnosci;");
             foreach (DataRow vRow in vTable.Rows)
             {

@@ -7,7 +7,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Threading;
-using static FENLETEC.Classes.XPO.XPDB;
+using FENLETEC.Classes.XPO.XPDB;
+using FENLETEC.Classes.Display;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 
 namespace FENLETEC.Classes.eDeklaracje.SD2.N6V1_2E
 {
-    public class eSD2 : eDeklaracjaBase<FENLETEC.Classes.SD2.N6V1_2E.Deklaracja>, IeDeklaracjaSD2
+    public class eSD2 : eDeklaracja1<FENLETEC.Classes.SD2.N6V1_2E.Deklaracja>, IeDeklaracjaSD2
     {
         public static DateTime DataOdS
         {

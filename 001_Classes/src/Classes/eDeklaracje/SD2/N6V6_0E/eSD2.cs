@@ -40,7 +40,7 @@ namespace FENLETEC.Classes.eDeklaracje.SD2.N6V6_0E
         }
     }
 
-    public class eSD2 : eDeklaracjaBase<FENLETEC.Classes.SD2.N6V6_0E.Deklaracja>, IeDeklaracjaSD2
+    public class eSD2 : eDeklaracja2<FENLETEC.Classes.SD2.N6V6_0E.Deklaracja>, IeDeklaracjaSD2
     {
         public static DateTime DataOdS
         {

@@ -9,7 +9,7 @@ using FENLETEC.Classes.Properties;
 
 namespace FENLETEC.Classes.eDeklaracje.PCC2.N7V6_0E
 {
-    public class ePCC2 : eDeklaracjaBase<Deklaracja>, IeDeklaracjaPCC2, IeDeklaracjaSD2
+    public class ePCC2 : eDeklaracja2<Deklaracja>, IeDeklaracjaPCC2, IeDeklaracjaSD2
     {
 
         public static DateTime DataOdS

@@ -6,7 +6,7 @@ namespace FENLETEC.Classes.DBQueries
 	{
 		public UpdateDataBaseVersion2_3_0()
 		{
-			queries = new FENLETEC.DataBase.Queries();
+			queries = new DataBase.Queries();
 			queries.AddRange( CreateBazaWspolnychDokumentowTable.Create() );
 			queries.AddRange( CreateListaTable.Create() );
 			queries.AddRange( CreateNaglowekTable.Create() );
@@ -33,7 +33,7 @@ namespace FENLETEC.Classes.DBQueries
 			queries.Add( "ALTER IGNORE TABLE uslugodawca MODIFY COLUMN numer_konta VARCHAR(30)" );
 		}
 
-		public static FENLETEC.DataBase.Queries Create()
+		public static DataBase.Queries Create()
 		{
 			return ( new UpdateDataBaseVersion2_3_0() ).Queries;
 		}

@@ -6,7 +6,7 @@ namespace FENLETEC.Classes.DBQueries
 	{
 		public UpdateDataBaseVersion2_4_0()
 		{
-			queries = new FENLETEC.DataBase.Queries( CreatePowiazanieKTKATable.Create() );
+			queries = new DataBase.Queries( CreatePowiazanieKTKATable.Create() );
 			queries.AddRange( CreateDaneKartyNotariuszaTable.Create() );
 
 			// polaczenie karta_transakcji i powiazanie_kt_ka
@@ -77,7 +77,7 @@ namespace FENLETEC.Classes.DBQueries
 			queries.Add( "DELETE FROM autotext_klient WHERE text=' '" );
 		}
 
-		public static FENLETEC.DataBase.Queries Create()
+		public static DataBase.Queries Create()
 		{
 			return ( new UpdateDataBaseVersion2_4_0() ).Queries;
 		}

@@ -6,7 +6,7 @@ namespace FENLETEC.Classes.DBQueries
 	{
 		public UpdateDataBaseVersion2_5_0()
 		{
-			queries = new FENLETEC.DataBase.Queries();
+			queries = new DataBase.Queries();
 			queries.AddRange( CreateRaportKasowyTable.Create() );
 			queries.AddRange( CreatePrzelewTable.Create() );
 			queries.Add( "ALTER IGNORE TABLE powiazanie_czynnosc_faktura ADD COLUMN tytul_oplaty TEXT NOT NULL DEFAULT ''" );
@@ -64,7 +64,7 @@ namespace FENLETEC.Classes.DBQueries
 			queries.Add( "ALTER IGNORE TABLE powiazanie_czynnosc_wypis ADD INDEX (id_wypisu)" );
 		}
 
-		public static FENLETEC.DataBase.Queries Create()
+		public static DataBase.Queries Create()
 		{
 			return ( new UpdateDataBaseVersion2_5_0() ).Queries;
 		}

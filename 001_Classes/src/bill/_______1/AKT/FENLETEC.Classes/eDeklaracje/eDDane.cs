@@ -1,4 +1,6 @@
 namespace FENLETEC.Classes.eDeklaracje {
+    using FENLETEC.Classes.Api.Teryt;
+    using FENLETEC.Classes.Api.Teryt.WojewodztwoService;
     using FENLETEC.Classes.XPO.Database;
     using System;
     using System.Collections.Generic;

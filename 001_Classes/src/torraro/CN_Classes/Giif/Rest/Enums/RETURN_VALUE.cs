@@ -57,8 +57,5 @@ namespace FENLETEC.Classes.GiiF.Rest
         NO_NIP = -17,
         BAD_URL_FORMAT = -18,
         NO_ORGANIZATION_NAME = -19,
-
-        // organizacja (instytucja obowiazana) nieaktywna w systemie GIIF
-        ORGANIZATION_NOT_ACTIVE = -20,
     }
 }

@@ -449,7 +449,7 @@ namespace FENLETEC.Controls.Repertorium {
           dos.Pesel = kl.Pesel;
           dos.Poczta = tk.TextAfterFraze(EdytorConfiguration.Edytor.AutoOpisEKW.poczta, ",\r\n", "");
           dos.Regon = kl.Regon;
-          dos.Rodzaj = kl.RodzajOsoby == FENLETEC.Classes.XPO.Database.RodzajOsobyEnum.OsobaFizyczna ? "F" : "O";
+          dos.Rodzaj = kl.RodzajOsoby == FENLETEC.Classes.XPO.Database.RodzajOsobyEnum.Fizyczna ? "F" : "O";
           dos.Siedziba = kl.Siedziba_firmy;
           dos.Typ = "";
           dos.Ulica = kl.Ulica;

@@ -22,16 +22,6 @@ namespace EKW.Classes.Attributes
                 { }
             return att;
         }
-
-        public static T From<T>(Type type) where T : Attribute
-        {
-            return Attribute.GetCustomAttribute(type, typeof(T)) as T;
-        }
-
-        public static T From<T>(object obj) where T : Attribute
-        {
-            return obj == null ? null : From<T>(obj.GetType());
-        }
     }
 
     [AttributeUsage(AttributeTargets.Method)]

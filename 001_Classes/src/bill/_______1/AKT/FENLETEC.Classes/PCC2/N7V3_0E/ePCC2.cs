@@ -1,6 +1,5 @@
 namespace FENLETEC.Classes.PCC2.N7V3_0E {
     using System.Xml.Serialization;
-    using TKodGminy = FENLETEC.Classes.PCC2.N7V1_2E.TKodGminy;
     
 
     /// <remarks/>
