@@ -50,13 +50,13 @@ namespace Notaris.Tests
             Assert.Equal(3310, EdytorConfiguration.Edytor.Port);
 
             string ip = RepertoriumConfiguration.IP;
-            RepertoriumConfiguration.IP = "10.0.0.5";
+            RepertoriumConfiguration.IP = "localhost";
             RepertoriumConfiguration.Haslo = "DB_PASSWORD";
             RepertoriumConfiguration.Save();
             RepertoriumConfiguration.IP = ip;
             RepertoriumConfiguration.Haslo = "";
             RepertoriumConfiguration.Load();
-            Assert.Equal("10.0.0.5", RepertoriumConfiguration.IP);
+            Assert.Equal("localhost", RepertoriumConfiguration.IP);
             Assert.Equal("DB_PASSWORD", RepertoriumConfiguration.Haslo);
             RepertoriumConfiguration.IP = ip;
             RepertoriumConfiguration.Haslo = "";

@@ -23,6 +23,7 @@ namespace Notaris.Tests
             Assert.Equal(3600, CalcOplaty.FCalcOplataSadowa(50000, 1), 2);
             Assert.Equal(100000, CalcOplaty.FCalcOplataSadowa(5000000, 1), 2);
             Assert.Equal(12.4, CalcOplaty.FCalcPCC(617, 2), 2);
+            Assert.Equal(12.3, CalcOplaty.FCalcPCC(612.5, 2), 2);
         }
 
         [Fact]

@@ -195,7 +195,7 @@ namespace FENLETEC.Classes
                 }
                 else
                 {
-                    dana = Decimal.Round(dana, 1);
+                    dana = Decimal.Round(dana, 1, MidpointRounding.AwayFromZero);
                 }
             }
             return dana;

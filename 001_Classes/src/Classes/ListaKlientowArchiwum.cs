@@ -151,7 +151,7 @@ namespace FENLETEC.Classes.BasicData
             try
             {
                 // klienty
-                DataTable dtKlient = BD.SExQueryDT("SELECT id_klienta, typ, imie, nazwisko, nazwa, ulica, numer_domu, numer_lokalu, kod_pocztowy, miejscowosc, kraj, adres, obywatelstwo, mail, rodzaj, tel, fax, nip, pesel, regon, rodzaj_dokumentu_tozsamosci, numer_dokumentu_tozsamosci, numer_konta, numer_rejestru_sadowego, numer_swift, dodatkowe_informacje, komentarz, walidacja FROM Klient_archiwum");
+                DataTable dtKlient = BD.SExQueryDT("SELECT * FROM Klient_archiwum");
                 foreach (DataRow r in dtKlient.Rows)
                 {
                     list.Add(KlientArchiwum.Create(r));
@@ -178,7 +178,7 @@ namespace FENLETEC.Classes.BasicData
             {
 
                 // klienty
-                DataTable dtKlient = BD.SExQueryDT("SELECT Klient_archiwum.id_klienta, typ, imie, nazwisko, nazwa, ulica, numer_domu, numer_lokalu, kod_pocztowy, miejscowosc, kraj, adres, obywatelstwo, mail, rodzaj, tel, fax, nip, pesel, regon, rodzaj_dokumentu_tozsamosci, numer_dokumentu_tozsamosci, numer_konta, numer_rejestru_sadowego, numer_swift, opis, dodatkowe_informacje, komentarz, walidacja FROM Klient_archiwum INNER JOIN Powiazanie_czynnosc_klient USING(id_klienta) WHERE Powiazanie_czynnosc_klient.id_czynnosci='" + idCzynnosci.ToString() + "'");
+                DataTable dtKlient = BD.SExQueryDT("SELECT Klient_archiwum.* FROM Klient_archiwum INNER JOIN Powiazanie_czynnosc_klient USING(id_klienta) WHERE Powiazanie_czynnosc_klient.id_czynnosci='" + idCzynnosci.ToString() + "'");
                 foreach (DataRow r in dtKlient.Rows)
                 {
                     list.Add(KlientArchiwum.Create(r));

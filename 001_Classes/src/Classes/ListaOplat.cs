@@ -324,7 +324,7 @@ namespace FENLETEC.Classes.BasicData
             {
                 ListaOplat list = new ListaOplat();
 
-                DataTable dtOplata = BD.SExQueryDT("SELECT id_oplaty, wartosc_przedmiotu, grupa_podatkowa, podatek_od_spadkow_i_darowizn, stawka_podatku, podatek_od_czynnosci_cywilnoprawnych, oplata_skarbowa, oplata_sadowa, oplata_za_druk_ksiegi_wieczystej, wynagrodzenie_notariusza, podatek_vat, wplaty_na_rachunki_dysponentow, do_zestawienia_sd, do_zestawienia_pcc, pcc_od_s_kap, do_zestawienia_ug, do_zestawienia_os, do_zestawienia_odkw, id_klienta_do_sd, id_klienta_do_pcc, id_klienta_do_ug, id_klienta_do_os, id_klienta_do_odkw FROM Oplata WHERE id_czynnosci='" + idCzynnosci.ToString() + "' ORDER BY id_oplaty");
+                DataTable dtOplata = BD.SExQueryDT("SELECT * FROM Oplata WHERE id_czynnosci='" + idCzynnosci.ToString() + "' ORDER BY id_oplaty");
                 foreach (DataRow r in dtOplata.Rows)
                 {
                     list.Add(Oplata.Create(r));

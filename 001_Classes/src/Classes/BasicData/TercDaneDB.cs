@@ -64,7 +64,7 @@ namespace FENLETEC.Classes.BasicData
 
         public string InsertQuery()
         {
-            return "INSERT INTO terc " +
+            return "INSERT INTO terc (id_terc, kod, nazwa, nazwa_dod, stan_na, aktywne_od, aktywne_do) " +
                 "VALUES ('" + "0" +
                 "','" + Convertions.StringToMysqlString(Dane.Kod) + "', '" +
                 Convertions.StringToMysqlString(Dane.Nazwa) + "', '" +

@@ -418,6 +418,7 @@ namespace FENLETEC.Classes.Configuration
 
 			reader.Close();
 			initialized = true;
+			BD.SBD = new BD(DBParameter());
 		}
 
 		/// <summary>

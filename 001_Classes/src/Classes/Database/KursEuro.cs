@@ -276,7 +276,7 @@ namespace FENLETEC.Classes.DataBase
 		/// <param name="wartoscUsd">wartość dolar amerykański</param>
 		public static void DodajDoBazy(int nrTab, DateTime data, double wartosc, double wartoscUsd)
 		{
-			BD.SExNonQuery("INSERT INTO kurs_euro VALUES("+nrTab+",'"+data.Date.ToString("yyyy-MM-dd")+"',"+Convertions.ToStringMySql(wartosc)+", "+Convertions.ToStringMySql(wartoscUsd)+")");
+			BD.SExNonQuery("INSERT INTO kurs_euro (nr_tabeli, data, wartosc, usd) VALUES("+nrTab+",'"+data.Date.ToString("yyyy-MM-dd")+"',"+Convertions.ToStringMySql(wartosc)+", "+Convertions.ToStringMySql(wartoscUsd)+")");
 		}
 		
 		/// <summary>
@@ -310,7 +310,7 @@ namespace FENLETEC.Classes.DataBase
 				dataPocz = dataPocz.AddDays(1);
 				while(dataPocz.Date <= dataKoncowa.Date)
 				{
-					BD.SExNonQuery("INSERT INTO kurs_euro VALUES(0,'"+dataPocz.Date.ToString("yyyy-MM-dd")+"',0,0)");
+					BD.SExNonQuery("INSERT INTO kurs_euro (nr_tabeli, data, wartosc, usd) VALUES(0,'"+dataPocz.Date.ToString("yyyy-MM-dd")+"',0,0)");
 					dataPocz = dataPocz.AddDays(1);
 				}
 			}

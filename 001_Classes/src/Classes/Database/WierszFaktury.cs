@@ -156,7 +156,7 @@ namespace FENLETEC.Classes.XPO.Database
                 }
                 else
                 {
-                    ret = Netto * Ilosc;
+                    ret = Netto;
                 }
                 return ret;
             }
@@ -173,7 +173,7 @@ namespace FENLETEC.Classes.XPO.Database
                 }
                 else
                 {
-                    ret = Netto * Ilosc;
+                    ret = KwotaVat;
                 }
                 return ret;
             }

@@ -106,21 +106,23 @@ namespace DevExpress.Xpo.Metadata
             var persistent = (PersistentAttribute)Attribute.GetCustomAttribute(ClassType, typeof(PersistentAttribute), true);
             TableName = !string.IsNullOrEmpty(persistent?.MapTo) ? persistent.MapTo : ClassType.Name;
             var seen = new HashSet<string>();
+            // derived classes first, so that their overrides win, but each class's members go before its subclasses' (the columns' order)
             for (Type t = ClassType; t != null && t != typeof(XPBaseObject); t = t.BaseType)
             {
                 const BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+                int at = 0;
                 foreach (PropertyInfo p in t.GetProperties(flags))
                 {
                     if (p.GetIndexParameters().Length > 0 || !seen.Add(p.Name))
                         continue;
                     var member = XPMemberInfo.FromProperty(this, p);
                     if (member != null)
-                        members.Add(member);
+                        members.Insert(at++, member);
                 }
                 foreach (FieldInfo f in t.GetFields(flags))
                 {
                     if (f.IsDefined(typeof(PersistentAttribute), true) && seen.Add(f.Name))
-                        members.Add(new XPMemberInfo(this, f.Name, f.FieldType, f, null));
+                        members.Insert(at++, new XPMemberInfo(this, f.Name, f.FieldType, f, null));
                 }
             }
             KeyProperty = members.FirstOrDefault(m => m.IsKey) ?? members.FirstOrDefault(m => m.Name == "Oid");

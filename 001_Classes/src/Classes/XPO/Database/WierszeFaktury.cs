@@ -25,10 +25,10 @@ namespace FENLETEC.Classes.XPO.Database {
 					cur.Grupa = op.Grupa;
 					cur.Ilosc = Convert.ToDecimal(op.Ilosc);
 					cur.NettoJednostkowo = Convert.ToDecimal(op.NettoJednostkowo);
+					cur.StawkaPodatku = op.StawkaPodatku;
 					cur.Netto = Convert.ToDecimal(op.Wynagrodzenie_netto);
 					cur.KwotaVat = Convert.ToDecimal(op.KwotaVAT);
 					cur.Opis = op.Tytul_oplaty;
-					cur.StawkaPodatku = op.StawkaPodatku;
 					Wiersze.Add(cur);
 				}
 				if (op.Czynnosc != null) cur.Czynnosci.Add(new CzynnoscWierszaFaktury(op.Czynnosc));

@@ -228,7 +228,7 @@ namespace FENLETEC.Classes.BasicData
         /// <returns></returns>
         public string InsertQuery()
         {
-            return "INSERT INTO uslugodawca VALUES ('0'," +
+            return "INSERT INTO uslugodawca (id_uslugodawcy, imie, nazwisko, nazwa, ulica, numer_domu, numer_lokalu, kod_pocztowy, poczta, miejscowosc, gmina, powiat, wojewodztwo, kraj, adres, mail, tel, nip, regon, numer_konta, numer_jednostki_organizacyjnej, oznaczenie_instytucji_obowiazanej, sciezka_do_zapisu, sciezka_do_aplikacji, przedrostek_numeru_dokumentu, miejscowosc_karty, jednostka_karty, obywatelstwo_pwd_karty, kraj_pwd_karty, kraj_pwjd_karty, kraj_b_karty, wojewodztwo_zamieszkania, powiat_zamieszkania, gmina_zamieszkania, ulica_zamieszkania, nr_domu_zamieszkania, nr_lokalu_zamieszkania, miejscowosc_zamieszkania, kod_pocztowy_zamieszkania, poczta_zamieszkania, data_urodzenia_notariusza, imie_ojca_notariusza, imie_matki_notariusza, pesel_notariusza, ug01, ug02, ug03, ug04, ug05, ug06) VALUES ('0'," +
                 "'" + Convertions.StringToMysqlString(Dane.Imie) + "', " +
                 "'" + Convertions.StringToMysqlString(Dane.Nazwisko) + "', " +
                 "'" + Convertions.StringToMysqlString(Dane.Nazwa) + "', " +
@@ -312,7 +312,7 @@ namespace FENLETEC.Classes.BasicData
             }
             else
             {
-                mBD.ExNonQuery("LOCK TABLE uslugodawca WRITE;", 15);
+                mBD.ExNonQuery("LOCK TABLE uslugodawca WRITE, osoba_giif WRITE;", 15);
                 mBD.ExNonQuery(this.InsertQuery(),15);
                 this.Dane.IdUslugodawcy = (long)mBD.ExQueryScalar("SELECT MAX(id_uslugodawcy) FROM uslugodawca;");
                 mBD.ExNonQuery(this.Dane.OsobaGiiF1.DeleteQuery(), 15);

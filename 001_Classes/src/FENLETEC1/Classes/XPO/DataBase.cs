@@ -7,6 +7,7 @@ using MySql.Data.MySqlClient;
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 
@@ -349,6 +350,10 @@ namespace FENLETEC.Classes.XPO
 			try
 			{
 				_session.UpdateSchema(persistentTypes);
+				if (_session.GetObjectByKey<XPOstatnie_id>(1) == null)
+					new XPOstatnie_id(_session).Save();
+				foreach (string sql in FluNH.Entities.ZestJpk.Query_CreateTeable().Concat(FluNH.Entities.ZestJpkFa.Query_CreateTeable()))
+					_session.ExecuteNonQuery(sql);
 				if (!isInTransaction)
 				{
 					_session.CommitTransaction();

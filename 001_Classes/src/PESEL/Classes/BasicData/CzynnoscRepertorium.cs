@@ -57,11 +57,15 @@ namespace FENLETEC.Classes.BasicData
                                     ListaRodzajow rodzaje, bool rodzajeInitialized)
         {
             this.dane = dane;
+            this.uslugodawca = uslugodawca;
+            this.zastepcaUslugodawcy = zastNotariusza;
+            this.referentCzy = refCzynnosci;
             this.oplaty = oplaty;
             this.klienci = klienci;
             this.rodzaje = rodzaje;
 
             this.daneInitialized = daneInitialized;
+            this.uslugodawcaInitialized = uslugodawcaInitialized;
             this.oplatyInitialized = oplatyInitialized;
             this.klienciInitialized = klienciInitialized;
             this.rodzajeInitialized = rodzajeInitialized;

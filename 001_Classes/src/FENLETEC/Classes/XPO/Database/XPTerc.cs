@@ -523,7 +523,7 @@ namespace FENLETEC.Classes.XPO.Database
                 string krj = (i.WojPo + i.PowPo + i.GmiPo + i.RodzPo).Replace(@" ", "").Trim(new char[] { '\r', '\n', '\t', ' ' });
 
                 DateTime stanPo = DateTime.Parse(i.StanPo);
-                DateTime stanPrzed = DateTime.Parse(i.StanPrzed);
+                DateTime.TryParse(i.StanPrzed, out DateTime stanPrzed);
 
                 XPTerc lastUpdateObj = null;
                 if ("MU".Contains(i.TypKorekty))
@@ -610,7 +610,7 @@ namespace FENLETEC.Classes.XPO.Database
                 string krj = (i.WojPo + i.PowPo + i.GmiPo + i.RodzPo).Replace(@" ", "").Trim(new char[] { '\r', '\n', '\t', ' ' });
 
                 DateTime stanPo = DateTime.Parse(i.StanPo);
-                DateTime stanPrzed = DateTime.Parse(i.StanPrzed);
+                DateTime.TryParse(i.StanPrzed, out DateTime stanPrzed);
 
                 XPTerc lastUpdateObj = null;
                 if ("MU".Contains(i.TypKorekty))

@@ -172,7 +172,7 @@ namespace FENLETEC.Classes.XPO.Database
                 TercKodPrzed = $"{xml.WojPrzed}{xml.PowPrzed}{xml.GmiPrzed}{xml.RodzPrzed}".Replace(" ", "").Trim(("\r\n\t ").ToArray());
                 TercKodPo = $"{xml.WojPo}{xml.PowPo}{xml.GmiPo}{xml.RodzPo}".Replace(" ", "").Trim(("\r\n\t ").ToArray());
                 DateTime dateP = DateTime.Parse(xml.StanPo);
-                DateTime dateO = DateTime.Parse(xml.StanPrzed);
+                DateTime.TryParse(xml.StanPrzed, out DateTime dateO);
                 XPSimc xpSimc = null;
 
                 if ("PZU".Contains(xml.TypKorekty))

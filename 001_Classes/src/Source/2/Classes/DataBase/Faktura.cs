@@ -153,7 +153,7 @@ namespace FENLETEC.Classes.DataBase
         private FENLETEC.DataBase.Queries Save(bool insert)
         {
             if (insert)
-                return new Queries("INSERT INTO Faktura VALUES('',"
+                return new Queries("INSERT INTO Faktura (id_faktury, numer_faktury, id_uslugodawcy, id_klienta, data_czynnosci, data_faktury, data_platnosci, forma_zaplaty) VALUES('',"
                     + "'" + Escape(this.numer) + "',"
                     + "'" + this.idUslugodawcy.ToString() + "',"
                     + "'" + this.idKlienta.ToString() + "',"
@@ -168,7 +168,7 @@ namespace FENLETEC.Classes.DataBase
                     + "id_klienta='" + this.idKlienta.ToString() + "', "
                     + "data_czynnosci='" + Convertions.DateRToM(this.dataCzynnosci, Convertions.DateMode.yyyyMMdd) + "', "
                     + "data_faktury='" + Convertions.DateRToM(this.dataFaktury, Convertions.DateMode.yyyyMMdd) + "', "
-                    + "znacznik_czasu='" + Convertions.DateRToM(this.znacznikCzasu, Convertions.DateMode.yyyyMMdd) + "', "
+                    + "data_platnosci='" + Convertions.DateRToM(this.znacznikCzasu, Convertions.DateMode.yyyyMMdd) + "', "
                     + "forma_zaplaty='" + Escape(this.formaZaplaty) + "' "
                     + "WHERE id_faktury='" + this.id.ToString() + "'");
         }
@@ -204,7 +204,7 @@ namespace FENLETEC.Classes.DataBase
                     + "id_klienta, "
                     + "data_czynnosci, "
                     + "data_faktury, "
-                    + "znacznik_czasu, "
+                    + "data_platnosci AS znacznik_czasu, "
                     + "forma_zaplaty "
                     + "FROM Faktura "
                     + "WHERE id_faktury='" + id.ToString() + "'");
