@@ -58,10 +58,13 @@ namespace Notaris.Tests
         {
             Session s = CzystaBaza();
             s.ExecuteNonQuery("ALTER TABLE giiftransakcja DROP COLUMN DlaGiif");
-            s.ExecuteNonQuery("INSERT INTO informacja (data, wersja, operacja, osoba, komentarz) VALUES (NOW(), '4.1.13', 'Aktualizacja', 'System', '')");
+            s.ExecuteNonQuery("ALTER TABLE oplata DROP COLUMN oplata_za_wpis_crewan");
+            s.ExecuteNonQuery("INSERT INTO informacja (data, wersja, operacja, osoba, komentarz) VALUES (NOW(), '4.1.10', 'Aktualizacja', 'System', '')");
+            new XPKodus(s) { Kod = "1206", Nazwa = "URZĄD SKARBOWY KRAKÓW-PODGÓRZE", KodGIIF = "0000", Aktywne_od = new DateTime(2015, 1, 1), Aktywne_do = FENLETEC.DB.Vars.GetMaxDate() }.Save();
 
             Aktualizuj();
             Assert.Equal(FENLETEC.Classes.AKTVersion.ActualVersion, FENLETEC.Classes.DataBase.Informacja.CurrentDBVersion());
+            Assert.Equal("1206", s.ExecuteScalar("SELECT KodGIIF FROM kodus"));
             Assert.Equal(1, s.ExecuteQuery("SHOW KEYS FROM ulic WHERE Key_name = 'KodSimc_Idx'").ResultSet[0].Rows.Length);
             Assert.Equal(1, s.ExecuteQuery("SHOW COLUMNS FROM giiftransakcja LIKE 'DlaGiif'").ResultSet[0].Rows.Length);
 

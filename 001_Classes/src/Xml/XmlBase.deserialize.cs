@@ -65,7 +65,6 @@ namespace FENLETEC.Classes.Xml
                     catch (XmlSchemaValidationException ex)
                     {
                         vErr = ex.Message + "\r\n";
-                        return false;
                     }
                 }
 
@@ -78,7 +77,8 @@ namespace FENLETEC.Classes.Xml
                             doc.Schemas.Add(item.Link, new XmlTextReader(new StringReader(item.Xsd)));
                         }
                     }
-                    doc.Schemas.Add(XmlSchema.Read(new XmlTextReader(new StringReader(xsdStr)), null));
+                    if (!xsd_1_ok)
+                        doc.Schemas.Add(XmlSchema.Read(new XmlTextReader(new StringReader(xsdStr)), null));
                     xsd_2_ok = true;
                 }
                 catch (Exception ex)
