@@ -25,6 +25,7 @@ namespace Notaris.Tests
             Session s = XPDB.NotarisXDB.SesionNew();
             foreach (var t in s.ExecuteQuery("SHOW FULL TABLES").ResultSet[0].Rows)
                 s.ExecuteNonQuery("DROP " + (t.Values[1].ToString() == "VIEW" ? "VIEW" : "TABLE") + " `" + t.Values[0] + "`");
+            XPDB.NotarisXDB = null; // nowa sesja programu, bez obiektów usuniętych tabel
             XPDB.NotarisXDB.CreateTableAll();
             return s;
         }

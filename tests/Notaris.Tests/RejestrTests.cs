@@ -47,16 +47,22 @@ namespace Notaris.Tests
 
         private static CzynnoscRepertorium ZapiszCzynnosc(string tytul, double wynagrodzenie, params string[] nazwiska)
         {
+            return ZapiszCzynnosc(DateTime.Today, 0, tytul, wynagrodzenie, nazwiska);
+        }
+
+        /// <summary>Czynność z opłatą i klientami zapisana jak w OperationDetails; rodzina 0 - nowa rodzina opłat.</summary>
+        internal static CzynnoscRepertorium ZapiszCzynnosc(DateTime data, long rodzina, string tytul, double wynagrodzenie, params string[] nazwiska)
+        {
             var czynnosc = new CzynnoscRepertorium();
             czynnosc.Dane.Tytul = tytul;
-            czynnosc.Dane.Data = DateTime.Today;
+            czynnosc.Dane.Data = data;
             czynnosc.Oplaty.Add(new Oplata { WartoscPrzedmiotu = 100000, WynagrodzenieNotariusza = wynagrodzenie, PodatekVAT = wynagrodzenie * 0.23, PodatekOdCzynnosciCywilnoprawnych = 2000, DoZestawieniaPCC = true });
             foreach (string nazwisko in nazwiska)
                 czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Jan", Nazwisko = nazwisko, Pesel = "80010112345", StronaCzynnosci = true });
 
             var ostatnie = new OstatnieId();
             ostatnie.Load();
-            Assert.NotEqual(-2, BD.SExNonQuery(czynnosc.Save(ostatnie)));
+            Assert.NotEqual(-2, BD.SExNonQuery(rodzina == 0 ? czynnosc.Save(ostatnie) : czynnosc.Save(ostatnie, rodzina)));
             ostatnie.Save();
             return czynnosc;
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Drawing;
 
-using ELNEDOR.Drawing;
 using System.Data;
 using System.Windows.Forms;
 

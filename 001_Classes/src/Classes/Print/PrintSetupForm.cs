@@ -47,6 +47,7 @@ namespace ELNEDOR.PrintLib
         public PrintSetupForm(PrintSettings ps)
         {
             InitializeComponent();
+            PrintSettings = ps;
         }
 
         public new DialogResult ShowDialog()

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ELNEDOR.Drawing;
 using System.Drawing.Imaging;
 using System.ComponentModel;
 using System.ComponentModel.Design;

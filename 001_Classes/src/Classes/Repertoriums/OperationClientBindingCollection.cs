@@ -4,7 +4,6 @@ using System.Collections;
 
 using FENLETEC.DB;
 using FENLETEC.Classes.Central;
-using FENLETEC.Classes.Repertoriums.DoubleShots;
 
 namespace FENLETEC.Classes
 {
@@ -68,14 +67,14 @@ namespace FENLETEC.Classes
 
                 if (nazwisko)
                 {
-                    dt = BD.SExQueryDT("SELECT numer_repertorium, data, tytul, nazwa FROM Czynnosc INNER JOIN Powiazanie_czynnosc_klient ON Czynnosc.id_czynnosci=Powiazanie_czynnosc_klient.id_czynnosci " +
-                        "INNER JOIN Klient ON Powiazanie_czynnosc_klient.id_klienta=Klient.id_klienta WHERE data='" + Convertions.DateRToM(date, Convertions.DateMode.yyyyMMdd) +
+                    dt = BD.SExQueryDT("SELECT numer_repertorium, data, tytul, IF(imie = '' OR nazwisko = '', nazwa, CONCAT(imie, ' ', nazwisko)) AS nazwa FROM Czynnosc INNER JOIN Powiazanie_czynnosc_klient ON Czynnosc.id_czynnosci=Powiazanie_czynnosc_klient.id_czynnosci " +
+                        "INNER JOIN Klient_archiwum AS Klient ON Powiazanie_czynnosc_klient.id_klienta=Klient.id_klienta WHERE data='" + Convertions.DateRToM(date, Convertions.DateMode.yyyyMMdd) +
                         "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY Klient.nazwisko, Klient.imie, Czynnosc.id_czynnosci");
                 }
                 else
                 {
-                    dt = BD.SExQueryDT("SELECT numer_repertorium, data, tytul, nazwa FROM Czynnosc INNER JOIN Powiazanie_czynnosc_klient ON Czynnosc.id_czynnosci=Powiazanie_czynnosc_klient.id_czynnosci " +
-                        "INNER JOIN Klient ON Powiazanie_czynnosc_klient.id_klienta=Klient.id_klienta WHERE data='" + Convertions.DateRToM(date, Convertions.DateMode.yyyyMMdd) +
+                    dt = BD.SExQueryDT("SELECT numer_repertorium, data, tytul, IF(imie = '' OR nazwisko = '', nazwa, CONCAT(imie, ' ', nazwisko)) AS nazwa FROM Czynnosc INNER JOIN Powiazanie_czynnosc_klient ON Czynnosc.id_czynnosci=Powiazanie_czynnosc_klient.id_czynnosci " +
+                        "INNER JOIN Klient_archiwum AS Klient ON Powiazanie_czynnosc_klient.id_klienta=Klient.id_klienta WHERE data='" + Convertions.DateRToM(date, Convertions.DateMode.yyyyMMdd) +
                         "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY Czynnosc.id_czynnosci, Klient.nazwisko, Klient.imie");
                 }
 
@@ -95,15 +94,15 @@ namespace FENLETEC.Classes
 
                 if (nazwisko)
                 {
-                    dt = BD.SExQueryDT("SELECT numer_repertorium, data, tytul, nazwa FROM Czynnosc INNER JOIN Powiazanie_czynnosc_klient ON Czynnosc.id_czynnosci=Powiazanie_czynnosc_klient.id_czynnosci " +
-                        "INNER JOIN Klient ON Powiazanie_czynnosc_klient.id_klienta=Klient.id_klienta WHERE data>='" + Convertions.DateRToM(start, Convertions.DateMode.yyyyMMdd) +
+                    dt = BD.SExQueryDT("SELECT numer_repertorium, data, tytul, IF(imie = '' OR nazwisko = '', nazwa, CONCAT(imie, ' ', nazwisko)) AS nazwa FROM Czynnosc INNER JOIN Powiazanie_czynnosc_klient ON Czynnosc.id_czynnosci=Powiazanie_czynnosc_klient.id_czynnosci " +
+                        "INNER JOIN Klient_archiwum AS Klient ON Powiazanie_czynnosc_klient.id_klienta=Klient.id_klienta WHERE data>='" + Convertions.DateRToM(start, Convertions.DateMode.yyyyMMdd) +
                         "' AND data<='" + Convertions.DateRToM(end, Convertions.DateMode.yyyyMMdd) +
                         "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY Klient.nazwisko, Klient.imie, Czynnosc.id_czynnosci");
                 }
                 else
                 {
-                    dt = BD.SExQueryDT("SELECT numer_repertorium, data, tytul, nazwa FROM Czynnosc INNER JOIN Powiazanie_czynnosc_klient ON Czynnosc.id_czynnosci=Powiazanie_czynnosc_klient.id_czynnosci " +
-                        "INNER JOIN Klient ON Powiazanie_czynnosc_klient.id_klienta=Klient.id_klienta WHERE data>='" + Convertions.DateRToM(start, Convertions.DateMode.yyyyMMdd) +
+                    dt = BD.SExQueryDT("SELECT numer_repertorium, data, tytul, IF(imie = '' OR nazwisko = '', nazwa, CONCAT(imie, ' ', nazwisko)) AS nazwa FROM Czynnosc INNER JOIN Powiazanie_czynnosc_klient ON Czynnosc.id_czynnosci=Powiazanie_czynnosc_klient.id_czynnosci " +
+                        "INNER JOIN Klient_archiwum AS Klient ON Powiazanie_czynnosc_klient.id_klienta=Klient.id_klienta WHERE data>='" + Convertions.DateRToM(start, Convertions.DateMode.yyyyMMdd) +
                         "' AND data<='" + Convertions.DateRToM(end, Convertions.DateMode.yyyyMMdd) +
                         "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY Czynnosc.id_czynnosci, Klient.nazwisko, Klient.imie");
                 }

@@ -3,11 +3,8 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using FENLETEC.DataBase;
-using FENLETEC.Classes.Settings;
 
-using FENLETEC.Classes.Repertoriums.DoubleShots;
 using FENLETEC.Classes.Central;
-using FENLETEC.Classes.Statements;
 
 namespace FENLETEC.Classes
 {
@@ -250,7 +247,7 @@ namespace FENLETEC.Classes
 
                 operation.Type = RepertoriumOperationData.PrintType.Repertorium;
                 operation.Widths = widths;
-                data = operation.Print(g, x, lx, width, height, draw, odd);
+                data = operation.Print(g, x, lx, width, height - (lx - y), draw, odd);
 
                 if (wholeOperation && operations.Count > 1)
                 {

@@ -521,6 +521,16 @@ namespace FENLETEC.DB
             return result;
         }
 
+        /// <summary>
+        /// Priorytet zestawu kwerend; Normal wykonuje je jak SExNonQuery(Queries)
+        /// </summary>
+        public enum QueryPriority { Normal }
+
+        public static int SExNonQuery(Queries kwerendy, QueryPriority priorytet)
+        {
+            return SExNonQuery(kwerendy);
+        }
+
         public static Object SExQueryScalar(string kwerenda)
         {
             SBD.polacz();

@@ -13,12 +13,20 @@ namespace FENLETEC.Classes
         private DateTime data;
         private DateTime znacznik;
         private string tresc;
+        private string strony;
+        private string faktura;
+        private string potwierdzenie;
+        private string uwagi;
 
         public long IdCzynnosci { get { return id; } set { id = value; } }
         public string NumerRepertorium { get { return numer; } set { numer = value; } }
         public DateTime DataCzynnosci { get { return data; } set { data = value; } }
         public DateTime ZnacznikCzasu { get { return znacznik; } set { znacznik = value; } }
         public string Tresc { get { return tresc; } set { tresc = value; } }
+        public string Strony { get { return strony; } set { strony = value; } }
+        public string DaneFaktury { get { return faktura; } set { faktura = value; } }
+        public string PotwierdzenieOdbioru { get { return potwierdzenie; } set { potwierdzenie = value; } }
+        public string Uwagi { get { return uwagi; } set { uwagi = value; } }
 
         public OperationData()
         {
@@ -27,6 +35,10 @@ namespace FENLETEC.Classes
             data = DateTime.Now.Date;
             znacznik = DateTime.Now;
             tresc = "";
+            strony = "";
+            faktura = "";
+            potwierdzenie = "";
+            uwagi = "";
         }
 
         public override string ToString()
@@ -42,6 +54,10 @@ namespace FENLETEC.Classes
             result.data = Convertions.DateMToR(reader["data"]);
             result.znacznik = Convertions.DateTimeMToR(reader["znacznik_czasu"].ToString());
             result.tresc = reader["tresc"].ToString();
+            result.strony = reader["strony"].ToString();
+            result.faktura = reader["dane_faktury"].ToString();
+            result.potwierdzenie = reader["potwierdzenie_odbioru"].ToString();
+            result.uwagi = reader["uwagi"].ToString();
             return result;
         }
     }

@@ -23,7 +23,17 @@ namespace ELNEDOR.PrintLib
         /// </summary>
         ConstSize = 0x02,
 
-        AllOnPage = 0x08
+        /// <summary>
+        /// Obszar nie jest dzielony między strony: gdy się nie mieści, przechodzi w całości na następną.
+        /// </summary>
+        NoDivide = 0x04,
+
+        AllOnPage = 0x08,
+
+        /// <summary>
+        /// Przy podziale obszaru między strony zajęta wysokość nie jest zaokrąglana do pełnych wierszy.
+        /// </summary>
+        NextPosition = 0x10
 
     }
 

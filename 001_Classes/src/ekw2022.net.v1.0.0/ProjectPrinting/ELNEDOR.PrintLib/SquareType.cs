@@ -49,6 +49,11 @@ namespace ELNEDOR.PrintLib
         /// </summary>
         RowData,
 
-        EndOfPage
+        EndOfPage,
+
+        /// <summary>
+        /// Grupa wierszy dzielona między strony (IPageableSquare) - inna nazwa tabeli TableData
+        /// </summary>
+        Grupa = TableData
     }
 }

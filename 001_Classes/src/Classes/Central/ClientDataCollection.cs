@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace FENLETEC.Classes.Central
+{
+    /// <summary>
+    /// Klienci czynności
+    /// </summary>
+    public sealed class ClientDataCollection : List<ClientData>
+    {
+    }
+}

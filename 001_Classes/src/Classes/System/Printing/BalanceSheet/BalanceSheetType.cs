@@ -1,0 +1,9 @@
+namespace FENLETEC.Classes {
+    /// <summary>
+    /// Okres zestawienia (bilansu) repertorium
+    /// </summary>
+    public enum BalanceSheetType {
+        MonthBalance,
+        YearBalance
+    }
+}
