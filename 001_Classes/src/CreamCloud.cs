@@ -12,7 +12,7 @@ namespace FENLETEC.Classes.CreamCloud
     /// </summary>
     public class CreamCloudApi
     {
-        string baseUrl = "https://cloud.softcream.pl/accounting/notaris/v1/";
+        string baseUrl = Configuration.RepertoriumConfiguration2.Repertorium.Plugins.CreamCloudUrl;
 
         internal string Token = "";
 
@@ -96,7 +96,7 @@ namespace FENLETEC.Classes.CreamCloud
             string url = baseUrl + fun;
 
 
-            if (parValue != "") url = url + "?" + Uri.EscapeDataString(parValue);
+            if (parValue != "") url = url + "?" + parValue;
 
             HttpWebRequest httpRequest = (HttpWebRequest)HttpWebRequest.Create(url);
 
@@ -115,7 +115,7 @@ namespace FENLETEC.Classes.CreamCloud
                 if (method == "GET") { }
                 else if (method == "POST")
                 {
-                    jsonData = jsonStr(pars);
+                    jsonData = pars == null ? "" : jsonStr(pars);
 
                     byte[] bytes = Encoding.UTF8.GetBytes(jsonData);
 
@@ -174,11 +174,11 @@ namespace FENLETEC.Classes.CreamCloud
         }
         public RestResponse<BusinessAddress> UpdateBusinessName(string name)
         {
-            return restCall<AuthenticateData, BusinessAddress>("UpdateBusinessName", null, "POST",Token, "businesName=" + name);
+            return restCall<AuthenticateData, BusinessAddress>("UpdateBusinessName", null, "POST",Token, "businesName=" + Uri.EscapeDataString(name));
         }
         public RestResponse<BusinessAddress> UpdateContactEmail(string email)
         {
-            return restCall<AuthenticateData, BusinessAddress>("UpdateContactEmail", null, "POST", Token, "eMail=" + email);
+            return restCall<AuthenticateData, BusinessAddress>("UpdateContactEmail", null, "POST", Token, "eMail=" + Uri.EscapeDataString(email));
         }
         public RestResponse<TextResponse> GetBusinessName()
         {

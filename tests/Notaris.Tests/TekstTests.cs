@@ -2,12 +2,15 @@ using System;
 using System.Globalization;
 using System.Threading;
 using FENLETEC.Classes;
+using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.Configuration.Repertorium;
 using FENLETEC.Classes.TextTools;
 using Xunit;
 
 namespace Notaris.Tests
 {
-    /// <summary>Kwoty i daty słownie, podział tekstu na tokeny.</summary>
+    /// <summary>Kwoty i daty słownie, podział tekstu na tokeny, opis osoby na pola.</summary>
+    [Collection("Baza")]
     public class TekstTests
     {
         [Fact]
@@ -27,6 +30,51 @@ namespace Notaris.Tests
             {
                 Thread.CurrentThread.CurrentCulture = kultura;
             }
+        }
+
+        [Fact]
+        public void ZloteSlownieBezZeraPrzedKwota()
+        {
+            var kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                Assert.Equal("jeden złoty", Utils.numberInWords2(1, Utils.SlownieTypEnum.Zlote).Trim());
+                Assert.Equal("dwadzieścia jeden złotych i trzydzieści siedem groszy", Utils.numberInWords2(21.37, Utils.SlownieTypEnum.Zlote).Trim());
+                Assert.Equal("jeden milion złotych", Utils.numberInWords2(1000000, Utils.SlownieTypEnum.Zlote).Trim());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
+        }
+
+        [Fact]
+        public void OpisOsobyPodzielonyNaPola()
+        {
+            const string opis = "Jan Kowalski, PESEL 44051401359, NIP: 5260250274, zamieszkały w 31-147 Kraków, ul. Długa nr 5 m. 7, legitymujący się dowodem osobistym ABC 123456";
+            OpisParser ustawienia = RepertoriumConfiguration2.Repertorium.AutoOpis;
+            RepertoriumConfiguration2.Repertorium.AutoOpis = new OpisParser();
+            klientWspPol pola;
+            try
+            {
+                pola = OpisOsobyParser.OpisNaPola(opis);
+            }
+            finally
+            {
+                RepertoriumConfiguration2.Repertorium.AutoOpis = ustawienia;
+            }
+            Func<wspX1X2, string> tekst = w => w.ok ? opis.Substring(w.start, w.Lenght()) : null;
+
+            Assert.Equal("44051401359", tekst(pola.pesel));
+            Assert.Equal("5260250274", tekst(pola.nip));
+            Assert.Equal("31-147", tekst(pola.kod));
+            Assert.Equal("Kraków", tekst(pola.miejscowosc));
+            Assert.Equal("Długa", tekst(pola.ulica));
+            Assert.Equal("5", tekst(pola.nrDomu));
+            Assert.Equal("7", tekst(pola.nrLokalu));
+            Assert.Equal("ABC 123456", tekst(pola.nrDokumentu));
+            Assert.Null(tekst(pola.regon));
         }
 
         [Fact]

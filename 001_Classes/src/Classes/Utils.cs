@@ -916,6 +916,8 @@ namespace FENLETEC.Classes
                     isZeroPLN = true;
                 }
             }
+            else
+                isZeroPLN = false;
 
             if (isZeroPLN)
             {

@@ -32,5 +32,13 @@ namespace FENLETEC.Classes.Extensions
 					return EKW.Classes.Extensions.DateTimeExtension.ToFileNameString(value, true);
 			}
 		}
+
+		/// <summary>
+		/// Data po polsku: 23.02.2021 albo 23.02.2021 23:15:01.
+		/// </summary>
+		public static string ToStringPL(this DateTime value, bool czas)
+		{
+			return value.ToString(czas ? "dd.MM.yyyy HH:mm:ss" : "dd.MM.yyyy");
+		}
 	}
 }

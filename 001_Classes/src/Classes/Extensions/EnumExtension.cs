@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace FENLETEC.Classes.Extensions
 {
@@ -24,6 +25,17 @@ namespace FENLETEC.Classes.Extensions
 		{
 			var attribute = value.GetAttribute<DBAttribute>();
 			return attribute == null ? value.ToString() : attribute.Value;
+		}
+
+		/// <summary>
+		/// Wartości w bazie wszystkich wartości wyliczenia.
+		/// </summary>
+		public static List<string> GetDBValues(this Enum value)
+		{
+			var result = new List<string>();
+			foreach (Enum e in Enum.GetValues(value.GetType()))
+				result.Add(e.ToDBVal());
+			return result;
 		}
 
 		/// <summary>

@@ -90,6 +90,7 @@ namespace FENLETEC.Classes.Internet
             }
             set
             {
+                uwierzytelnianie = value;
                 updateCredentionals(value);
             }
         }
@@ -198,6 +199,11 @@ namespace FENLETEC.Classes.Internet
                 smtpClient = new SmtpClient();
 
             }
+            this.host = smtpClient.Host;
+            this.port = smtpClient.Port;
+            this.login = login;
+            this.haslo = haslo;
+            this.uwierzytelnianie = uwierzytelnianie;
             smtpClient.Credentials = new NetworkCredential(login, haslo);
 
             smtpClient.EnableSsl = false;

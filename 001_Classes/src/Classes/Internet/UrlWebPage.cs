@@ -52,7 +52,7 @@ namespace FENLETEC.Classes.Internet
                     System.Net.WebClient cl = new System.Net.WebClient();
                     cl.Encoding = System.Text.Encoding.UTF8;
                     cl.Headers.Add("user-agent", "Mozilla/5.0 (Windows; U; Windows NT 5.1; en-US; rv:1.8.0.6) Gecko/20060728 Firefox/1.5");
-                    cl.DownloadData(linkToZip);
+                    strona = cl.Encoding.GetString(Unzip(cl.DownloadData(linkToZip)));
                 }
 
             }

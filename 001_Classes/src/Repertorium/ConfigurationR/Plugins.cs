@@ -76,6 +76,12 @@ namespace FENLETEC.Classes.Configuration.Repertorium
         public CC2DocumentAI CC2DocumentAI { get; set; }
 
         /// <summary>
+        /// Adres usług CreamCloud (CreamCloudApi)
+        /// </summary>
+        [Configuration("CreamCloudUrl", ConfigurationAttribute.ConfigurationType.Element, ConfigurationAttribute.ElementType.Character)]
+        public string CreamCloudUrl { get; set; } = "https://cloud.softcream.pl/accounting/notaris/v1/";
+
+        /// <summary>
         /// Konstruktor - inicjuje wartosci
         /// </summary>
         public Plugins()
