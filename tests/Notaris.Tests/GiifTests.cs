@@ -31,7 +31,7 @@ namespace Notaris.Tests
         }
 
         /// <summary>Karta z czynności, uzupełniona jak na formularzu karty: przedmiot (lokal) i charakter stron.</summary>
-        private static TrNot.TrNotXml KartaNotarialna(bool zeStronami = true)
+        internal static TrNot.TrNotXml KartaNotarialna(bool zeStronami = true)
         {
             var tr = new TrNot.TrNotarialna();
             tr.Init(CzynnoscZDwiemaStronami());

@@ -23,7 +23,7 @@ namespace FENLETEC.Classes.DigitalSign
 
             string subjOrganization = organizationName?.Replace("\"", "\\\"");
             string tmp = ExeHelper.Run(@"openssl\bin\openssl.exe", $@" req -out ""{keyFileNameNoEx}.csr"" -new -newkey rsa:2048 -nodes -keyout ""{keyFileNameNoEx}.prv.pem"" -subj ""/C=PL/O={subjOrganization}""", false, true, true);
-            if ((tmp.Length > 0)&&(tmp.IndexOf("Generating") != 0))
+            if ((tmp.Length > 0)&&(tmp.IndexOf("Generating") != 0)&&!tmp.EndsWith("-----"))
             {
                 return RETURN_VALUE.CANNOT_START_PROCESS;
             }

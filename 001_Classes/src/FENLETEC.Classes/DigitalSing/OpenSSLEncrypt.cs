@@ -41,7 +41,7 @@ namespace FENLETEC.Classes.DigitalSign
 			Process process = new Process();
 			try
 			{
-				processInfo.FileName = @"openssl\bin\openssl.exe";
+				processInfo.FileName = Path.Combine("openssl", "bin", "openssl.exe");
 				processInfo.Arguments = "cms -encrypt -aes256 -binary -outform DER -in \"" + fileNameEx + ".sig" + "\" -out \"" + fileNameEx + ".sig.enc" + "\" \"" + (GIIFRest.UseUrlType == GiifRestUrlType.Prod ? "SIGIIF-2024.crt" : "SIGIIF-TEST-2019.crt") + "\"";
 
 				processInfo.UseShellExecute = false;

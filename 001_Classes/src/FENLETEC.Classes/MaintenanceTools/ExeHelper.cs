@@ -18,8 +18,9 @@ namespace FENLETEC.Classes.MaintenanceTools
             }
             return false;
         }
-        public static string Run(string exeFile, string commands = "", bool retOutput = true, bool retErr = false, bool waitExit=true)
+        public static string Run(string exeFile, string commands = "", bool retOutput = true, bool retErr = false, bool waitExit=true, bool outputToFile = false)
         {
+            exeFile = exeFile.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             string ret = "Brak pliku " + exeFile;
             if (exeFile.LastIndexOf("exe") != exeFile.Length - 3 || ExeExistInSys(exeFile))
             {
@@ -32,11 +33,11 @@ namespace FENLETEC.Classes.MaintenanceTools
                     process1.StartInfo.Arguments = commands;
                     process1.StartInfo.CreateNoWindow = true;
                     process1.StartInfo.UseShellExecute = false;
-                    process1.StartInfo.RedirectStandardOutput = retOutput;
+                    process1.StartInfo.RedirectStandardOutput = retOutput || outputToFile;
                     process1.StartInfo.RedirectStandardError = retErr;
                     string outS = "";
                     string errS = "";
-                    if (retOutput)
+                    if (retOutput && !outputToFile)
                     {
                         process1.OutputDataReceived += new System.Diagnostics.DataReceivedEventHandler(
                            delegate (object sender, System.Diagnostics.DataReceivedEventArgs e)
@@ -56,7 +57,16 @@ namespace FENLETEC.Classes.MaintenanceTools
                             );
                     }
                     process1.Start();
-                    if (retOutput)
+                    if (outputToFile)
+                    {
+                        // wyjście programu w całości (z końcami wierszy) do pliku tymczasowego, z którego jest zwracane
+                        string plik = System.IO.Path.GetTempFileName();
+                        using (var strumien = System.IO.File.Create(plik))
+                            process1.StandardOutput.BaseStream.CopyTo(strumien);
+                        outS = System.IO.File.ReadAllText(plik, process1.StandardOutput.CurrentEncoding);
+                        System.IO.File.Delete(plik);
+                    }
+                    else if (retOutput)
                     {
                         process1.BeginOutputReadLine();
                     }

@@ -24,6 +24,7 @@ namespace FENLETEC.Classes.GiiF.Rest
         public static GiifRestUrlType UseUrlType { get; set; } = GiifRestUrlType.Test;
         public static GiifFilesFolderType FilesFolderType { get; set; } = GiifFilesFolderType.Temp;//Whole folder will be deleted at the end so may be temp
         public static string LocalDir { get; set; } = "TestDir/";
+        public static string FakeUrl { get; set; } = GIIFConstants.RestUrlFake;
         static string workingDir = "";
         public static SignCerts WorkingCerts = new SignCerts();
         public static string WorkingDir
@@ -83,7 +84,7 @@ namespace FENLETEC.Classes.GiiF.Rest
                 case GiifRestUrlType.Prod:
                     return "https://www.giif.mofnet.gov.pl";
             }
-            return "http://localhost";
+            return FakeUrl;
 
         }
         public static string RestRegisterIOUrl()
@@ -331,7 +332,7 @@ namespace FENLETEC.Classes.GiiF.Rest
             else
                 return retVal;
 
-            string command = String.Format("pkcs12 -export -out \"{0}\" -in \"{1}\" -inkey \"{2}\" -passout pass:",
+            string command = String.Format("pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -out \"{0}\" -in \"{1}\" -inkey \"{2}\" -passout pass:",
                                             filePfxName,
                                             fileCertPemName,
                                             filePrivRsaName
@@ -1073,7 +1074,7 @@ namespace FENLETEC.Classes.GiiF.Rest
             string url = GiifPlikiUrl(nip);
             string pfxCert = cert.Replace(".pem", ".pfx");
 
-            string command = String.Format("pkcs12 -export -out \"{0}\" -in \"{1}\" -inkey \"{2}\" -passout pass:",
+            string command = String.Format("pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -out \"{0}\" -in \"{1}\" -inkey \"{2}\" -passout pass:",
                                             pfxCert,
                                             cert,
                                             key
@@ -1188,7 +1189,7 @@ namespace FENLETEC.Classes.GiiF.Rest
             string url = GiifPlikUpoUrl(nip, documentSerial);
             string pfxCert = cert.Replace(".pem", ".pfx");
 
-            string command = String.Format("pkcs12 -export -out \"{0}\" -in \"{1}\" -inkey \"{2}\" -passout pass:",
+            string command = String.Format("pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -out \"{0}\" -in \"{1}\" -inkey \"{2}\" -passout pass:",
                                             pfxCert,
                                             cert,
                                             key
@@ -1287,7 +1288,7 @@ namespace FENLETEC.Classes.GiiF.Rest
                 return RETURN_VALUE.NO_NIP;
             }
             List<List<object>> lRes = new List<List<object>>();
-            string url = "https://test.giif.mofnet.gov.pl/api/rest2018/instytucje/" + nip + "/certyfikaty/";
+            string url = RestCertSendUrl(nip);
             string pfxFilename = cert.Replace(".pem", ".pfx");
             string pfxCert = cert.Replace(".pem", "");
 
@@ -1296,8 +1297,8 @@ namespace FENLETEC.Classes.GiiF.Rest
             {
                 ProcessStartInfo start = new ProcessStartInfo();
                 Process process = new Process();
-                start.FileName = "openssl\\bin\\openssl.exe";
-                start.Arguments = "pkcs12 -export -out \"" + pfxFilename + "\" -in \"" + cert + "\" -inkey \"" + key + "\" -passout pass:";
+                start.FileName = Path.Combine("openssl", "bin", "openssl.exe");
+                start.Arguments = "pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -out \"" + pfxFilename + "\" -in \"" + cert + "\" -inkey \"" + key + "\" -passout pass:";
                 start.UseShellExecute = false;
                 start.RedirectStandardOutput = true;
                 start.RedirectStandardError = true;

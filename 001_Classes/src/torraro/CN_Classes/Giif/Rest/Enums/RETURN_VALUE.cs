@@ -57,5 +57,8 @@ namespace FENLETEC.Classes.GiiF.Rest
         NO_NIP = -17,
         BAD_URL_FORMAT = -18,
         NO_ORGANIZATION_NAME = -19,
+
+        // instytucja nieaktywna w GIIF
+        ORGANIZATION_NOT_ACTIVE = -20,
     }
 }
