@@ -10,10 +10,10 @@ namespace Notaris.Tests
     [Collection("Baza")]
     public class KsiegaRepertoriumTests
     {
-        private static readonly DateTime Dzien = new DateTime(2026, 3, 2);
+        internal static readonly DateTime Dzien = new DateTime(2026, 3, 2);
 
         /// <summary>Czynność z wypisem (ta sama rodzina opłat) dnia pierwszego i czynność dnia następnego.</summary>
-        private static void TrzyCzynnosci()
+        internal static void TrzyCzynnosci()
         {
             BazaDanychTests.CzystaBaza();
             var akt = RejestrTests.ZapiszCzynnosc(Dzien, 0, "umowa sprzedaży", 1000, "Kowalski", "Nowak");

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Text.RegularExpressions;
 
@@ -154,6 +155,14 @@ namespace FENLETEC.Classes
 		public static string ToStringPL(this double wartosc, int miejsc)
 		{
 			return ToStringPL(Convert.ToDecimal(wartosc), miejsc);
+		}
+
+		/// <summary>
+		/// Wymiary tekstu w danej czcionce na urządzeniu (np. wysokość wiersza wydruku).
+		/// </summary>
+		public static SizeF RealFontSize(this Graphics g, Font font, string tekst)
+		{
+			return g.MeasureString(tekst, font);
 		}
 	}
 }

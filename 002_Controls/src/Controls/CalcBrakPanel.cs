@@ -183,7 +183,7 @@ namespace FENLETEC.Controls
                         }
 
                     }
-                    cOplataSD.ChangeTypIndex( 7 );
+                    cOplataSD.ChangeTypIndex( 6 );
                 }
                 else if (item == "skarbowa")
                 {

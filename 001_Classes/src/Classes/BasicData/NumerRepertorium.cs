@@ -16,7 +16,8 @@ namespace FENLETEC.Classes.BasicData
 			NumberAndInitials,
 			NumberYearAndInitials,
 			NumerEwidencyjny,
-			NumerDokumentu
+			NumerDokumentu,
+			Inne
 		}
 
 		long numer;

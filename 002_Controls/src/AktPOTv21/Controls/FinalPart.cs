@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FENLETEC.Classes;
-using FENLETEC.Data;
 using FENLETEC.Controls.Common;
 using System.Drawing.Printing;
 using MySql.Data.MySqlClient;

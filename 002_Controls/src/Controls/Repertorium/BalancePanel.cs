@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using FENLETEC.Classes;
 using FENLETEC.DB;
 using FENLETEC.Controls.Delegates;
+using FENLETEC.Controls.Common;
+using Enumerators = FENLETEC.Classes.Enumerators;
 
 namespace FENLETEC.Controls.Repertorium
 {

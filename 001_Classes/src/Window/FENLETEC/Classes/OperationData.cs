@@ -17,6 +17,9 @@ namespace FENLETEC.Classes
         private string faktura;
         private string potwierdzenie;
         private string uwagi;
+        private string tytul;
+        private string autor;
+        private long akt;
 
         public long IdCzynnosci { get { return id; } set { id = value; } }
         public string NumerRepertorium { get { return numer; } set { numer = value; } }
@@ -27,6 +30,9 @@ namespace FENLETEC.Classes
         public string DaneFaktury { get { return faktura; } set { faktura = value; } }
         public string PotwierdzenieOdbioru { get { return potwierdzenie; } set { potwierdzenie = value; } }
         public string Uwagi { get { return uwagi; } set { uwagi = value; } }
+        public string Tytul { get { return tytul; } set { tytul = value; } }
+        public string Autor { get { return autor; } set { autor = value; } }
+        public long NumerAktu { get { return akt; } set { akt = value; } }
 
         public OperationData()
         {
@@ -39,6 +45,8 @@ namespace FENLETEC.Classes
             faktura = "";
             potwierdzenie = "";
             uwagi = "";
+            tytul = "";
+            autor = "";
         }
 
         public override string ToString()
@@ -58,6 +66,9 @@ namespace FENLETEC.Classes
             result.faktura = reader["dane_faktury"].ToString();
             result.potwierdzenie = reader["potwierdzenie_odbioru"].ToString();
             result.uwagi = reader["uwagi"].ToString();
+            result.tytul = reader["tytul"].ToString();
+            result.autor = reader["autor"].ToString();
+            result.akt = Convertions.ToInt(reader["numer_aktu"], true);
             return result;
         }
     }

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using FENLETEC.Classes;
 using FENLETEC.Controls.Delegates;
+using FENLETEC.Controls.Common;
 
 namespace FENLETEC.Controls.Repertorium
 {

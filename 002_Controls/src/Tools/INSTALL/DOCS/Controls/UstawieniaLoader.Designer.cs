@@ -303,7 +303,7 @@ namespace FENLETEC.Controls.Shared
 				System.Windows.Forms.MessageBox.Show("Należy podać nazwę i twórcę !!!","UWAGA !!!");
 				return;
 			}
-			Classes.DataBase.UstawieniaIni ust=new FENLETEC.Classes.DataBase.UstawieniaIni(Classes.Configuration.RepertoriumConfiguration2.SavePath+"\\rep.ini");
+			Classes.DataBase.UstawieniaIni ust=new FENLETEC.Classes.DataBase.UstawieniaIni(System.IO.Path.Combine(Classes.Configuration.RepertoriumConfiguration2.SavePath, "rep.ini"));
 			ust.Nazwa=nazwaUstTB.Text;
 			ust.Tworca=tworcaUstTB.Text;
 			ust.ZapiszDoBazy();
@@ -314,7 +314,7 @@ namespace FENLETEC.Controls.Shared
 		private void otworzUstTSButton_Click(object sender, System.EventArgs e)
 		{
 			Classes.DataBase.UstawieniaIni ust=new FENLETEC.Classes.DataBase.UstawieniaIni(Convert.ToInt32(dt.Rows[ustawieniaLView.SelectedItems[0].Index][0].ToString()));
-			ust.ZapiszNaDysku(Classes.Configuration.RepertoriumConfiguration2.SavePath+"\\rep.ini");
+			ust.ZapiszNaDysku(System.IO.Path.Combine(Classes.Configuration.RepertoriumConfiguration2.SavePath, "rep.ini"));
 			FENLETEC.Classes.Configuration.RepertoriumConfiguration2.ReadConfiguration();
 			System.Windows.Forms.MessageBox.Show("Ustawienia zostały wczytane !!!", "UWAGA !!!");
 		}

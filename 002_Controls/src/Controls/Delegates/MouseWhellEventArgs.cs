@@ -1,0 +1,11 @@
+using System;
+
+namespace FENLETEC.Controls.Delegates
+{
+	/// <summary>
+	/// Argumenty zdarzenia obrotu kółka myszy.
+	/// </summary>
+	public class MouseWhellEventArgs : EventArgs
+	{
+	}
+}
