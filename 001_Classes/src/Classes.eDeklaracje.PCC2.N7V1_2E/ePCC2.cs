@@ -4,6 +4,8 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using FENLETEC.Classes.PCC2.N7V1_2E;
+using TKodUS = FENLETEC.Classes.SD2.N6V1_2E.TKodUS;
+using TKodKraju = FENLETEC.Classes.SD2.N6V1_2E.TKodKraju;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.Properties;
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using FENLETEC.Classes.PCC2.N7V6_0E;
+using TKodGminy = FENLETEC.Classes.SD2.N6V6_0E.TKodGminy;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.Properties;
 

@@ -1,4 +1,5 @@
 using FENLETEC.Classes.PCC2.N7V3_0E;
+using TKodGminy = FENLETEC.Classes.PCC2.N7V1_2E.TKodGminy;
 using System;
 using System.Collections.Generic;
 using System.Linq;

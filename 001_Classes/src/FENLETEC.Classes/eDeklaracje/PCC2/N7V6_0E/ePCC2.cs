@@ -4,6 +4,8 @@ using System.Linq;
 
 using FENLETEC.Classes;
 using FENLETEC.Classes.PCC2.N7V6_0E;
+using TKodUS = FENLETEC.Classes.SD2.N6V6_0E.TKodUS;
+using TKodKraju = FENLETEC.Classes.SD2.N6V6_0E.TKodKraju;
 using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.Properties;
 

@@ -1,6 +1,4 @@
 namespace FENLETEC.Classes.eDeklaracje {
-    using FENLETEC.Classes.Api.Teryt;
-    using FENLETEC.Classes.Api.Teryt.WojewodztwoService;
     using FENLETEC.Classes.XPO.Database;
     using System;
     using System.Collections.Generic;
@@ -100,9 +98,6 @@ namespace FENLETEC.Classes.eDeklaracje {
                 if (naDzien.Date >= FENLETEC.Classes.eDeklaracje.SD2.N6V6_0E.eSD2.DataOdS) {
                     return new FENLETEC.Classes.eDeklaracje.SD2.N6V6_0E.eSD2();
                 }
-                else if (naDzien.Date >= FENLETEC.Classes.eDeklaracje.SD2.N6V3_0E.eSD2.DataOdS) {
-                    return new FENLETEC.Classes.eDeklaracje.SD2.N6V3_0E.eSD2();
-                }
                 else if (naDzien.Date >= FENLETEC.Classes.eDeklaracje.SD2.N6V1_2E.eSD2.DataOdS && naDzien.Date <= FENLETEC.Classes.eDeklaracje.SD2.N6V1_2E.eSD2.DataDoS) {
                     return new FENLETEC.Classes.eDeklaracje.SD2.N6V1_2E.eSD2();
                 }
@@ -127,9 +122,6 @@ namespace FENLETEC.Classes.eDeklaracje {
         public static FENLETEC.Classes.eDeklaracje.IeDeklaracjaSD2 SD2(string xml, bool load = false) {
             if (xml.IndexOf("wersjaSchemy=\"6-0E\"") > 0) {
                 FENLETEC.Classes.eDeklaracje.SD2.N6V6_0E.eSD2 t = new FENLETEC.Classes.eDeklaracje.SD2.N6V6_0E.eSD2(); if (load) { t.Load(xml); }; return t;
-            }
-            if (xml.IndexOf("wersjaSchemy=\"3-0E\"") > 0) {
-                FENLETEC.Classes.eDeklaracje.SD2.N6V3_0E.eSD2 t = new FENLETEC.Classes.eDeklaracje.SD2.N6V3_0E.eSD2(); if (load) { t.Load(xml); }; return t;
             }
             if (xml.IndexOf("wersjaSchemy=\"1-2E\"") > 0) {
                 FENLETEC.Classes.eDeklaracje.SD2.N6V1_2E.eSD2 t = new FENLETEC.Classes.eDeklaracje.SD2.N6V1_2E.eSD2(); if (load) { t.Load(xml); }; return t;

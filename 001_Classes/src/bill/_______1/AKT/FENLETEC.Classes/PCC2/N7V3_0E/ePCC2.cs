@@ -1,5 +1,8 @@
 namespace FENLETEC.Classes.PCC2.N7V3_0E {
     using System.Xml.Serialization;
+    using TKodGminy = FENLETEC.Classes.PCC2.N7V1_2E.TKodGminy;
+    using TKodUS = FENLETEC.Classes.SD2.N6V1_2E.TKodUS;
+    using TKodKraju = FENLETEC.Classes.SD2.N6V1_2E.TKodKraju;
     
 
     /// <remarks/>
