@@ -119,14 +119,22 @@ namespace FENLETEC.Classes
 		}
 
 		/// <summary>
-		/// Liczba całkowita z wartości; przy zeroGdyBlad pusta lub błędna wartość daje zero zamiast wyjątku.
+		/// Liczba całkowita z wartości; brak wartości (null z bazy, pusty tekst) daje zero, a przy zeroGdyBlad także błędna wartość.
 		/// </summary>
 		public static int ToInt(this object wartosc, bool zeroGdyBlad = false)
 		{
 			int wynik;
 			if (int.TryParse(Convert.ToString(wartosc).Trim(), out wynik))
 				return wynik;
-			return zeroGdyBlad || wartosc == null || wartosc is DBNull ? 0 : Convert.ToInt32(wartosc);
+			return zeroGdyBlad || wartosc == null || wartosc is DBNull || Convert.ToString(wartosc).Trim().Length == 0 ? 0 : Convert.ToInt32(wartosc);
+		}
+
+		public static long ToInt64(this object wartosc)
+		{
+			long wynik;
+			if (long.TryParse(Convert.ToString(wartosc).Trim(), out wynik))
+				return wynik;
+			return wartosc == null || wartosc is DBNull ? 0 : Convert.ToInt64(wartosc);
 		}
 
 		public static T ToEnum<T>(string wartosc) where T : struct

@@ -5,7 +5,7 @@ using FENLETEC.Classes.TextTools;
 using FENLETEC.Classes.Xml;
 using FENLETEC.Classes.XPO.Database;
 using FENLETEC.Classes.XPO.Extensions;
-using FENLETEC.Classes.XPO.XPDB;
+using static FENLETEC.Classes.XPO.XPDB;
 using FENLETEC.DB;
 using DevExpress.Xpo;
 using System;
@@ -43,9 +43,6 @@ namespace FENLETEC.Classes.JPK
             XsdSchema = Resources.Schemat_JPK_FA_4__v1_0;
             XsdRequired.Add(new OfflineXsd() { Link = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/", Xsd = Resources.StrukturyDanych_v5_0E });//http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/StrukturyDanych/2021-03-11/StrukturyDanych.xsd
             XsdRequired.Add(new OfflineXsd() { Link = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/", Xsd = Resources.ElementarneTypyDanych_v5_0E });//http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/ElementarneTypyDanych/2021-03-11/ElementarneTypyDanych.xsd
-            XsdRequired.Add(new OfflineXsd() { Link = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/", Xsd = Resources.KodyUrzedowSkarbowych_v5_0E });//http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/KodyUrzedowSkarbowych/2021-03-11/KodyUrzedowSkarbowych.xsd
-            XsdRequired.Add(new OfflineXsd() { Link = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/", Xsd = Resources.KodyKrajow_v5_0E });//http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/KodyKrajow/2021-03-11/KodyKrajow.xsd
-
             XsdRequired.Add(new OfflineXsd() { Link = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/", Xsd = Resources.KodyUrzedowSkarbowych_v5_0E });//http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/KodyUrzedowSkarbowych/2021-03-11/KodyUrzedowSkarbowych.xsd
             XsdRequired.Add(new OfflineXsd() { Link = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/", Xsd = Resources.KodyKrajow_v5_0E });//http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/KodyKrajow/2021-03-11/KodyKrajow.xsd
 
@@ -162,6 +159,7 @@ namespace FENLETEC.Classes.JPK
                     w.P_8B = ilosc;
                     w.P_11 = netto;
                     w.P_12 = KodPodatkuToEnum(dataRow["id_stawki"].ToString());
+                    w.P_8BSpecified = w.P_11Specified = w.P_12Specified = true;
 
                     wiersze.Add(w);
 

@@ -3,7 +3,7 @@ using System;
 namespace FENLETEC.Classes.Extensions
 {
 	/// <summary>
-	/// Zapis daty w nazwach plików.
+	/// Daty miesięcy i zapis daty w nazwach plików.
 	/// </summary>
 	public static class DateTimeExtension
 	{
@@ -15,6 +15,16 @@ namespace FENLETEC.Classes.Extensions
 			ToMonth,
 			ToDay,
 			ToTime
+		}
+
+		public static DateTime MonthFirstDayDate(this DateTime value)
+		{
+			return EKW.Classes.Extensions.DateTimeExtension.MonthFirstDayDate(value);
+		}
+
+		public static DateTime MonthLastDayDate(this DateTime value)
+		{
+			return EKW.Classes.Extensions.DateTimeExtension.MonthLastDayDate(value);
 		}
 
 		/// <summary>

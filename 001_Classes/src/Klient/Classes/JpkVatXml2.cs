@@ -1,5 +1,4 @@
 using FENLETEC.Classes.JPK;
-using FENLETEC.Classes.XmlEFaktury;
 using FENLETEC.DB;
 using FENLETEC.Classes;
 using FENLETEC.Classes.Extensions;
@@ -9,7 +8,6 @@ using System.Data;
 using System.Windows.Forms;
 using FENLETEC.Classes.FluNH.Entities;
 using FENLETEC.Classes.Xml;
-using FENLETEC.Classes.GIODO;
 
 namespace FENLETEC.Classes.JPK
 {
