@@ -9,6 +9,9 @@ using FENLETEC.Classes.XPO.Database;
 using FENLETEC.DB;
 using Xunit;
 
+// Ekrany WinForms i GDI+ Mono nie znoszą pracy z kilku wątków naraz: klasy testów biegną po kolei.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Notaris.Tests
 {
     /// <summary>Tworzenie tabel bazy, reindeksacja i poprawa tekstów (DBTools).</summary>
