@@ -9,6 +9,7 @@ using NordeZa;
 using NordeZa.Slowniki;
 using NordeZa.Typy;
 using NordeZa.WnioskiStorage;
+using NotarisEKW;
 using Xunit;
 
 namespace Notaris.Tests
@@ -94,6 +95,9 @@ namespace Notaris.Tests
             Assert.Equal("euro, strefa euro", waluty.Items.Single(x => x.Id == "EUR").Opis);
             Assert.Equal(1, new SlownikWALUT().LoadFromFile(Path.Combine(katalog, "brak.csv")));
 
+            SlowDict.InitPath(katalog);
+            Assert.Equal(new[] { "DE(Niemcy)" }, new KodyPanstw().GetKody("de"));
+
             DictElement kodWydzialu = EkwDict.Notarialny.List.Single(x => x.Typ == "NumerKWTyp.kodWydzialu");
             Assert.Equal("[A-Z]{2}[0-9][A-Z0-9]", kodWydzialu.Pattern);
             Assert.Equal(4, kodWydzialu.LenMax);
@@ -105,15 +109,17 @@ namespace Notaris.Tests
             var certyfikat = new X509Certificate2(Convert.FromBase64String(CertyfikatNotariusza));
             using (var usluga = new ImportWnioskuServiceStandIn())
             {
-                var konfiguracja = new AppKonf { WebServiceAdress = usluga.Url };
+                var konfiguracja = new AppKonf { AdresyWebservices = new[] { new WebserviceAdress { Nazwa = "import wniosków", Adres = usluga.Url } } };
                 Wniosek wniosek = SprzedazLokalu(NumerKW());
 
-                Wynik wynik = new WSSender().Send(konfiguracja.WebServiceAdress, certyfikat, wniosek, new DokumentElektroniczny[0]);
+                var nadawca = new WSSender();
+                Wynik wynik = nadawca.Send(konfiguracja.AdresyWebservices[0].Adres, certyfikat, wniosek, new DokumentElektroniczny[0]);
                 Assert.True(wynik.bledyWalidacji == null || wynik.bledyWalidacji.Length == 0);
+                Assert.Matches(@"^WA4M/\d{5}/\d{4}$", nadawca.NumerWniosku);
                 var odebrany = (Wniosek)new XmlSerializer(typeof(Wniosek), new XmlRootAttribute("wniosek")).Deserialize(usluga.ReceivedApplications[0].CreateReader());
                 Assert.Equal(Xml(wniosek), Xml(odebrany));
 
-                wynik = new WSSender().Send(konfiguracja.WebServiceAdress, certyfikat, SprzedazLokalu(null), new DokumentElektroniczny[0]);
+                wynik = new WSSender().Send(konfiguracja.AdresyWebservices[0].Adres, certyfikat, SprzedazLokalu(null), new DokumentElektroniczny[0]);
                 Assert.Equal(2, wynik.bledyWalidacji.Single().kodBledu);
             }
         }

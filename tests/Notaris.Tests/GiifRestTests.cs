@@ -43,7 +43,7 @@ namespace Notaris.Tests
             magazyn.Close();
         }
 
-        private static void Uruchom(string program, string argumenty)
+        internal static void Uruchom(string program, string argumenty)
         {
             using (var p = Process.Start(new ProcessStartInfo(program, argumenty) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
             {

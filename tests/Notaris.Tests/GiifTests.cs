@@ -15,7 +15,7 @@ namespace Notaris.Tests
     public class GiifTests
     {
         /// <summary>Czynność z dwiema stronami zapisana tak, jak zapisuje ją program: osoba z PESEL, adresem i dowodem oraz spółka z NIP i KRS.</summary>
-        private static long CzynnoscZDwiemaStronami()
+        internal static long CzynnoscZDwiemaStronami()
         {
             BazaDanychTests.CzystaBaza();
             var czynnosc = new CzynnoscRepertorium();

@@ -14,6 +14,8 @@ namespace NordeZa
         private string webserviceAddress;
         private X509Certificate2 cert;
 
+        public string NumerWniosku { get; private set; }
+
         public WSSender()
         {
 
@@ -42,6 +44,7 @@ namespace NordeZa
 
               string numerWniosku = "0";
               wyn = imprtWns.ImportujWniosek(ref numerWniosku, wnios, dokEl);
+              NumerWniosku = numerWniosku;
 
                 imprtWns.Dispose();
 

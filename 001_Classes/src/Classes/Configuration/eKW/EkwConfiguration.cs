@@ -25,8 +25,8 @@ namespace FENLETEC.Classes.Configuration.eKW
 
             try
             {
-                string appDir = "C:\\Dravolia\\eKW";
-                string cfgFullName = appDir + "\\App.cfg";
+                string appDir = System.IO.Path.GetFullPath("/Dravolia/eKW");
+                string cfgFullName = System.IO.Path.Combine(appDir, "App.cfg");
                 if (fullFileName == "")
                     fullFileName = cfgFullName;
                 lastFullFileName = fullFileName;
@@ -62,8 +62,8 @@ namespace FENLETEC.Classes.Configuration.eKW
                 new System.Xml.Serialization.XmlSerializer(typeof(NordeZa.WnioskiStorage.AppKonf));
 
             bool result = false;
-            string appDir = "C:\\Dravolia\\eKW";
-            string cfgFullName = appDir + "\\App.cfg";
+            string appDir = System.IO.Path.GetFullPath("/Dravolia/eKW");
+            string cfgFullName = System.IO.Path.Combine(appDir, "App.cfg");
             if (fullFileName == "")
                 fullFileName = cfgFullName;
             lastFullFileName = fullFileName;

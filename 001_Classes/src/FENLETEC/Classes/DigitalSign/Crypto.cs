@@ -17,6 +17,14 @@ namespace FENLETEC.Classes.DigitalSign
 			return new X509Certificate2(path, password);
 		}
 
+		/// <summary>
+		/// Certyfikat z pliku z podanym sposobem przechowania klucza prywatnego (0: domyślny).
+		/// </summary>
+		public static X509Certificate2 ReadCertFromFile(string path, string password, X509KeyStorageFlags flags)
+		{
+			return new X509Certificate2(path, password, flags);
+		}
+
 		public static X509Certificate2 ReadCertFromBase64String(string base64)
 		{
 			return new X509Certificate2(Convert.FromBase64String(base64));

@@ -373,7 +373,7 @@ namespace FENLETEC.Controls.Repertorium {
       try {
         EkwConfiguration cfg = new EkwConfiguration();
         cfg.Load("");
-        string path = "Slowniki\\";
+        string path = "Slowniki" + Path.DirectorySeparatorChar;
         if(!Directory.Exists(path)) {
           MessageBox.Show("Brak słowników w lokalizacji " + path);
         }
@@ -449,7 +449,7 @@ namespace FENLETEC.Controls.Repertorium {
           dos.Pesel = kl.Pesel;
           dos.Poczta = tk.TextAfterFraze(EdytorConfiguration.Edytor.AutoOpisEKW.poczta, ",\r\n", "");
           dos.Regon = kl.Regon;
-          dos.Rodzaj = kl.RodzajOsoby == FENLETEC.Classes.XPO.Database.RodzajOsobyEnum.Fizyczna ? "F" : "O";
+          dos.Rodzaj = kl.RodzajOsoby == FENLETEC.Classes.XPO.Database.RodzajOsobyEnum.OsobaFizyczna ? "F" : "O";
           dos.Siedziba = kl.Siedziba_firmy;
           dos.Typ = "";
           dos.Ulica = kl.Ulica;
