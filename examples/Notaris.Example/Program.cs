@@ -71,7 +71,7 @@ namespace Notaris.Example
         {
             return new[] { "FENLETEC.Controls", "NotarisEKW" }
                 .SelectMany(a => System.Reflection.Assembly.Load(a).GetTypes())
-                .Where(t => t.IsPublic && !t.IsAbstract && (typeof(UserControl).IsAssignableFrom(t) || typeof(Form).IsAssignableFrom(t)) && t.GetConstructor(Type.EmptyTypes) != null)
+                .Where(t => t.IsPublic && !t.IsAbstract && !t.ContainsGenericParameters && (typeof(UserControl).IsAssignableFrom(t) || typeof(Form).IsAssignableFrom(t)) && t.GetConstructor(Type.EmptyTypes) != null)
                 .OrderBy(t => t.FullName)
                 .ToList();
         }

@@ -4,6 +4,7 @@ namespace DevExpress.Xpo.Helpers { internal static class NamespaceMarker { } }
 namespace DevExpress.Xpo.DB.Helpers { internal static class NamespaceMarker { } }
 namespace DevExpress.Xpo.Metadata.Helpers { internal static class NamespaceMarker { } }
 namespace DevExpress.Xpo.Events { internal static class NamespaceMarker { } }
-namespace DevExpress.Utils { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraPrinting.Export.Text { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraEditors { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.ListControls { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.ViewInfo { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraLayout.Custom { internal static class NamespaceMarker { } }

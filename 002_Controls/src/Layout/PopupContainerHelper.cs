@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ListControls;
-using FENLETEC.Classes.Auth;
-using FENLETEC.Classes.Dates;
 using System.Drawing;
 
 namespace FENLETEC.Controls.Dex.Helpers {

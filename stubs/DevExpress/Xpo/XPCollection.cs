@@ -54,7 +54,7 @@ namespace DevExpress.Xpo
         internal abstract void Detach(XPBaseObject obj);
     }
 
-    public class XPCollection<T> : XPBaseCollection, IList<T>, IList where T : XPBaseObject
+    public class XPCollection<T> : XPBaseCollection, IList<T>, IList
     {
         private List<T> items;
         private readonly XPBaseObject owner;
@@ -108,7 +108,7 @@ namespace DevExpress.Xpo
 
         internal override IEnumerable<XPBaseObject> LoadedObjects
         {
-            get { return (IEnumerable<XPBaseObject>)items ?? Enumerable.Empty<XPBaseObject>(); }
+            get { return items?.Cast<XPBaseObject>() ?? Enumerable.Empty<XPBaseObject>(); }
         }
 
         public void Load()
@@ -159,7 +159,7 @@ namespace DevExpress.Xpo
             if (removed && owner != null)
             {
                 if (DeleteObjectOnRemove)
-                    theObject.Delete();
+                    ((XPBaseObject)(object)theObject).Delete();
                 else
                     Session.Associations.ReferenceFor(owner, ownerMember).SetValue(theObject, null);
             }
@@ -168,13 +168,13 @@ namespace DevExpress.Xpo
 
         internal override void Attach(XPBaseObject obj)
         {
-            if (items != null && !items.Contains((T)obj))
-                items.Add((T)obj);
+            if (items != null && !items.Contains((T)(object)obj))
+                items.Add((T)(object)obj);
         }
 
         internal override void Detach(XPBaseObject obj)
         {
-            items?.Remove((T)obj);
+            items?.Remove((T)(object)obj);
         }
 
         internal override IEnumerator EnumerateObjects()
@@ -197,14 +197,40 @@ namespace DevExpress.Xpo
         public bool IsReadOnly { get { return false; } }
         object IList.this[int index] { get { return Items[index]; } set { Items[index] = (T)value; } }
         int IList.Add(object value) { return Add((T)value); }
-        bool IList.Contains(object value) { return Items.Contains(value as T); }
-        int IList.IndexOf(object value) { return Items.IndexOf(value as T); }
+        bool IList.Contains(object value) { return value is T && Items.Contains((T)value); }
+        int IList.IndexOf(object value) { return value is T ? Items.IndexOf((T)value) : -1; }
         void IList.Insert(int index, object value) { Add((T)value); }
         void IList.Remove(object value) { Remove((T)value); }
         bool IList.IsFixedSize { get { return false; } }
         void ICollection.CopyTo(Array array, int index) { ((ICollection)Items).CopyTo(array, index); }
         bool ICollection.IsSynchronized { get { return false; } }
         object ICollection.SyncRoot { get { return this; } }
+    }
+
+    /// <summary>The untyped collection: the objects of a class given by its type that fit a criteria.</summary>
+    public class XPCollection : XPBaseCollection
+    {
+        private readonly List<XPBaseObject> items;
+
+        public XPCollection(Session session, Type objType, CriteriaOperator criteria = null)
+        {
+            items = session.Load(session.GetClassInfo(objType), criteria, null).ToList();
+        }
+
+        public int Count
+        {
+            get { return items.Count; }
+        }
+
+        public object this[int index]
+        {
+            get { return items[index]; }
+        }
+
+        internal override IEnumerator EnumerateObjects() { return items.ToList().GetEnumerator(); }
+        internal override IEnumerable<XPBaseObject> LoadedObjects { get { return items; } }
+        internal override void Attach(XPBaseObject obj) { if (!items.Contains(obj)) items.Add(obj); }
+        internal override void Detach(XPBaseObject obj) { items.Remove(obj); }
     }
 
     /// <summary>The objects of a class that fit a criteria, in order (read with one query, whatever the PageSize).</summary>

@@ -21,7 +21,7 @@ namespace FENLETEC.Classes.Extensions
 		public int LenMin { get; set; }
 		public int LenMax { get; set; }
 		/// <summary>Wartości słownika typu (np. ValueDesc ze schematu GIIF), uzupełniane przy odczycie słowników.</summary>
-		public System.Collections.Generic.List<object> Values { get; set; } = new System.Collections.Generic.List<object>();
+		public System.Collections.Generic.List<GiiF.ValueDesc> Values { get; set; } = new System.Collections.Generic.List<GiiF.ValueDesc>();
 
 		/// <summary>
 		/// Atrybut klasy obiektu (lub jej klas bazowych).

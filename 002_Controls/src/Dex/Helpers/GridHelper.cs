@@ -1,4 +1,5 @@
 using FENLETEC.Classes.Attributes;
+using EKW.Classes.Attributes;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.Reflection;
 using FENLETEC.Controls.Dex.Editors;
@@ -20,7 +21,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using NotarisEKW;
 namespace FENLETEC.Controls.Dex.Helpers
 {
     public static class GridHelper

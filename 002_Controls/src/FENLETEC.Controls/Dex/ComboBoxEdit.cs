@@ -7,7 +7,6 @@ using FENLETEC.Controls.Dex.Internal;
 using FENLETEC.Controls.Extensions;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Repository;
-using NotarisEKW.XPO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -290,7 +289,7 @@ namespace FENLETEC.Controls.Dex.Base
     }
 
     // base
-    public class ComboBoxEdit<T> : DevExpress.XtraEditors.ComboBoxEdit where T : IComparable
+    public class ComboBoxEdit<T> : DevExpress.XtraEditors.ComboBoxEdit
     {
 
 

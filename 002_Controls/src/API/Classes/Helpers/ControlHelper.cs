@@ -1,4 +1,5 @@
 using FENLETEC.Classes.Attributes;
+using EKW.Classes.Attributes;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.GiiF;
 using FENLETEC.Classes.Reflection;

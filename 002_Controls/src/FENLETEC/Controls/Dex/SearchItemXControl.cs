@@ -7,8 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Threading;
-using FENLETEC.Classes.XPO.XPDB;
-using FENLETEC.Classes.Display;
+using static FENLETEC.Classes.XPO.XPDB;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 

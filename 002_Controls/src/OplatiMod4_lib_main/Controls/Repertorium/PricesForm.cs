@@ -176,7 +176,7 @@ public sealed class PricesForm : Form {
         InitPowiazania();
 
         var dane = new BasicData.PodatekStawkiDBLista();
-        dane.Read(before: true, IdPierwszego: oplata.IdStawki);
+        dane.Read(0, 1000, true, oplata.IdStawki);
 
         List<BasicData.PodatekStawkiDane> dane2 = new();
 
@@ -224,7 +224,7 @@ public sealed class PricesForm : Form {
         wpisRS_PTB.Value = oplata.OplataZaWpisRejestruSpadkowego;
         wpisCrewan_PTB.Value = oplata.OplataZaWpisCrewan;
 
-        if (oplata.NumerKWRodzaj == TypNumeruKWEnum.Mode1ZapiszPodanyNrKW) {
+        if (oplata.NumerKWRodzaj == TypNumeruKWEnum.NumerZKW) {
             numerKWMode1RB.Checked = true;
             numerKW1.NumerKW = new NumerKW(oplata.NumerKW);
         }
@@ -262,7 +262,7 @@ public sealed class PricesForm : Form {
         }
 
         var dane = new BasicData.PodatekStawkiDBLista();
-        dane.Read(before: true, IdPierwszego: oplata.IdStawki);
+        dane.Read(0, 1000, true, oplata.IdStawki);
 
         List<BasicData.PodatekStawkiDane> dane2 = new();
 
@@ -1651,13 +1651,13 @@ public sealed class PricesForm : Form {
 
     private void NumerEkwModeSet(TypNumeruKWEnum typ) {
         switch (typ) {
-            case TypNumeruKWEnum.Mode1ZapiszPodanyNrKW:
+            case TypNumeruKWEnum.NumerZKW:
                 numerKWMode2RB.Checked = false;
                 numerKWMode1RB.Checked = true;
                 numerKW1.Enabled = true;
                 numerKW2.Enabled = false;
                 break;
-            case TypNumeruKWEnum.Mode2ZapiszNrKWZaOkwangiemJezeliPCBRDostepny:
+            case TypNumeruKWEnum.NumerZWniosku:
                 numerKWMode1RB.Checked = false;
                 numerKWMode2RB.Checked = true;
                 numerKW1.Enabled = false;
@@ -1680,14 +1680,14 @@ public sealed class PricesForm : Form {
 
     private void numerKWMode1RB_CheckedChanged(object sender, EventArgs e) {
         if (numerKWMode1RB.Checked) {
-            oplata.NumerKWRodzaj = TypNumeruKWEnum.Mode1ZapiszPodanyNrKW;
+            oplata.NumerKWRodzaj = TypNumeruKWEnum.NumerZKW;
             NumerEkwModeSet(oplata.NumerKWRodzaj);
         }
     }
 
     private void numerKWMode2RB_CheckedChanged(object sender, EventArgs e) {
         if (numerKWMode2RB.Checked) {
-            oplata.NumerKWRodzaj = TypNumeruKWEnum.Mode2ZapiszNrKWZaOkwangiemJezeliPCBRDostepny;
+            oplata.NumerKWRodzaj = TypNumeruKWEnum.NumerZWniosku;
             NumerEkwModeSet(oplata.NumerKWRodzaj);
         }
     }

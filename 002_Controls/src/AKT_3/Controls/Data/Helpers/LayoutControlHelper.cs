@@ -1,5 +1,6 @@
 using FENLETEC.Classes;
 using FENLETEC.Classes.Attributes;
+using EKW.Classes.Attributes;
 using FENLETEC.Classes.Extensions;
 using FENLETEC.Classes.GiiF;
 using FENLETEC.Classes.Reflection;

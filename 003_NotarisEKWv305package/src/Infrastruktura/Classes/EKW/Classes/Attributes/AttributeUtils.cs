@@ -22,6 +22,11 @@ namespace EKW.Classes.Attributes
                 { }
             return att;
         }
+
+        public static T From<T>(Type type) where T : Attribute
+        {
+            return Attribute.GetCustomAttribute(type, typeof(T)) as T;
+        }
     }
 
     [AttributeUsage(AttributeTargets.Method)]
