@@ -96,12 +96,12 @@ namespace Notaris.Tests
         }
 
         /// <summary>Darowizna z 15 marca 2024 z opłatą (wynagrodzenie, podatek SD, opłata sądowa, tytuł GIIF) zapisana w bazie i odczytana z niej.</summary>
-        private static CzynnoscRepertoriumZWypisami AktDarowizny()
+        private static CzynnoscRepertoriumZWypisami AktDarowizny(string ksiega = "")
         {
             var czynnosc = new CzynnoscRepertorium();
             czynnosc.Dane.Tytul = "umowa darowizny";
             czynnosc.Dane.Data = new DateTime(2024, 3, 15);
-            czynnosc.Oplaty.Add(new Oplata { WartoscPrzedmiotu = 300000, WynagrodzenieNotariusza = 1000, PodatekOdSpadkowIDarowizn = 500, DoZestawieniaSD = true, OplataSadowa = 200, GiifTytul = "DAR", GiifDyspozycja = "O" });
+            czynnosc.Oplaty.Add(new Oplata { WartoscPrzedmiotu = 300000, WynagrodzenieNotariusza = 1000, PodatekOdSpadkowIDarowizn = 500, DoZestawieniaSD = true, OplataSadowa = 200, GiifTytul = "DAR", GiifDyspozycja = "O", NumerKW = ksiega });
             czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Jan", Nazwisko = "Kowalski", StronaCzynnosci = true });
             var ostatnie = new OstatnieId();
             ostatnie.Load();
@@ -121,7 +121,7 @@ namespace Notaris.Tests
             sad.Save();
             string ksiega = NumerKsiegi("KR1P", "00012345");
 
-            CzynnoscRepertoriumZWypisami akt = AktDarowizny();
+            CzynnoscRepertoriumZWypisami akt = AktDarowizny(ksiega);
 
             var sumy = new List<double>();
             PricesForm.ZmianaSumyKontrolnejEventHandler suma = (o, e) => sumy.Add(e.Suma);
@@ -137,10 +137,7 @@ namespace Notaris.Tests
                 Assert.Equal("DAR umowa darowizny", Kontrolka<ValueDescComboEdit>(form).Text);
 
                 var czesci = Kontrolka<NumerKWTypPodstawowyUserC>(form, "numerKW1").Controls.OfType<TextBox>().ToList();
-                string[] numer = ksiega.Split('/');
-                for (int i = 0; i < 3; i++)
-                    Wpisz(czesci[i], numer[i]);
-                Assert.Equal(ksiega, form.Oplata.NumerKW);
+                Assert.Equal(ksiega.Split('/'), czesci.Take(3).Select(c => c.Text));
                 czesci[2].Text = ((ksiega.Last() - '0' + 1) % 10).ToString();
                 Assert.Equal(ksiega, form.Oplata.NumerKW);
 

@@ -136,7 +136,7 @@ namespace FENLETEC.Classes.XPO.Database
   `id_edgminy_sd` bigint(20) NOT NULL DEFAULT '0',
   `id_edgminy_pcc` bigint(20) NOT NULL DEFAULT '0',
   `NumerKWRodzaj` int(11) NOT NULL DEFAULT '0',
-  `NumerKW` varchar(13) NOT NULL DEFAULT '',
+  `NumerKW` varchar(15) NOT NULL DEFAULT '',
   `GiifRyzyko` int(11) NOT NULL DEFAULT '0',
   `GiifTytul` varchar(3) NOT NULL DEFAULT '',
   `GiifDyspozycja` varchar(3) NOT NULL DEFAULT '',
@@ -192,7 +192,7 @@ namespace FENLETEC.Classes.XPO.Database
   `id_edgminy_sd` bigint(20) NOT NULL DEFAULT '0',
   `id_edgminy_pcc` bigint(20) NOT NULL DEFAULT '0',
   `NumerKWRodzaj` int(11) NOT NULL DEFAULT '0',
-  `NumerKW` varchar(13) NOT NULL DEFAULT '',
+  `NumerKW` varchar(15) NOT NULL DEFAULT '',
   `GiifRyzyko` int(11) NOT NULL DEFAULT '0',
   `GiifTytul` varchar(3) NOT NULL DEFAULT '',
   `GiifDyspozycja` varchar(3) NOT NULL DEFAULT '',
@@ -216,7 +216,7 @@ namespace FENLETEC.Classes.XPO.Database
         public static string[] SQL_Create_4_1_4()
         {
             return new string[] {
-            @"CREATE TABLE `oplata` (`id_oplaty` BIGINT(20) NOT NULL DEFAULT '0',`id_czynnosci` BIGINT(20) NOT NULL DEFAULT '0',`wartosc_przedmiotu` DOUBLE NULL DEFAULT NULL,`grupa_podatkowa` INT(11) NULL DEFAULT NULL,`podatek_od_spadkow_i_darowizn` DOUBLE NULL DEFAULT NULL,`stawka_podatku` DOUBLE NULL DEFAULT NULL,`podatek_od_czynnosci_cywilnoprawnych` DOUBLE NULL DEFAULT NULL,`oplata_skarbowa` DOUBLE NULL DEFAULT NULL,`oplata_sadowa` DOUBLE NULL DEFAULT NULL,`oplata_za_druk_ksiegi_wieczystej` DOUBLE NULL DEFAULT NULL,`oplata_za_wpis_rs` DOUBLE NULL DEFAULT NULL,`wynagrodzenie_notariusza` DOUBLE NULL DEFAULT NULL,`id_stawki` INT(11) NOT NULL DEFAULT '0',`procent_podatku` DOUBLE NOT NULL DEFAULT '0',`podatek_vat` DOUBLE NULL DEFAULT NULL,`wplaty_na_rachunki_dysponentow` DOUBLE NULL DEFAULT NULL,`do_zestawienia_sd` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`do_zestawienia_pcc` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`pcc_od_s_kap` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`do_zestawienia_ug` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`do_zestawienia_os` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`do_zestawienia_odkw` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`id_klienta_do_sd` BIGINT(20) NOT NULL DEFAULT '0',`id_klienta_do_pcc` BIGINT(20) NOT NULL DEFAULT '0',`id_klienta_do_ug` BIGINT(20) NOT NULL DEFAULT '0',`id_klienta_do_os` BIGINT(20) NOT NULL DEFAULT '0',`id_klienta_do_odkw` BIGINT(20) NOT NULL DEFAULT '0',`id_klienta_pl_os` BIGINT(20) NOT NULL DEFAULT '0',`id_edgminy_sd` BIGINT(20) NOT NULL DEFAULT '0',`id_edgminy_pcc` BIGINT(20) NOT NULL DEFAULT '0',`NumerKWRodzaj` INT(11) NOT NULL DEFAULT '0',`NumerKW` VARCHAR(13) NOT NULL DEFAULT '' COLLATE 'utf8_general_ci',`GiifRyzyko` INT(11) NOT NULL DEFAULT '0',`GiifTytul` VARCHAR(3) NOT NULL DEFAULT '' COLLATE 'utf8_general_ci',`GiifDyspozycja` VARCHAR(3) NOT NULL DEFAULT '' COLLATE 'utf8_general_ci',PRIMARY KEY (`id_oplaty`) USING BTREE,UNIQUE INDEX `id_oplaty` (`id_oplaty`) USING BTREE,INDEX `id_czynnosci_idx` (`id_czynnosci`) USING BTREE,INDEX `id_edgminy_sd` (`id_edgminy_sd`) USING BTREE,INDEX `id_edgminy_pcc` (`id_edgminy_pcc`) USING BTREE,INDEX `id_klienta_do_sd` (`id_klienta_do_sd`) USING BTREE,INDEX `id_klienta_do_pcc` (`id_klienta_do_pcc`) USING BTREE,INDEX `id_klienta_do_ug` (`id_klienta_do_ug`) USING BTREE,INDEX `id_klienta_do_os` (`id_klienta_do_os`) USING BTREE,INDEX `id_klienta_do_odkw` (`id_klienta_do_odkw`) USING BTREE,INDEX `id_klienta_pl_os` (`id_klienta_pl_os`) USING BTREE,INDEX `NumerKW` (`NumerKW`) USING BTREE)COLLATE='utf8_general_ci' ENGINE=MyISAM"
+            @"CREATE TABLE `oplata` (`id_oplaty` BIGINT(20) NOT NULL DEFAULT '0',`id_czynnosci` BIGINT(20) NOT NULL DEFAULT '0',`wartosc_przedmiotu` DOUBLE NULL DEFAULT NULL,`grupa_podatkowa` INT(11) NULL DEFAULT NULL,`podatek_od_spadkow_i_darowizn` DOUBLE NULL DEFAULT NULL,`stawka_podatku` DOUBLE NULL DEFAULT NULL,`podatek_od_czynnosci_cywilnoprawnych` DOUBLE NULL DEFAULT NULL,`oplata_skarbowa` DOUBLE NULL DEFAULT NULL,`oplata_sadowa` DOUBLE NULL DEFAULT NULL,`oplata_za_druk_ksiegi_wieczystej` DOUBLE NULL DEFAULT NULL,`oplata_za_wpis_rs` DOUBLE NULL DEFAULT NULL,`wynagrodzenie_notariusza` DOUBLE NULL DEFAULT NULL,`id_stawki` INT(11) NOT NULL DEFAULT '0',`procent_podatku` DOUBLE NOT NULL DEFAULT '0',`podatek_vat` DOUBLE NULL DEFAULT NULL,`wplaty_na_rachunki_dysponentow` DOUBLE NULL DEFAULT NULL,`do_zestawienia_sd` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`do_zestawienia_pcc` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`pcc_od_s_kap` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`do_zestawienia_ug` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`do_zestawienia_os` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`do_zestawienia_odkw` CHAR(1) NOT NULL DEFAULT 'N' COLLATE 'utf8_general_ci',`id_klienta_do_sd` BIGINT(20) NOT NULL DEFAULT '0',`id_klienta_do_pcc` BIGINT(20) NOT NULL DEFAULT '0',`id_klienta_do_ug` BIGINT(20) NOT NULL DEFAULT '0',`id_klienta_do_os` BIGINT(20) NOT NULL DEFAULT '0',`id_klienta_do_odkw` BIGINT(20) NOT NULL DEFAULT '0',`id_klienta_pl_os` BIGINT(20) NOT NULL DEFAULT '0',`id_edgminy_sd` BIGINT(20) NOT NULL DEFAULT '0',`id_edgminy_pcc` BIGINT(20) NOT NULL DEFAULT '0',`NumerKWRodzaj` INT(11) NOT NULL DEFAULT '0',`NumerKW` VARCHAR(15) NOT NULL DEFAULT '' COLLATE 'utf8_general_ci',`GiifRyzyko` INT(11) NOT NULL DEFAULT '0',`GiifTytul` VARCHAR(3) NOT NULL DEFAULT '' COLLATE 'utf8_general_ci',`GiifDyspozycja` VARCHAR(3) NOT NULL DEFAULT '' COLLATE 'utf8_general_ci',PRIMARY KEY (`id_oplaty`) USING BTREE,UNIQUE INDEX `id_oplaty` (`id_oplaty`) USING BTREE,INDEX `id_czynnosci_idx` (`id_czynnosci`) USING BTREE,INDEX `id_edgminy_sd` (`id_edgminy_sd`) USING BTREE,INDEX `id_edgminy_pcc` (`id_edgminy_pcc`) USING BTREE,INDEX `id_klienta_do_sd` (`id_klienta_do_sd`) USING BTREE,INDEX `id_klienta_do_pcc` (`id_klienta_do_pcc`) USING BTREE,INDEX `id_klienta_do_ug` (`id_klienta_do_ug`) USING BTREE,INDEX `id_klienta_do_os` (`id_klienta_do_os`) USING BTREE,INDEX `id_klienta_do_odkw` (`id_klienta_do_odkw`) USING BTREE,INDEX `id_klienta_pl_os` (`id_klienta_pl_os`) USING BTREE,INDEX `NumerKW` (`NumerKW`) USING BTREE)COLLATE='utf8_general_ci' ENGINE=MyISAM"
             };
         }
 
@@ -246,7 +246,7 @@ namespace FENLETEC.Classes.XPO.Database
         public static string[] SQL_UpdateTo_3_1_0()
         {
             return new string[] {
-                "ALTER TABLE `oplata` ADD COLUMN `NumerKWRodzaj` INT(11) NOT NULL DEFAULT '0' AFTER `id_edgminy_pcc`, ADD COLUMN `NumerKW` VARCHAR(13) NOT NULL DEFAULT '' AFTER `NumerKWRodzaj`;",
+                "ALTER TABLE `oplata` ADD COLUMN `NumerKWRodzaj` INT(11) NOT NULL DEFAULT '0' AFTER `id_edgminy_pcc`, ADD COLUMN `NumerKW` VARCHAR(15) NOT NULL DEFAULT '' AFTER `NumerKWRodzaj`;",
 
                 "ALTER TABLE `oplata` ADD COLUMN `oplata_za_wpis_rs` DOUBLE NULL DEFAULT NULL AFTER `oplata_za_druk_ksiegi_wieczystej`;",
             };
@@ -537,7 +537,7 @@ namespace FENLETEC.Classes.XPO.Database
         }
 
         string fNumerKW;
-        [Indexed(Name = "NumerKW"), Size(13)]
+        [Indexed(Name = "NumerKW"), Size(15)]
         public string NumerKW
         {
             get { return fNumerKW; }
