@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using FENLETEC.Classes;
 
 namespace FENLETEC.Controls.Common
 {
@@ -10,11 +11,7 @@ namespace FENLETEC.Controls.Common
 	{
 		public double Value
 		{
-			get
-			{
-				double value;
-				return PriceTextBox.Parse(Text, out value) ? value : 0;
-			}
+			get { return Convertions.DoubleMToR(Text); }
 		}
 
 		public void Print(Graphics g, int x, int y, int width, int height, bool DrawText)

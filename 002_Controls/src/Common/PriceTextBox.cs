@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
+using FENLETEC.Classes;
 using FENLETEC.Classes.Enumerators;
 using FENLETEC.Controls.Delegates;
 
@@ -25,8 +26,7 @@ namespace FENLETEC.Controls.Common
 		{
 			get
 			{
-				double value;
-				return Parse(Text, out value) ? value : 0;
+				return Convertions.DoubleMToR(Text);
 			}
 			set
 			{
@@ -34,16 +34,11 @@ namespace FENLETEC.Controls.Common
 			}
 		}
 
-		internal static bool Parse(string text, out double value)
-		{
-			return double.TryParse(text.Trim().Replace(".", ",").Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator),
-				NumberStyles.Number, CultureInfo.CurrentCulture, out value);
-		}
-
 		protected override void OnTextChanged(EventArgs e)
 		{
-			double value = 0;
-			if (Text.Trim().Length > 0 && Text.Trim() != "-" && !Parse(Text, out value))
+			decimal liczba;
+			string tekst = Convertions.ToStringMySql(Text);
+			if (tekst.Length > 0 && tekst != "-" && !decimal.TryParse(tekst, NumberStyles.Float, CultureInfo.InvariantCulture, out liczba))
 			{
 				Text = lastText;
 				return;
@@ -51,8 +46,8 @@ namespace FENLETEC.Controls.Common
 			lastText = Text;
 			base.OnTextChanged(e);
 
-			double difference = value - lastValue;
-			lastValue = value;
+			double difference = Value - lastValue;
+			lastValue = Value;
 			if (difference != 0 && PriceChanged != null)
 				PriceChanged(this, new PriceChangedEventArgs(difference, ColumnName.None));
 		}

@@ -1,4 +1,5 @@
 using System.Drawing;
+using FENLETEC.Classes;
 
 namespace FENLETEC.Controls.Common
 {
@@ -83,13 +84,13 @@ namespace FENLETEC.Controls.Common
 	}
 
 	/// <summary>
-	/// Czcionka, pióro, pędzel i formaty wydruku księgi repertorium.
+	/// Czcionka, pióro, pędzel i format wydruku księgi repertorium: te same, którymi drukuje program (GraphicObjects).
 	/// </summary>
 	public static class RepertoriumGraphicObjects
 	{
-		public static readonly Font Font = new Font("Arial", 7);
-		public static readonly Pen Pen = Pens.Black;
-		public static readonly Brush Brush = Brushes.Black;
-		public static readonly StringFormat MiddleRight = new StringFormat { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Center };
+		public static Font Font { get { return GraphicObjects.Font; } }
+		public static Pen Pen { get { return GraphicObjects.Pen; } }
+		public static Brush Brush { get { return GraphicObjects.Brush; } }
+		public static StringFormat MiddleRight { get { return GraphicObjects.MiddleRight; } }
 	}
 }

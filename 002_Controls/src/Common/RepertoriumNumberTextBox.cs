@@ -1,11 +1,10 @@
-using System.ComponentModel;
 using System.Windows.Forms;
 using FENLETEC.Classes.BasicData;
 
 namespace FENLETEC.Controls.Common
 {
 	/// <summary>
-	/// Pole numeru repertorium. Przy Check = true tekst, w którym nie ma numeru w postaci numer/rok, nie zostaje przyjęty.
+	/// Pole numeru repertorium.
 	/// </summary>
 	public class RepertoriumNumberTextBox : TextBox
 	{
@@ -21,13 +20,6 @@ namespace FENLETEC.Controls.Common
 				typ = value.Typ;
 				Text = value.ToString();
 			}
-		}
-
-		protected override void OnValidating(CancelEventArgs e)
-		{
-			base.OnValidating(e);
-			if (Check && NumerRepertorium.Find(Text) == "")
-				e.Cancel = true;
 		}
 	}
 }

@@ -306,6 +306,23 @@ namespace FENLETEC.Controls
         {
         }
         /// <summary>
+        /// Stawka VAT opłaty notarialnej: ze stawek podatku według ustawień repertorium, bez niej 22.
+        /// </summary>
+        protected static double StawkaVatNotarialna()
+        {
+            double rate = 22.0;
+            if (Classes.Configuration.RepertoriumConfiguration2.Repertorium.IdStawkiPodatkuOplatyNotarialnej > 0)
+            {
+                Classes.BasicData.PodatekStawkiDaneDB pdb = new Classes.BasicData.PodatekStawkiDaneDB();
+                pdb.Read(Classes.Configuration.RepertoriumConfiguration2.Repertorium.IdStawkiPodatkuOplatyNotarialnej);
+                if (pdb.Dane.NazwaSkrocona.Length > 0)
+                {
+                    rate = pdb.Dane.Stawka;
+                }
+            }
+            return rate;
+        }
+        /// <summary>
         /// Usuwa kontrolkę użytkownika.
         /// </summary>
         private void Usun()

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using FENLETEC.Classes;
-using FENLETEC.Classes.Configuration;
 
 namespace FENLETEC.Controls
 {
@@ -38,17 +37,7 @@ namespace FENLETEC.Controls
             DidableChangeEvents();
             kwotaPTBox.Value = stronyNTBox.Value * stawkaPTBox.Value;
             KwotaWypisy = kwotaPTBox.Value;
-            double rate = 22.0;
-            if (RepertoriumConfiguration2.Repertorium.IdStawkiPodatkuOplatyNotarialnej > 0)
-            {
-                Classes.BasicData.PodatekStawkiDaneDB pdb = new Classes.BasicData.PodatekStawkiDaneDB();
-                pdb.Read(RepertoriumConfiguration2.Repertorium.IdStawkiPodatkuOplatyNotarialnej);
-                if (pdb.Dane.NazwaSkrocona.Length > 0)
-                {
-                    rate = pdb.Dane.Stawka;
-                }
-            }
-            vatPTBox.Value = KwotaWypisy * rate / 100;
+            vatPTBox.Value = KwotaWypisy * StawkaVatNotarialna() / 100;
             bruttoPTBox.Value = KwotaWypisy + vatPTBox.Value;
             EnaableChangeEvents();
         }

@@ -80,8 +80,8 @@ namespace NotarisEKW
 
         /// <summary>
         /// Wniosek do edycji, certyfikat podpisu i adres usługi importu wniosków do wysyłki, siedziba kancelarii (gdy wniosek
-        /// nie ma danych notariusza), dane stron czynności do wyboru wnioskodawców, lokale do wyboru numeru lokalu
-        /// oraz dane nagłówka zastępujące zapisane we wniosku (gdy podane).
+        /// nie ma danych notariusza), dane stron czynności do wyboru wnioskodawców i lokale do wyboru numeru lokalu
+        /// (dane nagłówka ekran czynności podaje puste: nagłówek jest we wniosku).
         /// </summary>
         public void UstawDane(WniosekStorage _wniosek, X509Certificate2 _cert, string _url, SiedzibaNotariusza siedziba,
             ZestawDanychOsobowych zestawOsob, ZestawDanychLokali zestawLokali, DaneNaglowek daneNaglowek)
@@ -107,14 +107,6 @@ namespace NotarisEKW
             decimal oplata = n.daneOOplacieNotariusz == null || n.daneOOplacieNotariusz.Items == null ? 0 :
                 n.daneOOplacieNotariusz.Items.OfType<decimal>().FirstOrDefault();
             oplataTB.Text = oplata.ToString("0.00");
-            if (daneNaglowek != null)
-            {
-                nazwaWnioskuTB.Text = daneNaglowek.NazwaWniosku;
-                tytulAktuTB.Text = daneNaglowek.TytulAktu;
-                numerRepTB.Text = daneNaglowek.NumerRep;
-                dataSporzadzeniaDTP.Value = daneNaglowek.DataSporzadzenia;
-                oplataTB.Text = daneNaglowek.Oplata.ToString("0.00");
-            }
 
             string[] wnioskodawcy = (n.wnioskodawcyNotariusza ?? new WnioskodawcaPostepowaniaPozwoleniaTyp[0]).Select(x => Nazwa(x.Item)).ToArray();
             wnioskodawcyCLB.Items.Clear();

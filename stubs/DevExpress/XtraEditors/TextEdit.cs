@@ -256,12 +256,6 @@ namespace DevExpress.XtraEditors
         {
             Properties.OnButtonClick(this, button);
         }
-
-        /// <summary>Presses a button of the editor.</summary>
-        public void PerformClick(EditorButton button)
-        {
-            OnButtonPressed(button);
-        }
     }
 
     /// <summary>A button editor that opens a pop-up under itself, in its window.</summary>

@@ -415,7 +415,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData { get { return !IsGetData; } }
     }
 
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);

@@ -1,28 +1,37 @@
 using System;
 using System.Data;
 using System.IO;
+using FENLETEC.Classes.XPO;
+using FENLETEC.Classes.XPO.Database;
 using FENLETEC.DB;
-using MySql.Data.MySqlClient;
 
 namespace FENLETEC.Classes.DataBase
 {
 	/// <summary>
-	/// Zestaw ustawień (plik rep.ini) przechowywany w tabeli ustawienia_ini.
+	/// Zestaw ustawień (plik rep.ini) przechowywany w tabeli ustawienia_ini (XPUstawienia_ini).
 	/// </summary>
 	public class UstawieniaIni
 	{
-		byte[] plik;
+		readonly XPUstawienia_ini ustawienia;
 
-		public string Nazwa { get; set; }
+		public string Nazwa
+		{
+			get { return ustawienia.Nazwa; }
+			set { ustawienia.Nazwa = value; }
+		}
 
-		public string Tworca { get; set; }
+		public string Tworca
+		{
+			get { return ustawienia.Tworca; }
+			set { ustawienia.Tworca = value; }
+		}
 
 		/// <summary>
 		/// Ustawienia z pliku na dysku.
 		/// </summary>
 		public UstawieniaIni(string path)
 		{
-			plik = File.ReadAllBytes(path);
+			ustawienia = new XPUstawienia_ini(XPDB.NotarisXDB.Session) { Plik = File.ReadAllBytes(path) };
 		}
 
 		/// <summary>
@@ -30,30 +39,25 @@ namespace FENLETEC.Classes.DataBase
 		/// </summary>
 		public UstawieniaIni(int id)
 		{
-			DataTable dt = BD.SExQueryDT("SELECT nazwa, tworca, LENGTH(plik) AS rozmiar FROM ustawienia_ini WHERE id_ust_ini='" + id + "'");
-			if (dt.Rows.Count == 0)
+			ustawienia = XPDB.NotarisXDB.Session.GetObjectByKey<XPUstawienia_ini>((long)id);
+			if (ustawienia == null)
 				throw new Exception("Brak ustawień o numerze " + id);
-			Nazwa = dt.Rows[0]["nazwa"].ToString();
-			Tworca = dt.Rows[0]["tworca"].ToString();
-			plik = BD.SGetFile("ustawienia_ini", "id_ust_ini", id, Convert.ToInt32(dt.Rows[0]["rozmiar"]), "plik");
 		}
 
 		public void ZapiszDoBazy()
 		{
-			BD.SExNonQuery("INSERT INTO ustawienia_ini (nazwa, tworca, data) VALUES ('" + MySqlHelper.EscapeString(Nazwa) + "', '" +
-				MySqlHelper.EscapeString(Tworca) + "', '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "')");
-			int id = BD.SExQueryI("SELECT MAX(id_ust_ini) FROM ustawienia_ini");
-			BD.SBD.SetFile("ustawienia_ini", "id_ust_ini", id, plik.Length, "plik", plik);
+			ustawienia.Data = DateTime.Now;
+			ustawienia.Save();
 		}
 
 		public void ZapiszNaDysku(string path)
 		{
-			File.WriteAllBytes(path, plik);
+			File.WriteAllBytes(path, ustawienia.Plik);
 		}
 
 		public static void UsunZBazy(string id)
 		{
-			BD.SExNonQuery("DELETE FROM ustawienia_ini WHERE id_ust_ini='" + MySqlHelper.EscapeString(id) + "'");
+			XPDB.NotarisXDB.Session.GetObjectByKey<XPUstawienia_ini>(Convert.ToInt64(id)).Delete();
 		}
 
 		/// <summary>

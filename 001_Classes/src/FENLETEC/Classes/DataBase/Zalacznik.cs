@@ -1,31 +1,39 @@
 using System;
-using System.Data;
-using System.IO;
-using System.Text;
-using FENLETEC.DB;
-using MySql.Data.MySqlClient;
+using FENLETEC.Classes.XPO;
+using FENLETEC.Classes.XPO.Database;
 
 namespace FENLETEC.Classes.DataBase
 {
 	/// <summary>
-	/// Załącznik czynności notarialnej (plik albo tekst, np. wniosek eKW) przechowywany w tabeli zalacznik.
+	/// Załącznik czynności notarialnej (plik albo tekst, np. wniosek eKW) przechowywany w tabeli zalacznik (XPZalacznik).
 	/// </summary>
 	public class Zalacznik
 	{
-		byte[] dane;
+		readonly XPZalacznik zalacznik;
 
 		/// <summary>
 		/// Identyfikator załącznika w bazie (0: jeszcze nie zapisany).
 		/// </summary>
-		public int id { get; private set; }
+		public int id
+		{
+			get { return (int)zalacznik.Oid; }
+		}
 
-		public string Nazwa { get; set; }
+		public string Nazwa
+		{
+			get { return zalacznik.Nazwa; }
+			set { zalacznik.Nazwa = value; }
+		}
 
-		public string Komentarz { get; set; }
+		public string Komentarz
+		{
+			get { return zalacznik.Komentarz; }
+			set { zalacznik.Komentarz = value; }
+		}
 
 		public int Rozmiar
 		{
-			get { return dane.Length; }
+			get { return zalacznik.Rozmiar; }
 		}
 
 		/// <summary>
@@ -34,9 +42,11 @@ namespace FENLETEC.Classes.DataBase
 		/// </summary>
 		public Zalacznik(string zrodlo, string nazwa, bool tekst)
 		{
-			dane = tekst ? Encoding.UTF8.GetBytes(zrodlo) : File.ReadAllBytes(zrodlo);
-			Nazwa = nazwa.Length > 0 ? nazwa : zrodlo;
-			Komentarz = "";
+			zalacznik = new XPZalacznik(XPDB.NotarisXDB.Session);
+			if (tekst)
+				zalacznik.LoadString(zrodlo, nazwa);
+			else
+				zalacznik.LoadFile(zrodlo, nazwa.Length > 0 ? nazwa : zrodlo);
 		}
 
 		/// <summary>
@@ -44,13 +54,9 @@ namespace FENLETEC.Classes.DataBase
 		/// </summary>
 		public Zalacznik(int id)
 		{
-			DataTable dt = BD.SExQueryDT("SELECT nazwa, komentarz, rozmiar FROM zalacznik WHERE id_zalacznika='" + id + "'");
-			if (dt.Rows.Count == 0)
+			zalacznik = XPDB.NotarisXDB.Session.GetObjectByKey<XPZalacznik>((long)id);
+			if (zalacznik == null)
 				throw new Exception("Brak załącznika o numerze " + id);
-			this.id = id;
-			Nazwa = dt.Rows[0]["nazwa"].ToString();
-			Komentarz = dt.Rows[0]["komentarz"].ToString();
-			dane = BD.SGetFile("zalacznik", "id_zalacznika", id, Convert.ToInt32(dt.Rows[0]["rozmiar"]), "dane_binarne");
 		}
 
 		/// <summary>
@@ -58,7 +64,7 @@ namespace FENLETEC.Classes.DataBase
 		/// </summary>
 		public string GetString()
 		{
-			return Encoding.UTF8.GetString(dane);
+			return zalacznik.GetString();
 		}
 
 		/// <summary>
@@ -66,17 +72,15 @@ namespace FENLETEC.Classes.DataBase
 		/// </summary>
 		public void ZapiszDoBazy(int idCzynnosci)
 		{
-			if (id > 0)
+			if (zalacznik.Oid > 0)
 				return;
-			BD.SExNonQuery("INSERT INTO zalacznik (id_czynnosci, nazwa, komentarz, rozmiar) VALUES ('" + idCzynnosci + "', '" +
-				MySqlHelper.EscapeString(Nazwa) + "', '" + MySqlHelper.EscapeString(Komentarz) + "', '" + Rozmiar + "')");
-			id = BD.SExQueryI("SELECT MAX(id_zalacznika) FROM zalacznik");
-			BD.SBD.SetFile("zalacznik", "id_zalacznika", id, Rozmiar, "dane_binarne", dane);
+			zalacznik.Czynnosc = zalacznik.Session.GetObjectByKey<XPCzynnosc>((long)idCzynnosci);
+			zalacznik.Save();
 		}
 
 		public void ZapiszNaDysku(string path)
 		{
-			File.WriteAllBytes(path, dane);
+			zalacznik.SaveFile(path);
 		}
 	}
 }
