@@ -72,6 +72,74 @@ namespace Notaris.Tests
             Assert.Equal(440, BD.SExQueryD("SELECT podatek_vat FROM oplata WHERE id_oplaty=" + wiersz.IdOplaty));
         }
 
+        /// <summary>Ekran księgi dnia, jak go składa jego ekran: grupa rodziny opłat i bilans dnia śledzący zmiany kwot.</summary>
+        private static RepertoriumGroup GrupaDniaZBilansem(out BalancePanel bilans)
+        {
+            KsiegaRepertoriumTests.TrzyCzynnosci();
+            long rodzina = FENLETEC.Classes.RepertoriumGroups.Create(Dzien).Single().RodzinaOplat;
+            var grupy = new FENLETEC.Controls.Repertorium.RepertoriumGroups();
+            grupy[rodzina] = new RepertoriumGroup(rodzina);
+            grupy.PlaceGroups();
+            var panel = new BalancePanel { Day = Dzien };
+            panel.UpdateBalance();
+            grupy.PriceChanged += (o, e) => panel.UpdateBalance(e);
+            bilans = panel;
+            return grupy[rodzina];
+        }
+
+        private static void Klawisz(Control pole, Keys klawisz)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pole, new object[] { new KeyEventArgs(klawisz) });
+        }
+
+        [Fact]
+        public void InsertDodajeWierszOplatyWBazieINaEkranie()
+        {
+            RepertoriumGroup grupa = GrupaDniaZBilansem(out _);
+            PricePart oplaty = grupa.Controls.OfType<PricePart>().First();
+            DataPart drugi = grupa.Controls.OfType<DataPart>().Last();
+            int wysokosc = grupa.Height;
+
+            Klawisz(oplaty.Controls.OfType<PriceRow>().Single().OplataSadowaControl, Keys.Insert);
+
+            Assert.Equal(2, oplaty.Controls.OfType<PriceRow>().Count());
+            Assert.Equal(2, BD.SExQueryI("SELECT COUNT(*) FROM oplata WHERE id_czynnosci=" + oplaty.Czynnosc));
+            Assert.Equal(3, grupa.Lines);
+            Assert.True(grupa.Height > wysokosc);
+            Assert.Equal(oplaty.Bottom, drugi.Top);
+        }
+
+        [Fact]
+        public void CtrlDeleteZdejmujeKwotyWierszaZSumIBilansu()
+        {
+            RepertoriumGroup grupa = GrupaDniaZBilansem(out BalancePanel bilans);
+            PriceSum suma = grupa.Controls.OfType<PriceSum>().Single();
+            PricePart oplaty = grupa.Controls.OfType<PricePart>().First();
+            Klawisz(oplaty.Controls.OfType<PriceRow>().Single().OplataSadowaControl, Keys.Insert);
+            PriceRow nowy = oplaty.Controls.OfType<PriceRow>().Last();
+            nowy.OplataSadowaControl.Text = "17";
+            Assert.Equal(5370, suma.Razem.Value);
+            Assert.Equal(5370, bilans.Actual.Razem.Value);
+
+            Klawisz(nowy.OplataSadowaControl, Keys.Control | Keys.Delete);
+
+            Assert.Single(oplaty.Controls.OfType<PriceRow>());
+            Assert.Equal(0, BD.SExQueryI("SELECT COUNT(*) FROM oplata WHERE id_oplaty=" + nowy.IdOplaty));
+            Assert.Equal(new[] { 5353.0, 5353.0 }, new[] { suma.Razem.Value, bilans.Actual.Razem.Value });
+            Assert.Equal(2, grupa.Lines);
+        }
+
+        [Fact]
+        public void WartoscPrzedmiotuNieWchodziDoSum()
+        {
+            RepertoriumGroup grupa = GrupaDniaZBilansem(out BalancePanel bilans);
+            PriceSum suma = grupa.Controls.OfType<PriceSum>().Single();
+
+            grupa.Controls.OfType<PricePart>().First().Controls.OfType<PriceRow>().Single().WartoscPrzedmiotuControl.Text = "260000";
+
+            Assert.Equal(new[] { 5353.0, 5353.0 }, new[] { suma.Razem.Value, bilans.Actual.Razem.Value });
+        }
+
         [Fact]
         public void PaneleOplatLiczaOplateWybranegoRodzaju()
         {

@@ -22,6 +22,16 @@ namespace FENLETEC.Controls.Common
 		}
 
 		/// <summary>
+		/// Mono przy tworzeniu uchwytu podnosi pole z ramką do 20 pikseli: pole zachowuje wysokość wiersza repertorium.
+		/// </summary>
+		protected override void CreateHandle()
+		{
+			Size size = Size;
+			base.CreateHandle();
+			Size = size;
+		}
+
+		/// <summary>
 		/// Liczba wierszy tekstu zawiniętego do szerokości pola.
 		/// </summary>
 		public new int Lines
@@ -30,11 +40,12 @@ namespace FENLETEC.Controls.Common
 		}
 
 		/// <summary>
-		/// Wysokość wiersza tekstu pola.
+		/// Wysokość wiersza repertorium na jeden wiersz tekstu pola: wiersz czcionki z miejscem na ramkę i margines pola,
+		/// tak by w wierszu mieściły się wszystkie wiersze tekstu (i numer z datą obok).
 		/// </summary>
 		public float FontSize
 		{
-			get { return Font.GetHeight(); }
+			get { return Font.GetHeight() + 3; }
 		}
 
 		protected override void OnTextChanged(EventArgs e)
@@ -54,7 +65,7 @@ namespace FENLETEC.Controls.Common
 			int count;
 			using (Bitmap bitmap = new Bitmap(1, 1))
 			using (Graphics g = Graphics.FromImage(bitmap))
-				count = CountLines(g, ClientSize.Width, Font);
+				count = CountLines(g, ClientSize.Width - 6, Font); // pole zawija tekst wewnątrz ramki i marginesów (2 x 3 piksele)
 			if (count != lines)
 			{
 				lines = count;

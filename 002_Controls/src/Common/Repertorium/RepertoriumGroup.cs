@@ -146,7 +146,7 @@ namespace FENLETEC.Controls.Repertorium
 				sum.KwotaBrutto.Text = (kwota + e.Difference).ToString("F");
 			}
 			
-			if (e.Type != ColumnName.None)
+			if (e.Type != ColumnName.None && e.Type != ColumnName.WartoscPrzedmiotu)
 			{
 				sum.Razem.Text = (razem + e.Difference).ToString("F");
 			}

@@ -371,7 +371,7 @@ namespace FENLETEC.Controls.Repertorium
 						break;
 				}
 
-				if(e.Type!=Enumerators.ColumnName.None)
+				if(e.Type!=Enumerators.ColumnName.None && e.Type!=Enumerators.ColumnName.WartoscPrzedmiotu)
 				{
 					actual.Razem.Text=(actual.Razem.Value+e.Difference).ToString("F");
 					all.Razem.Text=(all.Razem.Value+e.Difference).ToString("F");

@@ -362,8 +362,8 @@ namespace FENLETEC.Controls.Repertorium
 			try
 			{
 				FENLETEC.DataBase.Queries qAll = new FENLETEC.DataBase.Queries();
-                OstatnieId id = OstatnieId.CurrentData();
-				qAll.Add("INSERT INTO Oplata VALUES ('"+id.IdOplaty.ToString()
+                OstatnieId id = new OstatnieId();
+				qAll.Add("INSERT INTO Oplata (id_oplaty, id_czynnosci, wartosc_przedmiotu, grupa_podatkowa, podatek_od_spadkow_i_darowizn, stawka_podatku, podatek_od_czynnosci_cywilnoprawnych, oplata_skarbowa, oplata_sadowa, oplata_za_druk_ksiegi_wieczystej, wynagrodzenie_notariusza, podatek_vat, wplaty_na_rachunki_dysponentow, do_zestawienia_sd, do_zestawienia_pcc, pcc_od_s_kap) VALUES ('"+id.IdOplaty.ToString()
 					+"','"+czynnosc.ToString()+"','0.00','0','0.00','0','0.00','0.00','0.00',"
 					+"'0.00','0.00','0.00','0.00','N','N','N')");
 				row.IdOplaty = id.IdOplaty;
@@ -404,17 +404,18 @@ namespace FENLETEC.Controls.Repertorium
 					try
 					{
 						FENLETEC.DB.BD.SExNonQuery("DELETE FROM Oplata WHERE id_oplaty='"+id.ToString()+"'");
+						row.FillData(new FENLETEC.Classes.PriceData()); //kwoty usuwanej opłaty wychodzą z sum
 						prices.Remove(row);
 						this.Controls.Remove(row);
 						row.Dispose();
 						PlacePrices();
-						return;
 					}
 					catch(Exception e){e.ToString();}
 					if(LinesChanged != null) 
 					{
 						LinesChanged(this, new FENLETEC.Controls.Delegates.LinesChangedEventArgs(this.Lines));
 					}
+					return;
 				}
 			}
 		}

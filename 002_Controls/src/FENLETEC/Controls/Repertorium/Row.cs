@@ -43,6 +43,7 @@ namespace FENLETEC.Controls.Repertorium
 
             data.LinesNotification += RepertoriumRow_LinesNotification;
             price.PriceChanged += RepertoriumRow_PriceChanged;
+            price.LinesChanged += RepertoriumRow_LinesNotification;
             final.LinesNotification += RepertoriumRow_LinesNotification;
 
             data.FillData(od);
