@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -70,6 +71,42 @@ namespace Notaris.Tests
             grupy.Save();
             Assert.Equal(2000, BD.SExQueryD("SELECT wynagrodzenie_notariusza FROM oplata WHERE id_oplaty=" + wiersz.IdOplaty));
             Assert.Equal(440, BD.SExQueryD("SELECT podatek_vat FROM oplata WHERE id_oplaty=" + wiersz.IdOplaty));
+        }
+
+        /// <summary>Wiersze tekstu wydrukowane w kolumnie: pasy wierszy obrazu z ciemnymi punktami wewnątrz kolumny, rozdzielone pustymi wierszami albo poziomymi liniami ramek.</summary>
+        private static int WierszeTekstu(Bitmap obraz, int x, int szerokosc)
+        {
+            int wiersze = 0;
+            bool tekst = false;
+            for (int y = 0; y < obraz.Height; y++)
+            {
+                int ciemne = Enumerable.Range(x + 2, szerokosc - 4).Count(i => obraz.GetPixel(i, y).GetBrightness() < 0.5f);
+                bool jest = ciemne > 0 && ciemne < szerokosc - 4;
+                if (jest && !tekst)
+                    wiersze++;
+                tekst = jest;
+            }
+            return wiersze;
+        }
+
+        [Fact]
+        public void WierszeGrupyDrukujaSieZeWszystkimiWierszamiStronITresci()
+        {
+            KsiegaRepertoriumTests.TrzyCzynnosci();
+            BD.SExNonQuery("UPDATE czynnosc SET strony='Jan Kowalski\nJan Nowak\nAnna Lis', tresc='umowa sprzedaży' WHERE numer_repertorium='1/2026'");
+            BD.SExNonQuery("UPDATE czynnosc SET strony='Jan Kowalski', tresc='wypis aktu 1/2026' WHERE numer_repertorium='2/2026'");
+            var grupa = new RepertoriumGroup(FENLETEC.Classes.RepertoriumGroups.Create(Dzien).Single().RodzinaOplat);
+            RepertoriumColumn kolumny = RepertoriumColumns.Columns;
+
+            using (var obraz = new Bitmap(1000, 100))
+            using (var g = Graphics.FromImage(obraz))
+            {
+                g.Clear(Color.White);
+                Assert.Equal(4, grupa.Print(g, 0, 0, 1, 50, true, true).PrintedLines);
+                int strony = kolumny[1].PrintWidth + kolumny[2].PrintWidth, tresc = strony + kolumny[3].PrintWidth;
+                Assert.Equal(3 + 1, WierszeTekstu(obraz, strony, kolumny[3].PrintWidth));
+                Assert.Equal(1 + 1, WierszeTekstu(obraz, tresc, kolumny[4].PrintWidth));
+            }
         }
 
         [Fact]

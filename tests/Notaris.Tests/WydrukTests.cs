@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -9,7 +10,7 @@ using SizeType = ELNEDOR.PrintLib.SizeType;
 
 namespace Notaris.Tests
 {
-    /// <summary>Biblioteka wydruku kratownic (ELNEDOR.PrintLib): dokument ze stałymi kratownicami i tabelą, ustawienia wydruku.</summary>
+    /// <summary>Biblioteka wydruku kratownic (ELNEDOR.PrintLib): dokument ze stałymi kratownicami i tabelą na jednej stronie i na stronach A i B, ustawienia wydruku.</summary>
     public class WydrukTests
     {
         [Fact]
@@ -46,6 +47,60 @@ namespace Notaris.Tests
                 Assert.True(obraz.GetPixel(400, 60).GetBrightness() < 0.5f, "górna ramka nagłówka przy marginesie");
                 Assert.True(obraz.GetPixel(44, 80).GetBrightness() > 0.5f, "margines pusty");
             });
+        }
+
+        /// <summary>Strona z nagłówkiem z numerem strony i polem danych (AutoYPS) z tabelą o danej liczbie kolumn w ramkach.</summary>
+        private static OnePagePS StronaZTabela(string tabela, int kolumny)
+        {
+            var naglowek = new PrintSquare("Naglowek") { Text = "Strona <VarPageNumber>", Height = 40, WidthSizeType = SizeType.AutoSize, Frame = new Rant { Top = 1, Bottom = 1 } };
+            var wiersz = new PrintSquare("Wiersz") { ChildrenArrange = ChildrenArrangeType.Horizontall, WidthSizeType = SizeType.AutoSize };
+            for (int k = 0; k < kolumny; k++)
+                wiersz.Childrens.Add(new PrintSquare("Kolumna" + k) { WidthSizeType = SizeType.AutoSize, Frame = new Rant { Left = 1, Right = 1, Top = 1, Bottom = 1 } });
+            var dane = new AutoYPS("Dane") { WidthSizeType = SizeType.AutoSize, HeightSizeType = SizeType.AutoSize };
+            dane.Childrens.Add(new TableDataPS(tabela) { RowSzablon = wiersz, WidthSizeType = SizeType.AutoSize });
+            var strona = new OnePagePS { PageMargins = new Rant { Left = 50, Right = 50, Top = 60, Bottom = 50 } };
+            strona.Childrens.Add(naglowek);
+            strona.Childrens.Add(dane);
+            return strona;
+        }
+
+        /// <summary>Wysokości kolejnych wierszy tabeli na stronie: odstępy poziomych linii ramek przy prawym brzegu tabeli, pod nagłówkiem.</summary>
+        private static List<int> WysokosciWierszy(Bitmap strona)
+        {
+            int x = strona.Width - 55;
+            var linie = Enumerable.Range(1, strona.Height - 1)
+                .Where(y => strona.GetPixel(x, y).GetBrightness() < 0.5f && strona.GetPixel(x, y - 1).GetBrightness() >= 0.5f).ToList();
+            return linie.Skip(1).Zip(linie.Skip(2), (gora, dol) => dol - gora).ToList();
+        }
+
+        [Fact]
+        public void DokumentDwustronnyDrukujeWierszeNaKolejnychArkuszachStronAiB()
+        {
+            var ab = new ABPagePS { PageA = StronaZTabela("A", 5), PageB = StronaZTabela("B", 10) };
+            var a = new DataTable();
+            var b = new DataTable();
+            for (int k = 0; k < 5; k++)
+                a.Columns.Add();
+            for (int k = 0; k < 10; k++)
+                b.Columns.Add();
+            for (int i = 1; i <= 60; i++)
+            {
+                a.Rows.Add(i + "/2026", "02-03-2026", "Jan Kowalski", "umowa sprzedaży", "1000.00");
+                b.Rows.Add(Enumerable.Range(0, 10).Select(k => (object)(k == 9 && i % 2 == 0 ? "wypis\nwydany" : i + "." + k)).ToArray());
+            }
+            var doc = new PrintDoc { Szablon = ab };
+            doc.BindTable(a, "A");
+            ab.PageB.BindTab(b, "B");
+            var podglad = new PreviewPrintController();
+            doc.Document.PrintController = podglad;
+            doc.Print();
+
+            var wiersze = podglad.GetPreviewPageInfo().Select(p => WysokosciWierszy((Bitmap)p.Image)).ToList();
+            Assert.Equal(4, wiersze.Count);
+            Assert.Equal(wiersze[0], wiersze[1]);
+            Assert.Equal(wiersze[2], wiersze[3]);
+            var naStronachA = wiersze[0].Concat(wiersze[2]).ToList();
+            Assert.Equal(Enumerable.Range(1, 60).Select(i => i % 2 == 0), naStronachA.Select(h => h > naStronachA.Min()));
         }
 
         [Fact]

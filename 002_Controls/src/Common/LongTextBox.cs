@@ -98,7 +98,8 @@ namespace FENLETEC.Controls.Common
 		}
 
 		/// <summary>
-		/// Drukuje od wiersza start (od 1) najwyżej end wierszy tekstu w ramce kolumny.
+		/// Drukuje w ramce kolumny wiersze tekstu od wiersza start (od 1) do wiersza start + end
+		/// (end 0 - sam wiersz start), tyle, ile ich zmieści wysokość ramki.
 		/// </summary>
 		public void Print(Graphics g, int x, int y, int width, int height, int start, int end, bool DrawText)
 		{
@@ -108,7 +109,7 @@ namespace FENLETEC.Controls.Common
 			List<string> all = Wrap(g, width, RepertoriumGraphicObjects.Font);
 			float lineHeight = g.RealFontSize(RepertoriumGraphicObjects.Font, "W").Height;
 			float pos = y;
-			for (int i = Math.Max(start, 1) - 1; i < all.Count && i < Math.Max(start, 1) - 1 + end && pos + lineHeight <= y + height + 1; i++)
+			for (int i = Math.Max(start, 1) - 1; i < all.Count && i <= Math.Max(start, 1) - 1 + end && pos + lineHeight <= y + height + 1; i++)
 			{
 				g.DrawString(all[i], RepertoriumGraphicObjects.Font, RepertoriumGraphicObjects.Brush, x, pos);
 				pos += lineHeight;

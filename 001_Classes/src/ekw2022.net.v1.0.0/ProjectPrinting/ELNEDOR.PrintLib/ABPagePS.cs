@@ -14,5 +14,23 @@ namespace ELNEDOR.PrintLib
         public OnePagePS PageA { get; set; } = new OnePagePS();
 
         public OnePagePS PageB { get; set; } = new OnePagePS();
+
+        /// <summary>
+        /// Szerokość arkusza; strony A i B mają szerokość arkusza
+        /// </summary>
+        public override float Width
+        {
+            get { return base.Width; }
+            set { base.Width = value; PageA.Width = value; PageB.Width = value; }
+        }
+
+        /// <summary>
+        /// Wysokość arkusza; strony A i B mają wysokość arkusza
+        /// </summary>
+        public override float Height
+        {
+            get { return base.Height; }
+            set { base.Height = value; PageA.Height = value; PageB.Height = value; }
+        }
     }
 }

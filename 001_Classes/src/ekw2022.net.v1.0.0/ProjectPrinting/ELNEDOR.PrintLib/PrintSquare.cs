@@ -35,8 +35,8 @@ namespace ELNEDOR.PrintLib
         public Color FontKolor { get; set; } = Color.Black;
         public Rant Frame { get; set; } = new Rant();
         public Color FrameColor { get; set; } = Color.Black;
-        public float Width { get; set; }
-        public float Height { get; set; }
+        public virtual float Width { get; set; }
+        public virtual float Height { get; set; }
         public SizeType WidthSizeType { get; set; } = SizeType.Absolute;
         public SizeType HeightSizeType { get; set; } = SizeType.Absolute;
         public SquareType SquareType { get; set; } = SquareType.Const;

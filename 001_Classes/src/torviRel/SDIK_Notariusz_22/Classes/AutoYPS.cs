@@ -366,8 +366,8 @@ namespace ELNEDOR.PrintLib
             squareB.ResetSizes();
             #endregion
 
-            PrintSquareList children = Childrens;
-            PrintSquareList childrenB = squareB.Childrens;
+            PrintSquareList children = Childrens[0].SquareType == SquareType.Grupa ? Childrens[0].Childrens : Childrens;
+            PrintSquareList childrenB = squareB.Childrens[0].SquareType == SquareType.Grupa ? squareB.Childrens[0].Childrens : squareB.Childrens;
 
             for (childrenIndex = 0; childrenIndex < children.Count; childrenIndex++)
             {
@@ -506,6 +506,12 @@ namespace ELNEDOR.PrintLib
                 squaresOut[1].Childrens.AddRange(childrenB.GetRange(0, childrenIndex + 1));
                 childrenB.RemoveRange(0, childrenIndex + 1);
                 childrenIndex--;
+            }
+
+            if (children.Count == 0)
+            {
+                Childrens.Clear();
+                squareB.Childrens.Clear();
             }
 
             squaresOut[0].ResetSizes();
