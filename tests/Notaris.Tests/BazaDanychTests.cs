@@ -1,8 +1,11 @@
 using System;
 using System.Linq;
 using DevExpress.Xpo;
+using FENLETEC.Classes.BasicData;
 using FENLETEC.Classes.Configuration;
+using FENLETEC.Classes.DataBase;
 using FENLETEC.Classes.DataIntegrity;
+using FENLETEC.Classes.eKW;
 using FENLETEC.Classes.MaintenanceTools;
 using FENLETEC.Classes.XPO;
 using FENLETEC.Classes.XPO.Database;
@@ -76,6 +79,25 @@ namespace Notaris.Tests
             Aktualizuj();
             Assert.Equal(FENLETEC.Classes.AKTVersion.ActualVersion, FENLETEC.Classes.DataBase.Informacja.CurrentDBVersion());
             Assert.Equal(tabele, Tabele(s));
+        }
+
+        [Fact]
+        public void BazaZWaskimNumeremKWPoAktualizacjiZapisujeCalyNumer()
+        {
+            Session s = CzystaBaza();
+            s.ExecuteNonQuery("ALTER TABLE oplata MODIFY COLUMN NumerKW VARCHAR(13) NOT NULL DEFAULT ''");
+            s.ExecuteNonQuery("INSERT INTO informacja (data, wersja, operacja, osoba, komentarz) VALUES (NOW(), '4.1.13', 'Aktualizacja', 'System', '')");
+
+            Aktualizuj();
+            var czynnosc = new CzynnoscRepertorium();
+            czynnosc.Oplaty.Add(new Oplata { NumerKW = new NumerKW("KR1P", "00012345", "2").ToString() });
+            var ostatnie = new OstatnieId();
+            ostatnie.Load();
+            Assert.NotEqual(-2, BD.SExNonQuery(czynnosc.Save(ostatnie)));
+            ostatnie.Save();
+            string zapisany = CzynnoscRepertorium.Create(czynnosc.Dane.IdCzynnosci).Oplaty.Single().NumerKW;
+            Assert.Equal("KR1P/00012345/2", zapisany);
+            Assert.True(NumerKW.IsValid(zapisany));
         }
 
         [Fact]

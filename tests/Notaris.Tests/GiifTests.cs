@@ -15,7 +15,7 @@ namespace Notaris.Tests
     public class GiifTests
     {
         /// <summary>Czynność z dwiema stronami zapisana tak, jak zapisuje ją program: osoba z PESEL, adresem i dowodem oraz spółka z NIP i KRS.</summary>
-        internal static long CzynnoscZDwiemaStronami()
+        internal static long CzynnoscZDwiemaStronami(params KlientArchiwum[] inni)
         {
             BazaDanychTests.CzystaBaza();
             var czynnosc = new CzynnoscRepertorium();
@@ -23,6 +23,8 @@ namespace Notaris.Tests
             czynnosc.Oplaty.Add(new Oplata { WartoscPrzedmiotu = 450000, GiifTytul = "SPRZ", GiifDyspozycja = "O" });
             czynnosc.Klienci.Add(new KlientArchiwum { Imie = "Jan", Nazwisko = "Kowalski", Pesel = "80010112345", Ulica = "ul. Długa", NumerDomu = "5", NumerLokalu = "3", KodPocztowy = "31-100", Miejscowosc = "Kraków", Kraj = "PL", NumerDokumentuTożsamości = "ABC123456" });
             czynnosc.Klienci.Add(new KlientArchiwum { Nazwa = "Budomex sp. z o.o.", NIP = "5260001246", Krs = "0000123456", Ulica = "ul. Krótka", NumerDomu = "1", KodPocztowy = "00-950", Miejscowosc = "Warszawa", Kraj = "PL" });
+            foreach (var klient in inni)
+                czynnosc.Klienci.Add(klient);
             var ostatnie = new OstatnieId();
             ostatnie.Load();
             Assert.NotEqual(-2, BD.SExNonQuery(czynnosc.Save(ostatnie)));
@@ -67,6 +69,18 @@ namespace Notaris.Tests
             var xml = new TrNot1.TrNotXml { NipIO = "5260001246" };
             xml.Transakcje.Add(tr);
             Assert.True(xml.Validate(), xml.ValidationErr + xml.Err);
+        }
+
+        [Fact]
+        public void KartaNotarialna1ZMalzonkamiKupujacymiPrzechodziWalidacje()
+        {
+            var tr = new TrNot1.TrNotarialna();
+            tr.Init(CzynnoscZDwiemaStronami(new KlientArchiwum { Imie = "Anna", Nazwisko = "Kowalska", Pesel = "82020212345", Ulica = "ul. Długa", NumerDomu = "5", NumerLokalu = "3", KodPocztowy = "31-100", Miejscowosc = "Kraków", Kraj = "PL", NumerDokumentuTożsamości = "ABD654321" }));
+            tr.Podmioty.ForEach(p => p.Charakter = GiiFDict.Notarialny.FindValueDesc(() => p.Charakter, p is TrNot1.ZleceniodawcaOsFizyczna ? "N" : "Z"));
+            var xml = new TrNot1.TrNotXml { NipIO = "5260001246" };
+            xml.Transakcje.Add(tr);
+            Assert.True(xml.Validate(), xml.ValidationErr + xml.Err);
+            Assert.Equal(2, tr.ToKartaTr().DanePodmiotu.Single(d => d.charakterPodmiotu == "N").Items.Length);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using FENLETEC.Classes;
 using FENLETEC.Classes.BasicData;
 using Xunit;
 using static FENLETEC.Classes.BasicData.NumerRepertorium;
@@ -17,6 +18,7 @@ namespace Notaris.Tests
             Assert.Equal(2, nr.Poprawka);
             Assert.Equal("AB", nr.Inicjaly);
             Assert.Equal("123/2024[2] AB", nr.CalyNumer);
+            Assert.Equal("123/2024[2] AB", new RepertoriumNumber("123/2024[2] AB").WholeNumber);
             Assert.Equal("123/2024", new NumerRepertorium(TypNumeruRepertorium.NumberAndYear, "123/2024 AB").ToString());
             Assert.Equal("EPA/123/2024", new NumerRepertorium(TypNumeruRepertorium.NumerDokumentu, "123/2024").ToString());
         }

@@ -117,6 +117,7 @@ namespace Notaris.Tests
             KursEuro.DodajDoBazy(12, DateTime.Today, 4.31, 3.95);
             var kurs = new KursEuro(DateTime.Today);
             Assert.Equal(new object[] { 12, 4.31, 3.95 }, new object[] { kurs.NrTabeliMBP, kurs.WartoscEURO, kurs.WartoscUSD });
+            Assert.Equal(new[] { 4.31m, 3.95m }, new[] { KursEuro.Kurs(DateTime.Today, "EU"), KursEuro.Kurs(DateTime.Today, "USD") });
 
             var faktura = new Faktura { IdUslugodawcy = 1, IdKlienta = 2, DataFaktury = DateTime.Today, FormaZaplaty = "przelew" };
             Assert.NotEqual(-2, BD.SExNonQuery(faktura.Save(new OstatnieId())));
@@ -126,6 +127,28 @@ namespace Notaris.Tests
             var czynnosc = ZapiszCzynnosc("pełnomocnictwo", 100, "Kowalski");
             Assert.Equal(new[] { "Kowalski" }, ListaKlientowArchiwum.Create(czynnosc.Dane.IdCzynnosci).Select(k => k.Nazwisko));
             Assert.Equal(new[] { "Kowalski" }, ListaKlientowArchiwum.Create().Select(k => k.Nazwisko));
+        }
+
+        [Fact]
+        public void OsobyGiifNowychUslugodawcowWracajaPrzyKazdymZNich()
+        {
+            var pierwszy = new UslugodawcaDaneDB();
+            pierwszy.Dane.Nazwisko = "Nowak";
+            pierwszy.Dane.OsobaGiiF1 = new OsobaGIIF(0, 0, "Ewa", "Kowalska", "sekretarka", "", "", "", "");
+            pierwszy.Dane.OsobaGiiF2 = new OsobaGIIF(0, 0, "Jan", "Zieliński", "aplikant", "", "", "", "");
+            Assert.Equal(1, pierwszy.Save());
+            var drugi = new UslugodawcaDaneDB();
+            drugi.Dane.Nazwisko = "Wiśniewski";
+            drugi.Dane.OsobaGiiF1 = new OsobaGIIF(0, 0, "Piotr", "Mazur", "sekretarz", "", "", "", "");
+            Assert.Equal(1, drugi.Save());
+
+            var odczytany = new UslugodawcaDaneDB();
+            odczytany.Read(pierwszy.Dane.IdUslugodawcy);
+            Assert.Equal(new[] { "Kowalska", "Zieliński" }, new[] { odczytany.Dane.OsobaGiiF1.Nazwisko, odczytany.Dane.OsobaGiiF2.Nazwisko });
+            odczytany = new UslugodawcaDaneDB();
+            odczytany.Read(drugi.Dane.IdUslugodawcy);
+            Assert.Equal("Mazur", odczytany.Dane.OsobaGiiF1.Nazwisko);
+            Assert.Null(odczytany.Dane.OsobaGiiF2);
         }
 
         [Fact]

@@ -228,7 +228,7 @@ namespace FENLETEC.Classes.DataBase
 		/// <returns></returns>
 		public static decimal Kurs(DateTime data, string valuta)
 		{
-			DataSet DS = DataBaseEx.QueryDs("SELECT wartosc, usd FROM kurs_euro WHERE data LIKE('"+data.ToString("yyyy-MM-dd")+"')");
+			DataSet DS = DataBaseEx.QueryDs("SELECT wartosc, usd FROM kurs_euro WHERE data='"+data.ToString("yyyy-MM-dd")+"'");
 			if(DS.Tables.Count>0 && DS.Tables[0].Rows.Count > 0)
 			{
 				try

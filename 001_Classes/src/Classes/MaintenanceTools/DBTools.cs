@@ -415,6 +415,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                         {
                             q.AddRange(XPUlic.SQL_UpdateTo_4_1_14());
                             q.AddRange(XPGiifTransakcja.SQL_UpdateTo_4_1_14());
+                            q.AddRange(XPOplata.SQL_UpdateTo_4_1_14());
                         }
 
                         q.Add("DROP TABLE IF EXISTS giiftmp");

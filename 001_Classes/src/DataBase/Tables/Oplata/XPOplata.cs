@@ -220,6 +220,13 @@ namespace FENLETEC.Classes.XPO.Database
             };
         }
 
+        public static string[] SQL_UpdateTo_4_1_14()
+        {
+            return new string[] {
+                "ALTER TABLE `oplata` MODIFY COLUMN `NumerKW` VARCHAR(15) NOT NULL DEFAULT '' COLLATE 'utf8_general_ci'",
+            };
+        }
+
         public static string[] SQL_UpdateTo_4_1_11()
         {
             return new string[] {

@@ -315,6 +315,8 @@ namespace FENLETEC.Classes.BasicData
                 mBD.ExNonQuery("LOCK TABLE uslugodawca WRITE, osoba_giif WRITE;", 15);
                 mBD.ExNonQuery(this.InsertQuery(),15);
                 this.Dane.IdUslugodawcy = (long)mBD.ExQueryScalar("SELECT MAX(id_uslugodawcy) FROM uslugodawca;");
+                this.Dane.OsobaGiiF1.IdUslugodawcy = this.Dane.IdUslugodawcy;
+                if (this.Dane.OsobaGiiF2 != null) this.Dane.OsobaGiiF2.IdUslugodawcy = this.Dane.IdUslugodawcy;
                 mBD.ExNonQuery(this.Dane.OsobaGiiF1.DeleteQuery(), 15);
                 mBD.ExNonQuery(this.Dane.OsobaGiiF1.InsertQuery (), 15);
                 if (this.Dane.OsobaGiiF2 != null) mBD.ExNonQuery(this.Dane.OsobaGiiF2.InsertQuery (), 15);

@@ -119,6 +119,7 @@ namespace FENLETEC.Classes
                     correction += whole[i].ToString();
                     i++;
                 }
+                i++;
             }
             i++;
 
