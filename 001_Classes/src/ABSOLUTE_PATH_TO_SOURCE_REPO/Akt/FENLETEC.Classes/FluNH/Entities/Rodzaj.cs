@@ -61,6 +61,10 @@ namespace FENLETEC.Classes.FluNH.Entities
             Numer = rodzaj.Numer;
             Nazwa = rodzaj.Nazwa;
             Status = rodzaj.Status;
+            SD = rodzaj.SD;
+            PCC = rodzaj.PCC;
+            UG = rodzaj.UG;
+            GIIF = rodzaj.GIIF;
             CzyNadrzedny = rodzaj.CzyNadrzedny;
             AktywnaOd = rodzaj.AktywnaOd;
             AktywnaDo = rodzaj.AktywnaDo;
