@@ -47,7 +47,7 @@ namespace FENLETEC.Classes.CC2
             var listUslugodawcy = new DevExpress.Xpo.XPCollection<XPO.Database.XPUslugodawca>(XPO.XPDB.NotarisXDB.Session).ToList();
             XPO.Database.XPUslugodawca znaleziony = null;
 
-            if (notariuszModel?.nazwisko?.value?.value.Length>0 && notariuszModel?.imiePierwsze?.value?.value.Length > 0)
+            if (notariuszModel?.nazwisko?.value?.value?.Length>0 && notariuszModel?.imiePierwsze?.value?.value?.Length > 0)
                 znaleziony = listUslugodawcy.Find(x => x.Imie.ToUpper().Trim(" ,. ".ToCharArray()) == notariuszModel.imiePierwsze.value.value.ToUpper().Trim(" ,. ".ToCharArray()) && x.Nazwisko.ToUpper().Trim(" ,. ".ToCharArray()) == notariuszModel.nazwisko.value.value.ToUpper().Trim(" ,. ".ToCharArray()));
 
             if (znaleziony == null && Configuration.RepertoriumConfiguration2.Repertorium.IdDomyslnegoUslugodawcy > 0)
