@@ -225,7 +225,7 @@ namespace FENLETEC.Classes.CC2
     }
     public class Money
     {
-        public float amount { get; set; }
+        public double amount { get; set; }
         public string currency { get; set; }
     }
 }
