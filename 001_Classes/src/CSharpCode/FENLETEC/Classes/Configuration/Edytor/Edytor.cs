@@ -620,6 +620,10 @@ namespace FENLETEC.Classes.Configuration.Edytor
         public override ConfigurationBase ReadConfiguration(XmlTextReader reader)
         {
             KeyBindings NewKeyBinds = new KeyBindings();
+            foreach (KeyAndCommand k in this.Bindings)
+            {
+                NewKeyBinds.Bindings.Add(new KeyAndCommand(k.VBCommand, k.Key, k.FriendlyName));
+            }
 
             while (reader.Read())
             {
