@@ -94,8 +94,7 @@ namespace FENLETEC.Classes.XPO.Database
             {
                 if (!isTransaction)
                     Session.RollbackTransaction();
-                else
-                    throw e;
+                throw e;
             }
         }
 
@@ -118,8 +117,7 @@ namespace FENLETEC.Classes.XPO.Database
             {
                 if (!isTransaction)
                     Session.RollbackTransaction();
-                else
-                    throw e;
+                throw e;
             }
         }
 
@@ -131,7 +129,11 @@ namespace FENLETEC.Classes.XPO.Database
             try
             {
                 if (Oid < 0)
+                {
+                    if (!isTransaction)
+                        Session.RollbackTransaction();
                     return;
+                }
 
                 ReloadFull();
 
@@ -152,8 +154,7 @@ namespace FENLETEC.Classes.XPO.Database
             {
                 if (!isTransaction)
                     Session.RollbackTransaction();
-                else
-                    throw e;
+                throw e;
             }
         }
 
