@@ -50,7 +50,7 @@ namespace FENLETEC.Classes.BasicData
 				qs.AddRange(u.Save());
 				if (u.IdUslugodawcy != 0)
 				{
-					if (i == 0)
+					if (!delq.Contains(" WHERE "))
 						delq += " WHERE id_uslugodawcy<>'" + u.IdUslugodawcy.ToString() + "'";
 					else
 						delq += " AND id_uslugodawcy<>'" + u.IdUslugodawcy.ToString() + "'";
