@@ -32,7 +32,7 @@ namespace FENLETEC.Classes.CC2
             czynnoscRepertoriumZWypisami.Dane.Tresc = opis?.value?.value ?? "";
             List<XPUslugodawca> swiadczUslugiList = new DevExpress.Xpo.XPCollection<XPUslugodawca>(XPDB.NotarisXDB.Session).ToList();
             XPUslugodawca uslugodawca = null;
-            if (notariuszModel?.nazwisko?.value?.value.Length > 0 && notariuszModel?.imiePierwsze?.value?.value.Length > 0)
+            if (notariuszModel?.nazwisko?.value?.value?.Length > 0 && notariuszModel?.imiePierwsze?.value?.value?.Length > 0)
                 uslugodawca = swiadczUslugiList.Find(x =>
                     x.Imie.ToUpper().Trim(" ,. ".ToCharArray()) == notariuszModel.imiePierwsze.value.value.ToUpper().Trim(" ,. ".ToCharArray()) &&
                     x.Nazwisko.ToUpper().Trim(" ,. ".ToCharArray()) == notariuszModel.nazwisko.value.value.ToUpper().Trim(" ,. ".ToCharArray())
@@ -44,10 +44,12 @@ namespace FENLETEC.Classes.CC2
             czynnoscRepertoriumZWypisami.Dane.IdUslugodawcy = uslugodawca?.Id_uslugodawcy ?? 0;
 
             czynnoscRepertoriumZWypisami.Klienci = new ListaKlientowArchiwum();
-            czynnoscRepertoriumZWypisami.Klienci.AddRange(osobaModels?.Select(x => x.ToKlientArchiwum()).ToList());
+            if (osobaModels != null)
+                czynnoscRepertoriumZWypisami.Klienci.AddRange(osobaModels.Select(x => x.ToKlientArchiwum()).ToList());
 
             czynnoscRepertoriumZWypisami.Oplaty = new ListaOplat();
-            czynnoscRepertoriumZWypisami.Oplaty.AddRange(oplatyModels?.Select(x => x.ToOplata()).ToList());
+            if (oplatyModels != null)
+                czynnoscRepertoriumZWypisami.Oplaty.AddRange(oplatyModels.Select(x => x.ToOplata()).ToList());
 
             czynnoscRepertoriumZWypisami.Rodzaje = new ListaRodzajow();
 
