@@ -27,6 +27,8 @@ namespace FENLETEC.Classes.Configuration
             try
             {
                 ReadConfiguration();
+                if (!loaded)
+                    WriteConfiguration(true);
             }
             catch
             {
