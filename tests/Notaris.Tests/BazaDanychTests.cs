@@ -175,5 +175,28 @@ namespace Notaris.Tests
             Assert.True(DataIntegrity.RepertoriumCloseDayIntegrityCheck(out komunikat));
             Assert.Equal("", komunikat);
         }
+
+        [Fact]
+        public void ZamkniecieProgramuWskazujeOstatnieCzynnosciBezKartyTransakcji()
+        {
+            Session s = CzystaBaza();
+            RepertoriumConfiguration2.Repertorium.KartaTransakcji.Sprawdz = true;
+            string dzis = DateTime.Today.ToString("yyyy-MM-dd");
+            s.ExecuteNonQuery("INSERT INTO kurs_euro (data, wartosc) VALUES ('" + dzis + "', 4.3)");
+            foreach (long id in new long[] { 1, 2 })
+            {
+                s.ExecuteNonQuery("INSERT INTO czynnosc (id_czynnosci, id_uslugodawcy, id_zast_not, id_ref_czy, numer_repertorium, rodzina_oplat, data, znacznik_czasu, strony, tresc, uwagi, tytul, status, numer_aktu, analiza_id_uslugodawcy) " +
+                                  "VALUES (" + id + ", 1, 0, 0, '" + id + "/2026', 0, '" + dzis + "', NOW(), '', '', '', '', 'DZISIEJSZY', 0, 0)");
+                new XPOplata(s) { Oid = id, Czynnosc = s.GetObjectByKey<XPCzynnosc>(id), Wartosc_przedmiotu = 500000 }.Save();
+            }
+            s.ExecuteNonQuery("INSERT INTO karta_transakcji (id_karty, id_czynnosci) VALUES (1, 1)");
+
+            string komunikat = null;
+            bool wynik = true;
+            ZOdpowiedziaTak(() => wynik = DataIntegrity.RepertoriumCloseApplicationIntegrityCheck(out komunikat));
+            Assert.False(wynik);
+            Assert.StartsWith("2/2026 - ", komunikat);
+            Assert.DoesNotContain("1/2026", komunikat);
+        }
     }
 }
