@@ -36,7 +36,7 @@ namespace FENLETEC.Classes.BasicData
         {
             foreach (KlientArchiwum k in lista)
             {
-                this.Add(new KlientArchiwum(k, false));
+                this.Add(new KlientArchiwum(k, same));
             }
         }
 

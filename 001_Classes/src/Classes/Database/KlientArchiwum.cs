@@ -149,8 +149,8 @@ namespace FENLETEC.Classes.DataBase
 
         public KlientArchiwum(KlientArchiwum klient, bool same) : this(klient)
         {
-            if (!same)
-                klient.id = 0;
+            if (same)
+                this.id = klient.id;
         }
 
 
@@ -175,10 +175,12 @@ namespace FENLETEC.Classes.DataBase
         public override bool Equals(object obj)
         {
             if (obj == null)
-                throw new Exception("KlientArchiwum: Nie zainicjowana zmienna 'obj'");
+                return false;
             if (((obj as KlientArchiwum) == null))
-                throw new Exception("KlientArchiwum: Zmienna 'obj' nie jest typu 'KlientArchiwum'");
+                return false;
             KlientArchiwum to = obj as KlientArchiwum;
+            if (ReferenceEquals(this, to))
+                return true;
             if (id == to.id && id != 0)
                 return true;
             else return false;
