@@ -586,6 +586,8 @@ namespace FENLETEC.Classes.DataBase
 		{
 			try
 			{
+				if ((object)a == null || (object)b == null)
+					return (object)a == (object)b;
 				return a.Equals(b);
 			}
 			catch
@@ -653,8 +655,8 @@ namespace FENLETEC.Classes.DataBase
 				"<idXtb>" + this.idXtb+ "</idXtb>" +
 				"<recznie>" + (this.recznie ? "Y" : "N") + "</recznie>" +
 				"<nieKasoj>" + (this.nieKasoj ? "Y" : "N") + "</nieKasoj>" + 
-				"<pelnomocnik>" + this.pelnomocnik + "</pelnomocnik>" +
-				"<aml>" + this.aml + "</aml>" +
+				"<pelnomocnik>" + System.Security.SecurityElement.Escape(this.pelnomocnik) + "</pelnomocnik>" +
+				"<aml>" + System.Security.SecurityElement.Escape(this.aml) + "</aml>" +
 				"</xtb></xml>";
 
 			return new KlientArchiwum(0, this.typ, this.imie, "", "", this.nazwisko, "", "", this.nazwa, this.ulica, this.numerDomu, this.numerLokalu, this.kodPocztowy, this.miejscowosc, this.kraj,
