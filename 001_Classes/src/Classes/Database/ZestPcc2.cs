@@ -139,6 +139,18 @@ namespace FENLETEC.Classes.DataBase
             rozXml = Convert.ToInt32(ustawienia["rozXml"].ToString());
             rozXmlSig = Convert.ToInt32(ustawienia["rozXmlSig"].ToString());
             rozXmlSigEnv = Convert.ToInt32(ustawienia["rozXmlSigEnv"].ToString());
+
+            plikPdf = ustawienia["plikPdf"] as byte[];
+            plikXml = ustawienia["plikXml"] as byte[];
+            plikXmlSig = ustawienia["plikXmlSig"] as byte[];
+            plikXmlSigEnv = ustawienia["plikXmlSigEnv"] as byte[];
+        }
+
+        private static string blobSql(byte[] dane)
+        {
+            if (dane == null) return "NULL";
+            if (dane.Length == 0) return "''";
+            return "0x" + BitConverter.ToString(dane).Replace("-", "");
         }
 
         public static DataTable ListaZestPcc2()
@@ -200,7 +212,8 @@ namespace FENLETEC.Classes.DataBase
         {
             BD.SExNonQuery("INSERT INTO zestpcc2 (ID_ZestPcc2, uwagi, tworca, " +
                 "typZakresu, dataOd, dataDo, inneUstawieniaXML, " +
-                "rozPdf, rozXml, rozXmlSig, rozXmlSigEnv) " +
+                "rozPdf, rozXml, rozXmlSig, rozXmlSigEnv, " +
+                "plikPdf, plikXml, plikXmlSig, plikXmlSigEnv) " +
                 "VALUES('0','" +
                 MySqlHelper.EscapeString(uwagi ?? "") + "','" +
                 MySqlHelper.EscapeString(tworca ?? "") + "'," +
@@ -211,7 +224,11 @@ namespace FENLETEC.Classes.DataBase
                 rozPdf.ToString() + "," +
                 rozXml.ToString() + "," +
                 rozXmlSig.ToString() + "," +
-                rozXmlSigEnv.ToString()  + ");");
+                rozXmlSigEnv.ToString()  + "," +
+                blobSql(plikPdf) + "," +
+                blobSql(plikXml) + "," +
+                blobSql(plikXmlSig) + "," +
+                blobSql(plikXmlSigEnv) + ");");
         }
 
         public static void UsunZBazy(string id)
