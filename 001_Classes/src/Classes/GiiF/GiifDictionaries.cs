@@ -993,7 +993,7 @@ namespace FENLETEC.Classes.GiiF
           {
             da.Regex = el.Pattern;
           }
-          if (da.Values == null || da.Values.Count == 0)
+          if (da.Values != null && da.Values.Count == 0)
           {
             da.Values.AddRange(el.Values);
           }
