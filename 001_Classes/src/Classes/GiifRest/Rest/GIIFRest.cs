@@ -953,10 +953,9 @@ namespace FENLETEC.Classes.GiiF.Rest
                 return RETURN_VALUE.NO_NIP;
             }
 
-            if (validateXml)
+            if (validateXml && !MfGovUtils.GiiFValidateXml(fileNameEx, false).Contains("Plik poprawny"))
             {
-                MfGovUtils.GiiFValidateXml(fileNameEx, false);
-                MessageBox.Show("Plik XML: " + MfGovUtils.GiiFValidateXml(fileNameEx, false) + " zostal niepoprawnie zweryfikowany.",
+                MessageBox.Show("Plik XML: " + fileNameEx + " zostal niepoprawnie zweryfikowany.",
                                         "Bląd " + RETURN_VALUE.INVALID_XML.ToString());
                 return RETURN_VALUE.INVALID_XML;
             }
@@ -1031,7 +1030,10 @@ namespace FENLETEC.Classes.GiiF.Rest
             }
             catch (Exception ex)
             {
-                return ex.Message;
+                MessageBox.Show(ex.Message + "\r\n" +
+                                            ex.StackTrace,
+                                            ex.Message);
+                return RETURN_VALUE.REQUEST_FAILURE;
             }
             finally
             {
