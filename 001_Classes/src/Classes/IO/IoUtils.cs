@@ -33,7 +33,7 @@ namespace FENLETEC.Classes.IO
             for (var i = 0; i < 10; i++) {
                 try {
                     path = Path.GetTempFileName();
-                    if (!File.Exists(path)) break;
+                    if (File.Exists(path)) break;
                 }
                 catch { }
             }
