@@ -76,7 +76,7 @@ namespace FENLETEC.Classes {
 			if(poczatek >= 0) {
 				poczatek += po.Length;
 				start = tekst.IndexOfAny(cyfry, (poczatek));
-				end = tekst.IndexOfAny(negacje, start);
+				end = start < 0 ? -1 : tekst.IndexOfAny(negacje, start);
 				if(start > -1 && end < 0) {
 					end = tekst.Length;
 				}
@@ -109,7 +109,7 @@ namespace FENLETEC.Classes {
 			if(poczatek >= 0) {
 				poczatek += po.Length;
 				start = tekst.IndexOfAny(cyfry, (poczatek));
-				end = tekst.IndexOfAny(negacje, start);
+				end = start < 0 ? -1 : tekst.IndexOfAny(negacje, start);
 				if(start > -1 && end < 0) {
 					end = tekst.Length;
 				}
@@ -148,7 +148,7 @@ namespace FENLETEC.Classes {
 					indx = i;
 				}
 			}
-			if(list[indx] > 0 && list[indx] < int.MaxValue)
+			if(list[indx] >= 0 && list[indx] < int.MaxValue)
 				return lista[indx];
 
 			return "";
@@ -156,16 +156,22 @@ namespace FENLETEC.Classes {
 		public static string GetWordsAfterText(string tekst, string[] po, char[] znakiKonca) {
 
 
-			foreach(string s in po)
-				return GetWordsAfterText(tekst, s, znakiKonca);
+			foreach(string s in po) {
+				string w = GetWordsAfterText(tekst, s, znakiKonca);
+				if(w.Length > 0)
+					return w;
+			}
 
 			return "";
 		}
 		public static string GetWordsAfterText(string tekst, string[] po) {
 
 
-			foreach(string s in po)
-				return GetWordsAfterText(tekst, s, new char[] { ' ', ',', '.', '/' });
+			foreach(string s in po) {
+				string w = GetWordsAfterText(tekst, s, new char[] { ' ', ',', '.', '/' });
+				if(w.Length > 0)
+					return w;
+			}
 
 			return "";
 		}
