@@ -42,7 +42,11 @@ namespace FENLETEC.Classes.MaintenanceTools
                 }
 
                 Logger.Log(Logger.Level.Info, "Tworzenie kopii " + Baza_kopia);
-                BackupCopy(serwer, baza_danych, uzytkownik, haslo, port, Baza_kopia);
+                if (!BackupCopy(serwer, baza_danych, uzytkownik, haslo, port, Baza_kopia))
+                {
+                    Logger.Log(Logger.Level.Error, "Nie udało się utworzyć kopii " + Baza_kopia);
+                    return;
+                }
                 Logger.Log(Logger.Level.Info, "Start Aktualizacji");
 
                 var q = new Queries();
@@ -596,7 +600,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                     /* koniec updaterów */
                 }
 
-                if (liczbaQ != -2)
+                if (liczbaQ != -2 && act_id_i <= AKTVersion.ActualVersionAsInt)
                 {
                     Logger.Log(Logger.Level.Info, "Aktualizacja udana.");
                     BD.SExNonQuery(new Informacja(DateTime.Now, AKTVersion.ActualVersion,
@@ -882,7 +886,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                         if (lst[u] < exp)
                         {
                             mod = exp - lst[u];
-                            znm = "-";
+                            znm = "+";
                         }
 
                         if (znm != "")
@@ -891,7 +895,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                             string sql2;
                             sql1 = "UPDATE {0} SET {1} = {1} {2} {3} WHERE {1} >= {4} ORDER BY {1}";
                             sql2 = "UPDATE {0} SET {1} = {1} {2} {3} WHERE {1} >= {4} AND {5} = '{6}' ORDER BY {1}";
-                            q.Add(string.Format(sql1, tab_klst, kol_klst, znm, mod, lst[u]));
+                            q.Add(string.Format(sql1, tab_klst, kol_klst, znm, mod, lst[u]) + (znm == "+" ? " DESC" : ""));
                             if (stil.Length > 1)
                             {
                                 for (int w = 1; w < stil.Length; w++)
@@ -917,7 +921,7 @@ namespace FENLETEC.Classes.MaintenanceTools
                                             StringSplitOptions.RemoveEmptyEntries);
                                         if (sa1.Length == 2 && sa1[0].Length > 0 && sa1[1].Length > 0)
                                         {
-                                            q.Add(string.Format(sql1, sa1[0], sa1[1], znm, mod, lst[u]));
+                                            q.Add(string.Format(sql1, sa1[0], sa1[1], znm, mod, lst[u]) + (znm == "+" ? " DESC" : ""));
                                         }
                                     }
                                 }
