@@ -111,7 +111,8 @@ namespace ELNEDOR.PrintLib
 
         private void PrintSetupForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            
+            if (this.DialogResult == DialogResult.OK && printerSelectionCB.SelectedItem != null)
+                fromForm();
         }
 
         private void paperKindCB_SelectedIndexChanged(object sender, EventArgs e)
@@ -377,6 +378,7 @@ namespace ELNEDOR.PrintLib
             // 
             // okBT
             // 
+            this.okBT.DialogResult = global::System.Windows.Forms.DialogResult.OK;
             this.okBT.Location = new global::System.Drawing.Point(236, 234);
             this.okBT.Name = "okBT";
             this.okBT.Size = new global::System.Drawing.Size(75, 23);
