@@ -92,7 +92,7 @@ namespace FENLETEC.Classes
                     "oplata_za_wpis_rs, oplata_za_wpis_crewan, wynagrodzenie_notariusza, podatek_vat, wplaty_na_rachunki_dysponentow " +
                     "FROM Czynnosc INNER JOIN Oplata ON Czynnosc.id_czynnosci=Oplata.id_czynnosci WHERE data>='" + Convertions.DateRToM(start, Convertions.DateMode.yyyyMMdd) +
                     "' AND data<='" + Convertions.DateRToM(end, Convertions.DateMode.yyyyMMdd) +
-                    "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY prefix, Czynnosc.data"));
+                    "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY prefix, Czynnosc.data, Czynnosc.rodzina_oplat, Czynnosc.id_czynnosci, Oplata.id_oplaty"));
             }
             catch (Exception e)
             {
@@ -145,7 +145,7 @@ namespace FENLETEC.Classes
                     "podatek_od_czynnosci_cywilnoprawnych, oplata_skarbowa, oplata_sadowa, oplata_za_druk_ksiegi_wieczystej, " +
                     "oplata_za_wpis_rs, oplata_za_wpis_crewan, wynagrodzenie_notariusza, podatek_vat, wplaty_na_rachunki_dysponentow " +
                     "FROM Czynnosc INNER JOIN Oplata ON Czynnosc.id_czynnosci=Oplata.id_czynnosci WHERE Czynnosc.rodzina_oplat='" + id.ToString() +
-                    "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY prefix, Czynnosc.data"));
+                    "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY prefix, Czynnosc.data, Czynnosc.id_czynnosci, Oplata.id_oplaty"));
             }
             catch (Exception e)
             {
@@ -163,7 +163,7 @@ namespace FENLETEC.Classes
                     "podatek_od_czynnosci_cywilnoprawnych, oplata_skarbowa, oplata_sadowa, oplata_za_druk_ksiegi_wieczystej, " +
                     "oplata_za_wpis_rs, oplata_za_wpis_crewan, wynagrodzenie_notariusza, podatek_vat, wplaty_na_rachunki_dysponentow " +
                     "FROM Czynnosc INNER JOIN Oplata ON Czynnosc.id_czynnosci=Oplata.id_czynnosci WHERE Czynnosc.rodzina_oplat>='" + start.ToString() + 
-                    "' AND Czynnosc.rodzina_oplat<='" + end.ToString() + "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY prefix, Czynnosc.data"));
+                    "' AND Czynnosc.rodzina_oplat<='" + end.ToString() + "' AND (status='DZISIEJSZY' OR status='ARCHIWUM') ORDER BY prefix, Czynnosc.data, Czynnosc.rodzina_oplat, Czynnosc.id_czynnosci, Oplata.id_oplaty"));
             }
             catch (Exception e)
             {
