@@ -89,6 +89,15 @@ namespace Notaris.Tests
         }
 
         [Fact]
+        public void KartyTransakcjiMiesiacaObejmujaTenMiesiacTegoRoku()
+        {
+            var marzec = new DateTime(DateTime.Today.Year, 3, 2);
+            ZapiszCzynnosc(marzec.AddYears(-1), 0, "umowa sprzedaży", 1000, "Kowalski");
+            string numer = ZapiszCzynnosc(marzec, 0, "darowizna", 500, "Nowak").Dane.NumerRepertorium.ToString();
+            Assert.Equal(new[] { numer }, RepertoriumOperations.CreateGIIF(marzec).Select(o => o.Data.NumerRepertorium));
+        }
+
+        [Fact]
         public void RekordyZapisaneWracajaZBazy()
         {
             var notariusz = new Uslugodawca { Imie = "Anna", Nazwisko = "Nowak", Miejscowosc = "Kraków", NIP = "5260001246", MailPort = 587, KalendarzWidoczny = true };

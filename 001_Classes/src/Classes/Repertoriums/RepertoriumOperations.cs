@@ -5,6 +5,7 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 
 namespace FENLETEC.Classes
 {
@@ -189,13 +190,13 @@ namespace FENLETEC.Classes
                         Convert.ToInt32(dt.Rows[i]["id_uslugodawcy"].ToString()) + ", '" +
                         MySqlHelper.EscapeString(dt.Rows[i]["numer_repertorium"].ToString()) + "', " +
                         Convert.ToInt32(dt.Rows[i]["rodzina_oplat"].ToString()) + ", '" +
-                        dt.Rows[i]["data"].ToString() + "', '" + dt.Rows[i]["znacznik_czasu"].ToString() +
+                        Convert.ToDateTime(dt.Rows[i]["data"]).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "', '" + Convert.ToDateTime(dt.Rows[i]["znacznik_czasu"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) +
                         "', '" + MySqlHelper.EscapeString(currStrony) + "', '" + MySqlHelper.EscapeString(dt.Rows[i]["tresc"].ToString()) + "', '" +
                         MySqlHelper.EscapeString(dt.Rows[i]["potwierdzenie_odbioru"].ToString()) + "', '" +
                         MySqlHelper.EscapeString(dt.Rows[i]["dane_faktury"].ToString()) + "', '" + MySqlHelper.EscapeString(dt.Rows[i]["uwagi"].ToString()) + "', '" +
                         MySqlHelper.EscapeString(dt.Rows[i]["autor"].ToString()) + "', '" + MySqlHelper.EscapeString(dt.Rows[i]["komentarz"].ToString()) + "', '" +
                         MySqlHelper.EscapeString(dt.Rows[i]["status"].ToString()) + "', '" + MySqlHelper.EscapeString(dt.Rows[i]["tytul"].ToString()) + "', " +
-                        Convert.ToInt32(dt.Rows[i]["numer_aktu"].ToString()) + ")");
+                        (dt.Rows[i]["numer_aktu"] == DBNull.Value ? "NULL" : Convert.ToInt32(dt.Rows[i]["numer_aktu"].ToString()).ToString()) + ")");
                 }
 
                 DataTable dt2 = BD.SExQueryDT(
@@ -335,6 +336,7 @@ namespace FENLETEC.Classes
                     "wynagrodzenie_notariusza, podatek_vat, wplaty_na_rachunki_dysponentow " +
                     "FROM Czynnosc INNER JOIN Oplata ON Czynnosc.id_czynnosci=Oplata.id_czynnosci " +
                     "WHERE (Czynnosc.status='DZISIEJSZY' OR Czynnosc.status='ARCHIWUM') AND MONTH(data)='" + month.Month.ToString() + 
+                    "' AND YEAR(data)='" + month.Year.ToString() +
                     "' AND Oplata.wartosc_przedmiotu>='" + Convertions.DoubleMToR(wartoscLimitu.ToString("F")) + "' ORDER BY Czynnosc.id_czynnosci"
                     ));
             }
