@@ -50,6 +50,23 @@ namespace Notaris.Tests
         }
 
         [Fact]
+        public void TysiaceWUlamkachIZeroZJednostkaSlownie()
+        {
+            var kultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                Assert.Equal("dwa tysiące trzy czwarte", Utils.parse("2003/4", 1).Trim());
+                Assert.Equal("sto jeden tysięcy pięć ósmych", Utils.parse("101005/8", 1).Trim());
+                Assert.Equal("zero metrów kwadratowych i pięć dziesiątych", Utils.parse("0,5 m2", 0).Trim());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultura;
+            }
+        }
+
+        [Fact]
         public void OpisOsobyPodzielonyNaPola()
         {
             const string opis = "Jan Kowalski, PESEL 44051401359, NIP: 5260250274, zamieszkały w 31-147 Kraków, ul. Długa nr 5 m. 7, legitymujący się dowodem osobistym ABC 123456";

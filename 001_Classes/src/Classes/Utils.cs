@@ -273,7 +273,7 @@ namespace FENLETEC.Classes
             {
                 fromDate = new DateTime(currentDate.Year, currentDate.Month, 1);
                 fromDate = fromDate.AddMonths(-1);
-                toDate = currentDate.AddMonths(1);
+                toDate = new DateTime(currentDate.Year, currentDate.Month, 1);
                 toDate = toDate.AddDays(-1);
             }
         }
@@ -749,13 +749,13 @@ namespace FENLETEC.Classes
 
             if (L < 22)
             {
-                if (L == 1)
+                if (L == 1 && wynik.Length == 0)
                     wynik = p[0] + " ";
                 else
                 {
-                    wynik += (lgz21[L] as string) + " ";
+                    wynik += (lgp21[L] as string) + " ";
 
-                    if (L < 5)
+                    if (L < 5 && L > 1)
                         wynik += p[1] + " ";
                     else
                         wynik += p[2] + " ";
@@ -951,7 +951,7 @@ namespace FENLETEC.Classes
                     if (isDecimal)
                     {
                         if ((int)(number / 1) == 0)
-                            result += "zero złotych i ";
+                            result += numberInWords2(0, typ == SlownieTypEnum.ZloteZGroszami ? SlownieTypEnum.Zlote : typ == SlownieTypEnum.EuroZGroszami ? SlownieTypEnum.Euro : typ == SlownieTypEnum.DolaryZGroszami ? SlownieTypEnum.Dolary : typ) + " i ";
                         else
                             result += " i ";
 
