@@ -30,6 +30,10 @@ namespace FENLETEC.Classes.XPO.Database {
 					cur.KwotaVat = Convert.ToDecimal(op.KwotaVAT);
 					cur.Opis = op.Tytul_oplaty;
 					Wiersze.Add(cur);
+				} else {
+					cur.Ilosc += Convert.ToDecimal(op.Ilosc);
+					cur.Netto += Convert.ToDecimal(op.Wynagrodzenie_netto);
+					cur.KwotaVat += Convert.ToDecimal(op.KwotaVAT);
 				}
 				if (op.Czynnosc != null) cur.Czynnosci.Add(new CzynnoscWierszaFaktury(op.Czynnosc));
 			}
