@@ -712,7 +712,8 @@ namespace FENLETEC.Classes.XPO.Database
             {
                 foreach (XPCzynnoscWypis cw in c.Wypisy)
                 {
-                    rem.Add(cw.Wypis);
+                    if (cw?.Wypis != null)
+                        rem.Add(cw.Wypis);
                 }
             }
 
