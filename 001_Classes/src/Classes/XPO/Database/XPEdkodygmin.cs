@@ -170,12 +170,13 @@ namespace FENLETEC.Classes.XPO.Database {
 						gm.Aktywne_od = aktywneOd;
 						gm.Aktywne_do = FENLETEC.DB.Vars.GetMaxDateTime();
 
-						List<XPEdkodygmin> gmins = GetByKod(gm.Kod, session);
+						List<XPEdkodygmin> gmins = GetByKod(gm.Kod, gm.Aktywne_od, session);
+						bool identicalExists = gmins.Any(item => item.Gmina == gm.Gmina && item.Powiat == gm.Powiat && item.Wojewodztwo == gm.Wojewodztwo);
 						foreach (var item in gmins) {
 							if (!(item.Gmina == gm.Gmina && item.Powiat == gm.Powiat && item.Wojewodztwo == gm.Wojewodztwo)) {
 								item.Aktywne_do = gm.Aktywne_od.AddDays(-1.0);
 								item.Save();
-								if (gm.Id_edgminy < 1) gm.Save();
+								if (gm.Id_edgminy < 1 && !identicalExists) gm.Save();
 							}
 						}
 						if (gm.Id_edgminy < 1) {
