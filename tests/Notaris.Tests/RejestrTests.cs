@@ -190,6 +190,28 @@ namespace Notaris.Tests
             Assert.Equal(new[] { 300m, 69m }, new[] { bezCzynnosci.Netto, bezCzynnosci.KwotaVat });
         }
 
+        [Fact]
+        public void FakturaPoUsunieciuWszystkichWierszyNieMaStarychWierszy()
+        {
+            var vat = new XPPodatekStawki(s) { Oid = 7, Stawka = 23, Nazwa = "23%", Nazwa_skr = "23" };
+            vat.Save();
+            var wiersz = new WierszFaktury { StawkaPodatku = vat, IloscEdit = 1, NettoJednostkowoEdit = 300, Opis = "projekt umowy" };
+            wiersz.InitFromCzynnosci();
+            var faktura = new XPFaktura(s);
+            faktura.InitDefault();
+            faktura.WierszeEdit.Wiersze.Add(wiersz);
+            faktura.FromWierszeEdit();
+            faktura.Save();
+
+            var otwarta = XPDB.NotarisXDB.SesionNew().GetObjectByKey<XPFaktura>(faktura.IdFaktury);
+            otwarta.ToWierszeEdit();
+            otwarta.WierszeEdit.Wiersze.Clear();
+            otwarta.FromWierszeEdit();
+            otwarta.Save();
+
+            Assert.Empty(XPDB.NotarisXDB.SesionNew().GetObjectByKey<XPFaktura>(faktura.IdFaktury).Oplaty);
+        }
+
         private static string Zmiany(params string[][] zmiany)
         {
             return "<zmiany>" + string.Concat(zmiany.Select(z => "<zmiana>" + string.Concat(Enumerable.Range(0, z.Length / 2).Select(i => "<" + z[2 * i] + ">" + z[2 * i + 1] + "</" + z[2 * i] + ">")) + "</zmiana>")) + "</zmiany>";

@@ -96,7 +96,7 @@ namespace FENLETEC.Classes.XPO.Database
         {
             string fInfo = string.Format("{0:yyyy-MM-dd} Nr {1}", DataFaktury, Numer);
             List<XPCzynnosc> czynnoscis = Session.Query<XPCzynnosc>().Where(c => c.Dane_faktury.Contains(fInfo) && (c.Status == CzynnoscStatus.Archiwum || c.Status == CzynnoscStatus.Dzisiejszy)).ToList();
-            czynnoscis.RemoveAll(x => x.Status != CzynnoscStatus.Archiwum && x.Status != CzynnoscStatus.Dzisiejszy);
+            czynnoscis.RemoveAll(x => (x.Status != CzynnoscStatus.Archiwum && x.Status != CzynnoscStatus.Dzisiejszy) || !MaInfo(x.Dane_faktury, fInfo));
             if (!remove)
             {
                 foreach (var o in Oplaty)
@@ -104,7 +104,7 @@ namespace FENLETEC.Classes.XPO.Database
                     if (o.Czynnosc?.Id_czynnosci > 0)
                     {
                         czynnoscis.RemoveAll(x => x.Id_czynnosci == o.Czynnosc?.Id_czynnosci);
-                        if (o.Czynnosc.Dane_faktury.IndexOf(fInfo) < 0)
+                        if (!MaInfo(o.Czynnosc.Dane_faktury, fInfo))
                         {
                             o.Czynnosc.Dane_faktury = (o.Czynnosc.Dane_faktury + "," + fInfo).Trim(", ".ToCharArray());
                             o.Czynnosc.Save();
@@ -114,9 +114,14 @@ namespace FENLETEC.Classes.XPO.Database
             }
             foreach (var c in czynnoscis)
             {
-                c.Dane_faktury = c.Dane_faktury.Replace(fInfo, "").Trim(", ".ToCharArray());
+                c.Dane_faktury = string.Join(",", c.Dane_faktury.Split(',').Where(s => s.Trim() != fInfo)).Trim(", ".ToCharArray());
                 c.Save();
             }
+        }
+
+        private static bool MaInfo(string dane, string info)
+        {
+            return (dane ?? "").Split(',').Any(s => s.Trim() == info);
         }
 
         public void InitDefault()
@@ -317,10 +322,10 @@ namespace FENLETEC.Classes.XPO.Database
                         i++;
                     }
                 }
-                while (Oplaty.Count > i)
-                {
-                    Oplaty.Remove(Oplaty.Last());
-                }
+            }
+            while (Oplaty.Count > i)
+            {
+                Oplaty.Remove(Oplaty.Last());
             }
         }
 
