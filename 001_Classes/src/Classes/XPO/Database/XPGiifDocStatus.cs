@@ -40,8 +40,7 @@ public class XPGiifDocStatus : XPObject, XpoSqlI
 		 {
 			 if (!intran)
 				 Session.RollbackTransaction();
-			 else
-				 throw ex;
+			 throw ex;
 		 }
 	 }
 
@@ -62,8 +61,7 @@ public class XPGiifDocStatus : XPObject, XpoSqlI
 		 {
 			 if (!intran)
 				 Session.RollbackTransaction();
-			 else
-				 throw ex;
+			 throw ex;
 		 }
 	 }
 
@@ -75,7 +73,11 @@ public class XPGiifDocStatus : XPObject, XpoSqlI
 		 try
 		 {
 			 if (Oid < 0)
+			 {
+				 if (!intran)
+					 Session.CommitTransaction();
 				 return;
+			 }
 			 ReloadFull();
 			 Delete();
 			 if (!intran)
@@ -87,8 +89,7 @@ public class XPGiifDocStatus : XPObject, XpoSqlI
 		 {
 			 if (!intran)
 				 Session.RollbackTransaction();
-			 else
-				 throw ex;
+			 throw ex;
 		 }
 	 }
 
