@@ -38,12 +38,11 @@ public class XPGiifDocument : XPObject, XpoSqlI
 				 Session.CommitTransaction();
 			 }
 		 }
-		 catch (Exception ex)
+		 catch (Exception)
 		 {
 			 if (!intran)
 				 Session.RollbackTransaction();
-			 else
-				 throw ex;
+			 throw;
 		 }
 	 }
 
