@@ -46,8 +46,7 @@ namespace FENLETEC.Classes.XPO.Database
             {
                 if (!intran)
                     Session.RollbackTransaction();
-                else
-                    throw ex;
+                throw ex;
             }
         }
 
@@ -68,8 +67,7 @@ namespace FENLETEC.Classes.XPO.Database
             {
                 if (!intran)
                     Session.RollbackTransaction();
-                else
-                    throw ex;
+                throw ex;
             }
         }
 
@@ -81,7 +79,11 @@ namespace FENLETEC.Classes.XPO.Database
             try
             {
                 if (Oid < 0)
+                {
+                    if (!intran)
+                        Session.RollbackTransaction();
                     return;
+                }
                 ReloadFull();
                 Delete();
                 if (!intran)
@@ -93,8 +95,7 @@ namespace FENLETEC.Classes.XPO.Database
             {
                 if (!intran)
                     Session.RollbackTransaction();
-                else
-                    throw ex;
+                throw ex;
             }
         }
 
