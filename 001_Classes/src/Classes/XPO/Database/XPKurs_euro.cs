@@ -994,7 +994,8 @@ namespace FENLETEC.Classes.XPO.Database
             if (session is null) { session = XPDB.NotarisXDB.Sesion("XPKurs_euro", false); }
             if (!typeof(XPKurs_euro).PropertyExist(currCode.ToUpper())) return 0;
             CriteriaOperator filtr = CriteriaOperator.Parse("Data <= '" + data.ToString("yyyy-MM-dd") + "' AND " + currCode.ToUpper() + " > '0'");
-            XPKurs_euro k = session.FindObject<XPKurs_euro>(filtr);
+            XPCollection<XPKurs_euro> kursy = new XPCollection<XPKurs_euro>(session, filtr, new SortProperty("Data", DevExpress.Xpo.DB.SortingDirection.Descending));
+            XPKurs_euro k = kursy.Count > 0 ? kursy[0] : null;
             if (k != null && currCode.Length == 3)
             {
                 return MemberUtils.GetPropertyValue<double>(k, currCode.ToUpper(), false);
