@@ -148,9 +148,10 @@ namespace FENLETEC.Classes.XPO.Database {
 				).ToList();
 		}
 		public static List<XPEdkodygmin> GetActive(DateTime naDzien, string txt, Session s) {
+			string like = XpoUtils.Criteria.LikeAnd("NazwaIdx", txt, 2);
 			return new XPCollection<XPEdkodygmin>(s, CriteriaOperator.Parse(
 				XpoUtils.Criteria.NaDzien("Aktywne_od", "Aktywne_do", naDzien)
-				+ " And " + XpoUtils.Criteria.LikeAnd("NazwaIdx", txt, 2)),
+				+ " And " + (like.Length > 0 ? like : "True")),
 				new SortProperty("Gmina", DevExpress.Xpo.DB.SortingDirection.Descending),
 				new SortProperty("Powiat", DevExpress.Xpo.DB.SortingDirection.Descending),
 				new SortProperty("Wojewodztwo", DevExpress.Xpo.DB.SortingDirection.Descending)

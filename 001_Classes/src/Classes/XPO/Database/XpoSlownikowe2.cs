@@ -136,7 +136,7 @@ namespace FENLETEC.Classes.XPO.Database
         parameters.Add("%" + str3 + "%");
         parameters.Add("%" + str3 + "%");
       }
-      string str4 = str2.Replace("(And", "(") + ") ";
+      string str4 = strArray.Length > 0 ? str2.Replace("(And", "(") + ") " : "True";
       return new XPCollection<XPKodus>(s, CriteriaOperator.Parse(XpoUtils.Criteria.NaDzien("Aktywne_od", "Aktywne_do", aktywnoscNa) + " && " + str4, parameters.ToArray()), new SortProperty[3]
       {
         new SortProperty("Kod", SortingDirection.Ascending),
