@@ -181,11 +181,17 @@ namespace FENLETEC.Classes.XPO.Database
     public void SaveFull()
     {
       bool inTransaction = this.Session.InTransaction;
+      if (!inTransaction)
+        this.Session.BeginTransaction();
       try
       {
         this.Save();
         if (this.Wiersze == null)
+        {
+          if (!inTransaction)
+            this.Session.CommitTransaction();
           return;
+        }
         foreach (XPKpkw_wiersz wiersze in (XPBaseCollection) this.Wiersze)
         {
           wiersze.KwKp = this;
@@ -197,13 +203,14 @@ namespace FENLETEC.Classes.XPO.Database
           }
           wiersze.Save();
         }
+        if (!inTransaction)
+          this.Session.CommitTransaction();
       }
       catch (Exception ex)
       {
         if (!inTransaction)
           this.Session.RollbackTransaction();
-        else
-          throw ex;
+        throw;
       }
     }
 
@@ -215,7 +222,11 @@ namespace FENLETEC.Classes.XPO.Database
       try
       {
         if (this.Oid < 0L)
+        {
+          if (!inTransaction)
+            this.Session.RollbackTransaction();
           return;
+        }
         this.ReloadFull();
         while (this.Wiersze != null && this.Wiersze.Count > 0)
         {
@@ -240,8 +251,7 @@ namespace FENLETEC.Classes.XPO.Database
       {
         if (!inTransaction)
           this.Session.RollbackTransaction();
-        else
-          throw ex;
+        throw;
       }
     }
 
