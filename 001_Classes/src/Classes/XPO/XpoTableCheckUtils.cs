@@ -41,7 +41,7 @@ namespace FENLETEC.Classes.XPO
             if (start > 0 && end > 0)
             {
                 var db = sqlCreate.Substring(start + 1, end - (start + 1)).Trim();
-                AllPart = new List<string>(db.Split(@",".ToCharArray()));
+                AllPart = new List<string>(Regex.Split(db, @",(?![^(]*\))"));
                 for (int i = 0; i < AllPart.Count; i++)
                 {
                     var b = AllPart[i].Replace("USING BTREE", "");
