@@ -191,7 +191,7 @@ namespace FENLETEC.Classes.XPO
                         table = XPDB.NotarisXDB.ColumnName(s[0], s[1]);
                     }
                 }
-                if (table.Length == 0)
+                if (table.Length == 0 || table == "table_not_exist_error" || table == "table_column_not_exist_error")
                     return "";
 
                 v[i] = table;
@@ -388,6 +388,8 @@ namespace FENLETEC.Classes.XPO
                         data.Add((MemberUtils.GetPropertyValue<string>(xptd, kv.Value) ?? "").Replace("\"", "\"\""));
                     else if (tp == typeof(bool))
                         data.Add(MemberUtils.GetPropertyValue<bool>(xptd, kv.Value).ToString());
+                    else
+                        data.Add("");
                 }
                 w.WriteLine(string.Join(";", data.Select(v => "\"" + v + "\"")));
 
