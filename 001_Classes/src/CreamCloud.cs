@@ -55,7 +55,7 @@ namespace FENLETEC.Classes.CreamCloud
             httpReq.Method = "POST";
             httpReq.ContentType = "application/json; charset=utf-8";
 
-            string jsonData = "{\r\n  \"nip\": \"string\",\r\n  \"code\": \"string\",\r\n  \"appName\": \"string\",\r\n  \"appVer\": \"string\",\r\n  \"terminal\": \"string\",\r\n  \"tokenExpirationMin\": 0\r\n}";
+            string jsonData = jsonStr(obj);
 
             byte[] byteData = Encoding.UTF8.GetBytes(jsonData);
             httpReq.ContentLength = byteData.Length;
@@ -215,7 +215,7 @@ namespace FENLETEC.Classes.CreamCloud
 
             string jsonData = "{\"nip\": \"string\",\"code\": \"string\",\"appName\": \"string\",\"appVer\": \"string\",\"terminal\": \"string\", \"tokenExpirationMin\": 0}";
 
-            jsonData = "{}";
+            jsonData = jsonStr(obj);
 
             byte[] bytes = Encoding.UTF8.GetBytes(jsonData);
 
