@@ -18,7 +18,7 @@ namespace FENLETEC.Classes.CSV
                 return;
             }
 
-            if (v.IndexOfAny(new char[] { '"', ',' }) != -1)
+            if (v.IndexOfAny(new char[] { '"', ',', ';' }) != -1)
                 sb.AppendFormat("\"{0}\"", v.Replace("\"", "\"\""));
             else
                 sb.Append(v);
@@ -96,7 +96,7 @@ namespace FENLETEC.Classes.CSV
             if (v == null)
                 return;
 
-            if (v.IndexOfAny(new char[] { '"', ',' }) != -1)
+            if (v.IndexOfAny(new char[] { '"', ',', ';' }) != -1)
                 sb.AppendFormat("\"{0}\"", v.Replace("\"", "\"\""));
             else
                 sb.Append(v);
@@ -135,7 +135,8 @@ namespace FENLETEC.Classes.CSV
                 string[] fields = ReadFields();
                 if (fields.Length == row.Count)
                 {
-                    row.InsertRange(0, fields);
+                    row.Clear();
+                    row.AddRange(fields);
                     result = true;
                 }
             }
