@@ -393,6 +393,8 @@ namespace FENLETEC.Classes.DataBase
         {
             try
             {
+                if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
+                    return object.ReferenceEquals(a, b);
                 return a.Equals(b);
             }
             catch
@@ -623,8 +625,8 @@ namespace FENLETEC.Classes.DataBase
             Queries queries = new Queries();
             queries.Add("SELECT @max_numer:=IFNULL(MAX(LPAD(SUBSTRING(numer_repertorium,8),12,'0'))+1,1) FROM czynnosc WHERE status='SZABLON'");
             queries.Add("INSERT INTO Czynnosc VALUES ('" + this.id + "', '" + this.idUslugodawcy + "', '" + this.idZastUslugodawcy + "', '" + this.idReferentaCzy + "', " +
-                "CONCAT('Szablon',@max_numer),'','','" + this.rodzina + "', '" + Convertions.DateRToM(this.data, Convertions.DateMode.yyyyMMdd) + "', '" + Convertions.DateRToM(this.znacznik, Convertions.DateMode.yyyyMMdd) + "','" + this.strony.Replace("'", "\\'") + "', '" + this.tresc.Replace("'", "\\'") + "', '" + this.potwierdzenie.Replace("'", "\\'") + "', '" + Convertions.StringToMysqlString(this.faktura) + "', '" + this.uwagi.Replace("'", "\\'") + "', '" + this.autor.Replace("'", "\\'") + "', " +
-                "'" + this.komentarz.Replace("'", "\\'") + "','" + this.status + "','" + this.tytul.Replace("'", "\\'") + "', '" + this.akt + "', '" + Convertions.StringToMysqlString(this.analiza_uwagi) + "', '" + Convertions.StringToMysqlString(this.analiza_opis) + "', '" + Convertions.DateRToM(this.analiza_data, Convertions.DateMode.yyyyMMdd) + "', '" + this.analiza_id_uslugodawcy + "' )");
+                "CONCAT('Szablon',@max_numer),'','','" + this.rodzina + "', '" + Convertions.DateRToM(this.data, Convertions.DateMode.yyyyMMdd) + "', '" + Convertions.DateRToM(this.znacznik, Convertions.DateMode.yyyyMMdd) + "','" + Convertions.StringToMysqlString(this.strony) + "', '" + Convertions.StringToMysqlString(this.tresc) + "', '" + Convertions.StringToMysqlString(this.potwierdzenie) + "', '" + Convertions.StringToMysqlString(this.faktura) + "', '" + Convertions.StringToMysqlString(this.uwagi) + "', '" + Convertions.StringToMysqlString(this.autor) + "', " +
+                "'" + Convertions.StringToMysqlString(this.komentarz) + "','" + this.status + "','" + Convertions.StringToMysqlString(this.tytul) + "', '" + this.akt + "', '" + Convertions.StringToMysqlString(this.analiza_uwagi) + "', '" + Convertions.StringToMysqlString(this.analiza_opis) + "', '" + Convertions.DateRToM(this.analiza_data, Convertions.DateMode.yyyyMMdd) + "', '" + this.analiza_id_uslugodawcy + "' )");
             return queries;
         }
 
