@@ -166,7 +166,7 @@ namespace FENLETEC.Classes.XPO.Database
         public void SetModelData(AktModelData data)
         {
             if (data == null) { return; }
-            if (!(data.data?.value?.value.Year > 2000))
+            if (data.data != null && !(data.data.value?.value.Year > 2000))
             {
                 data.data.value = new Date();
                 data.data.value.value = DateTime.Now;
