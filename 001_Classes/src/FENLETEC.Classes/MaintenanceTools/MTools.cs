@@ -36,14 +36,17 @@ namespace FENLETEC.Classes.MaintenanceTools
             foreach (var k1 in klucze)
             {
                 reg = Registry.ClassesRoot;
-                k = reg.OpenSubKey(k1, true);
+                try { k = reg.OpenSubKey(k1, true); }
+                catch { k = null; }
                 if (k != null)
                 {
                     string[] ss = k.GetSubKeyNames();
 
                     for (int i = 0; i < ss.Length; i++)
                     {
-                        RegistryKey kk = k.OpenSubKey(ss[i], true);
+                        RegistryKey kk;
+                        try { kk = k.OpenSubKey(ss[i], true); }
+                        catch { continue; }
 
                         if (SerchKey(kk, values))
                         {
@@ -59,14 +62,17 @@ namespace FENLETEC.Classes.MaintenanceTools
                 }
 
                 reg = Registry.LocalMachine;
-                k = reg.OpenSubKey(k1, true);
+                try { k = reg.OpenSubKey(k1, true); }
+                catch { k = null; }
                 if (k != null)
                 {
                     string[] ss = k.GetSubKeyNames();
 
                     for (int i = 0; i < ss.Length; i++)
                     {
-                        RegistryKey kk = k.OpenSubKey(ss[i], true);
+                        RegistryKey kk;
+                        try { kk = k.OpenSubKey(ss[i], true); }
+                        catch { continue; }
 
                         if (SerchKey(kk, values))
                         {
@@ -105,7 +111,8 @@ namespace FENLETEC.Classes.MaintenanceTools
             RegistryKey k;
             for (int i = 0; i < vns.Length; i++)
             {
-                k = klucz.OpenSubKey(vns[i]);
+                try { k = klucz.OpenSubKey(vns[i], true); }
+                catch { continue; }
                 ret += DeleteKey(k, values);
             }
 
