@@ -16,7 +16,7 @@ namespace FENLETEC.Classes.DigitalSign
                 return RETURN_VALUE.FILE_NOT_FOUND;
             }
 
-            if(ExeHelper.Run(@"openssl\bin\openssl.exe", $@" -jar  SecureFile2.exe  signEncrypt  --outputFolder ""{GIIFRest.WorkingDir.TrimEnd('\\')}"" --recipient ""{"SIGIIF-2024.crt"}"" ""{file}""", false, false, true).Length > 0)
+            if(ExeHelper.Run(@"java.exe", $@" -jar  SecureFile2.exe  signEncrypt  --outputFolder ""{GIIFRest.WorkingDir.TrimEnd('\\')}"" --recipient ""{"SIGIIF-2024.crt"}"" ""{file}""", false, false, true).Length > 0)
             {
                 return RETURN_VALUE.CANNOT_START_PROCESS;
             }
