@@ -344,7 +344,7 @@ namespace FENLETEC.Classes
 
 						Queries zQueries = new Queries();
 						zQueries.Add("SET @a=0");
-						zQueries.Add("SELECT @a:=id_czynnosci FROM czynnosc WHERE numer_repertorium LIKE '"+ escapeSql( nazwaDokumentu ) +"_%'" );
+						zQueries.Add("SELECT @a:=id_czynnosci FROM czynnosc WHERE numer_repertorium LIKE '"+ escapeSql( nazwaDokumentu ) + @"\_%'" );
 						zQueries.Add("DELETE FROM Czynnosc WHERE id_czynnosci=@a");
 						zQueries.Add("DELETE FROM Oplata WHERE id_czynnosci=@a");
 						zQueries.Add("DELETE FROM Powiazanie_czynnosc_wypis WHERE id_czynnosci=@a OR id_wypisu=@a");
@@ -942,6 +942,11 @@ namespace FENLETEC.Classes
 			char chrtemp = 's';
 
 			nazwaDokumentu = "";
+			tytul = null;
+			previousText = "";
+			akt = 0;
+			idUslugodawcy = "0";
+			nazwaUslugodawcy = "";
 
 			// 18, 19x
 			bReader.BaseStream.Position += 18;
