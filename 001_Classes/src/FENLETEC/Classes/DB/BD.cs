@@ -351,11 +351,17 @@ namespace FENLETEC.DB
         /// </summary>
         public int ExNonQuery(Queries kwerendy, int timeout = 15)
         {
+            int result = 0;
             foreach (var item in kwerendy)
             {
-                _ = ExNonQuery(item, timeout);
+                int wynik = ExNonQuery(item, timeout);
+                if (wynik == -2)
+                {
+                    return -2;
+                }
+                result += wynik;
             }
-            return 0;
+            return result;
         }
 
         public object ExQueryScalar(string kwerenda)
@@ -408,8 +414,9 @@ namespace FENLETEC.DB
                 {
                     adapter.Fill(dt);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 { 
+                    setError(ex);
                 }
             }
             else
@@ -420,8 +427,9 @@ namespace FENLETEC.DB
                 {
                     adapter.Fill(dt);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    setError(ex);
                 }
             }
             return dt;
@@ -628,12 +636,13 @@ namespace FENLETEC.DB
             MySqlCommand command = new MySqlCommand();
             byte[] file = new byte[0];
             string query = "SELECT " + plikKol + " FROM " + table + " WHERE " + idKol + "='" + idValue.ToString() + "'";
+            MySqlDataReader reader = null;
             try
             {
                 this.polacz();
                 command.Connection = this.GetConnection();
                 command.CommandText = query;
-                MySqlDataReader reader = (MySqlDataReader)command.ExecuteReader();
+                reader = (MySqlDataReader)command.ExecuteReader();
                 if (!reader.HasRows)
                 {
                     throw new Exception("Brak wierszy");
@@ -646,6 +655,13 @@ namespace FENLETEC.DB
             catch (Exception ex)
             {
                 MessageBox.Show("Wystąpił błąd: " + ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                if (reader != null && !reader.IsClosed)
+                {
+                    reader.Close();
+                }
             }
             return file;
         }
