@@ -527,7 +527,7 @@ namespace FENLETEC.Classes.DataBase
             }
 
             if(Terc.IdTerc>0 && id>0)
-                q.Add("INSERT INTO oiw_klient_terc VALUES(" + id + "," + Terc.IdTerc + ")");
+                q.Add("REPLACE INTO oiw_klient_terc VALUES(" + id + "," + Terc.IdTerc + ")");
 
             return q;
         }
