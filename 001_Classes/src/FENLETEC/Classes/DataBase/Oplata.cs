@@ -593,7 +593,7 @@ namespace FENLETEC.Classes.DataBase
 
             Oplata temp = (Oplata)obj;
 
-            if (this.id == temp.id && this.id != 0)
+            if (ReferenceEquals(this, temp) || (this.id == temp.id && this.id != 0))
             {
                 return true;
             }
