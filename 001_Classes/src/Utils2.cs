@@ -81,7 +81,7 @@ namespace GALLALIN.EDeklaracje
             string qualifyingFieldsWhole = qualifyingFields.ReadOuterXml();
             string toSign3 = toSign2.Replace("{16}", DigestValue(qualifyingFieldsWhole, true));
 
-            var parameters = (certificate.PublicKey.Key as RSACryptoServiceProvider).ExportParameters(false);
+            var parameters = certificate.GetRSAPublicKey().ExportParameters(false);
             string toSign4 = toSign3.Replace("{17}", Convert.ToBase64String(parameters.Modulus))
                                     .Replace("{18}", Convert.ToBase64String(parameters.Exponent));
 

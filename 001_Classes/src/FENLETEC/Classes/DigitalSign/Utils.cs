@@ -98,7 +98,7 @@ namespace FENLETEC.Classes.DigitalSign
             var signedProperties = r1YReader.ReadOuterXml();
             var r2 = r1.Replace("{16}", DigestValue(signedProperties, true));
 
-            var provider = (certificate.PublicKey.Key as RSACryptoServiceProvider);
+            var provider = certificate.GetRSAPublicKey();
             var parameters = provider.ExportParameters(false);
             var r3 = r2.Replace("{17}", Convert.ToBase64String(parameters.Modulus))
                 .Replace("{18}", Convert.ToBase64String(parameters.Exponent));
@@ -117,7 +117,7 @@ namespace FENLETEC.Classes.DigitalSign
         {
             value = DigestValue(value, true);
             var content = Convert.FromBase64String(value);
-            var formatter = new RSAPKCS1SignatureFormatter(((RSACryptoServiceProvider)certificate.PrivateKey));
+            var formatter = new RSAPKCS1SignatureFormatter(certificate.GetRSAPrivateKey());
             formatter.SetHashAlgorithm("SHA256");
             var bytes = formatter.CreateSignature(content);
             return Convert.ToBase64String(bytes);
