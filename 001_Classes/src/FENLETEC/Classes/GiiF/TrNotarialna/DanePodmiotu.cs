@@ -85,7 +85,8 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna
 
 
 
-            tDanePodmiotu.charakterPodmiotu = Zleceniodawca.Charakter.Value;
+            if (Zleceniodawca != null)
+                tDanePodmiotu.charakterPodmiotu = Zleceniodawca.Charakter.Value;
 
             return tDanePodmiotu;
         }
@@ -142,7 +143,8 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna
             }
             UdzialLicznik=podmiot.UdzialLicznik;
             UdzialMianownik=podmiot.UdzialMianownik;
-            Zleceniodawca.Charakter = FENLETEC.Classes.GiiF.GiiFDict.Notarialny.FindValueDesc(() => Zleceniodawca.Charakter, podmiot.charakterPodmiotu);
+            if (Zleceniodawca != null)
+                Zleceniodawca.Charakter = FENLETEC.Classes.GiiF.GiiFDict.Notarialny.FindValueDesc(() => Zleceniodawca.Charakter, podmiot.charakterPodmiotu);
         }
     
     }
