@@ -200,5 +200,18 @@ namespace Notaris.Tests
             Assert.Equal(new[] { 2m, 306m }, new[] { kwota(wiersze[6], JpkFieldEnum.LiczbaWierszySprzedazy), kwota(wiersze[6], JpkFieldEnum.PodatekNalezny) });
             Assert.Contains("2/03/2026 ;pole NrKontrahenta puste", csv.Errors);
         }
+
+        [Fact]
+        public void JpkFaBezPrzedstawicielaPodatnikaNieMaPolP_21ABC()
+        {
+            var jpk = new JpkFaXml1();
+            jpk.SetUslugodawca(Uslugodawca.GetById(notariusz.Id_uslugodawcy));
+            jpk.SetUS(notariusz.KodUS);
+            jpk.SetSellData(Marzec, notariusz.Id_uslugodawcy);
+
+            string xml = jpk.ToXmlString();
+            Assert.Equal(new[] { "false", "false" }, Elementy(xml, "P_21").Select(e => e.Value));
+            Assert.Empty(new[] { "P_21A", "P_21B", "P_21C" }.SelectMany(n => Elementy(xml, n)));
+        }
     }
 }

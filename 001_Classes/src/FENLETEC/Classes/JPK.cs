@@ -83,9 +83,9 @@ namespace FENLETEC.Classes.JPK.FA.JPK_FA_4_v1_0
         [XmlElement(DataType = "token")] public string P_20A { get; set; }
         [XmlElement(DataType = "token")] public string P_20B { get; set; }
         public bool P_21 { get; set; }
-        [XmlElement(DataType = "token")] public string P_21A { get; set; }
-        [XmlElement(DataType = "token")] public string P_21B { get; set; }
-        [XmlElement(DataType = "token")] public string P_21C { get; set; }
+        [XmlElement(DataType = "token"), System.ComponentModel.DefaultValue("false")] public string P_21A { get; set; }
+        [XmlElement(DataType = "token"), System.ComponentModel.DefaultValue("false")] public string P_21B { get; set; }
+        [XmlElement(DataType = "token"), System.ComponentModel.DefaultValue("false")] public string P_21C { get; set; }
         public bool P_22 { get; set; }
         [XmlElement(DataType = "date")] public DateTime P_22A { get; set; }
         public bool ShouldSerializeP_22A()
