@@ -213,5 +213,28 @@ namespace Notaris.Tests
             Assert.Equal(new[] { "false", "false" }, Elementy(xml, "P_21").Select(e => e.Value));
             Assert.Empty(new[] { "P_21A", "P_21B", "P_21C" }.SelectMany(n => Elementy(xml, n)));
         }
+
+        [Fact]
+        public void SprzedazWCsvMaDatyFakturBezGodziny()
+        {
+            var csv = new JpkFileCsv();
+            csv.SetUslugodawca(FENLETEC.Classes.DataBase.Uslugodawca.Create(notariusz.Id_uslugodawcy));
+            csv.SetUS(notariusz.KodUS);
+            csv.SetSellData(Marzec, notariusz.Id_uslugodawcy);
+            string plik = Path.Combine(Path.GetTempPath(), csv.GetXMLFileName(Marzec));
+            csv.Write(plik);
+
+            var wiersze = new List<JpkCsvRow>();
+            using (var czytnik = new CsvFileReader(plik))
+            {
+                czytnik.SetDelimiters(";");
+                for (var wiersz = new JpkCsvRow(); czytnik.ReadRow(wiersz); wiersz = new JpkCsvRow())
+                    wiersze.Add(wiersz);
+            }
+            File.Delete(plik);
+
+            Assert.Equal(new[] { "2026-03-05", "2026-03-20" }, wiersze.Skip(4).Take(2).Select(w => w.ValueGet(JpkFieldEnum.DataWystawienia)));
+            Assert.Equal(new[] { "2026-03-05", "2026-03-20" }, wiersze.Skip(4).Take(2).Select(w => w.ValueGet(JpkFieldEnum.DataSprzedazy)));
+        }
     }
 }

@@ -238,8 +238,8 @@ namespace FENLETEC.Classes.JPK
                         r.ValueSet(JpkFieldEnum.NazwaKontrahenta, nazwa,                                            ConversionFormatEnum.Default);
                         r.ValueSet(JpkFieldEnum.AdresKontrahenta, adres,                                            ConversionFormatEnum.Default);
                         r.ValueSet(JpkFieldEnum.DowodSprzedazy, numer_faktury,                                      ConversionFormatEnum.Default);
-                        r.ValueSet(JpkFieldEnum.DataWystawienia, dr["dataWystawienia"].ToString(),                  ConversionFormatEnum.Default);
-                        r.ValueSet(JpkFieldEnum.DataSprzedazy, dr["dataSprzedazy"].ToString(),                      ConversionFormatEnum.Default);
+                        r.ValueSet(JpkFieldEnum.DataWystawienia, Convert.ToDateTime(dr["dataWystawienia"]),         ConversionFormatEnum.Date);
+                        r.ValueSet(JpkFieldEnum.DataSprzedazy, Convert.ToDateTime(dr["dataSprzedazy"]),             ConversionFormatEnum.Date);
                         r.ValueSet(JpkFieldEnum.K_17, k_17_kwota_netto,                                             ConversionFormatEnum.Default);
                         r.ValueSet(JpkFieldEnum.K_18, k_18_kwota_vat,                                               ConversionFormatEnum.Default);
                         r.ValueSet(JpkFieldEnum.K_19, k_19_kwota_netto,                                             ConversionFormatEnum.Default);
