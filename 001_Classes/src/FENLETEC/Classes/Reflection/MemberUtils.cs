@@ -101,8 +101,13 @@ namespace FENLETEC.Classes.Reflection
         /// <returns>Property type or null if none found</returns>
         public static Type GetPropertyType(Type type, string propOName)
         {
-            if (PropertyExist(type, propOName)) { return type.GetProperty(propOName).PropertyType;}
-            else { return null; }
+            if (!PropertyExist(type, propOName)) { return null; }
+            foreach (var p in propOName.Split(new char[] { '.' })) // split name of property on path of properties
+            {
+                var member = type.GetMember(p, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public)[0];
+                type = member.MemberType == MemberTypes.Field ? (member as FieldInfo).FieldType : (member as PropertyInfo).PropertyType;
+            }
+            return type;
         }
 
         /// <summary>Gets value of property </summary>
