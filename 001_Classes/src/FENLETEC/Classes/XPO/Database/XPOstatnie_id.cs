@@ -475,8 +475,8 @@ WHERE ({status}='" + StatusCzynnosci.Typ.DZISIEJSZY.ToString() + @"' OR {status}
             return new[]
             {
                 "ALTER IGNORE TABLE `ostatnie_id` ADD COLUMN `OID`  int(11) NOT NULL DEFAULT '1' AFTER `data_repertorium`",
-                "ALTER IGNORE TABLE `ostatnie_id` ADD COLUMN `numer_kp` int(11) DEFAULT NOT NULL DEFAULT '0'",
-                "ALTER IGNORE TABLE `ostatnie_id` ADD COLUMN `numer_kw` int(11) DEFAULT NOT NULL DEFAULT '0'",
+                "ALTER IGNORE TABLE `ostatnie_id` ADD COLUMN `numer_kp` int(11) NOT NULL DEFAULT '0'",
+                "ALTER IGNORE TABLE `ostatnie_id` ADD COLUMN `numer_kw` int(11) NOT NULL DEFAULT '0'",
                 "ALTER IGNORE TABLE `ostatnie_id` ADD COLUMN `numer_dokument` int(11)  NOT NULL DEFAULT '0'",
                 "ALTER IGNORE TABLE `ostatnie_id` ADD COLUMN `numer_korespondencja` int(11)  NOT NULL DEFAULT '0'"
             };
