@@ -339,6 +339,11 @@ namespace FENLETEC.Classes.XPO.Database
                 }
             }
 
+            if (newDate == default(DateTime))
+            {
+                return false;
+            }
+
             var resp = GetAll(s);
             resp.ForEach(x => x.UpdateNazwaIdx(resp));
 
