@@ -474,15 +474,14 @@ namespace FENLETEC.Classes.XPO.Database
             List<XPTerc> xPTercs = new List<XPTerc>();
             DateTime newDate = new DateTime(1999, 01, 01);
 
-            s.ExecuteNonQuery(XpoUtils.SQL("DELETE FROM {terc}", new ValName[] { new ValName("XPTerc", "terc") }));
-            s.ExecuteNonQuery(XpoUtils.SQL("ALTER TABLE {terc} AUTO_INCREMENT = 1", new ValName[] { new ValName("XPTerc", "terc") }));
-
             var teryty = XmlUtils.Deserialize<TercXml>(xmlString);
             if (teryty == null || !(teryty.Items[0]?.row.Length > 0))
             {
                 return false;
             }
 
+            s.ExecuteNonQuery(XpoUtils.SQL("DELETE FROM {terc}", new ValName[] { new ValName("XPTerc", "terc") }));
+            s.ExecuteNonQuery(XpoUtils.SQL("ALTER TABLE {terc} AUTO_INCREMENT = 1", new ValName[] { new ValName("XPTerc", "terc") }));
 
             foreach (var row in teryty.Items[0].row)
             {

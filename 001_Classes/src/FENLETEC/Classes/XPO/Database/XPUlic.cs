@@ -239,15 +239,15 @@ namespace FENLETEC.Classes.XPO.Database
             var allXPUlic = new List<XPUlic>();
             DateTime dataPoczatkowaSTANY = new DateTime(1999, 1, 1);
 
-            //Clear and reset table before import
-            s.ExecuteNonQuery(XpoUtils.SQL(@"DELETE FROM {ulic}", new ValName[] { new ValName("XPUlic", "ulic") }));
-            s.ExecuteNonQuery(XpoUtils.SQL(@"ALTER TABLE {ulic} AUTO_INCREMENT = 1", new ValName[] { new ValName("XPUlic", "ulic") }));
-
             UlicXml ulicXml = XmlUtils.Deserialize<UlicXml>(xmlString);
             if (ulicXml == null || !(ulicXml.Items[0]?.row?.Length > 0))
             {
                 return false;
             }
+
+            //Clear and reset table before import
+            s.ExecuteNonQuery(XpoUtils.SQL(@"DELETE FROM {ulic}", new ValName[] { new ValName("XPUlic", "ulic") }));
+            s.ExecuteNonQuery(XpoUtils.SQL(@"ALTER TABLE {ulic} AUTO_INCREMENT = 1", new ValName[] { new ValName("XPUlic", "ulic") }));
 
             var terc = XPTerc.GetAll(s);
             var simc = XPSimc.GetAll(s);

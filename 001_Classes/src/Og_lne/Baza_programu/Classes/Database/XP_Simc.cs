@@ -122,10 +122,10 @@ namespace FENLETEC.Classes.XPO.Database
             if (string.IsNullOrWhiteSpace(xmlString)) return false;
             List<XPSimc> simcs = new List<XPSimc>();
             DateTime date = new DateTime(1999, 1, 1);
-            s.ExecuteNonQuery(XpoUtils.SQL("DELETE FROM {simc}", new ValName(nameof(XPSimc), "simc")));
-            s.ExecuteNonQuery(XpoUtils.SQL("ALTER TABLE {simc} AUTO_INCREMENT = 1", new ValName(nameof(XPSimc), "simc")));
             SimcXml list = XmlUtils.Deserialize<SimcXml>(xmlString);
             if (list == null || !(list.Items[0]?.row?.Length > 0)) return false;
+            s.ExecuteNonQuery(XpoUtils.SQL("DELETE FROM {simc}", new ValName(nameof(XPSimc), "simc")));
+            s.ExecuteNonQuery(XpoUtils.SQL("ALTER TABLE {simc} AUTO_INCREMENT = 1", new ValName(nameof(XPSimc), "simc")));
             List<XPTerc> tercs = XPTerc.GetAll(s);
             List<XPSimcRodz> simcRodzs = XPSimcRodz.GetAll(s);
 
