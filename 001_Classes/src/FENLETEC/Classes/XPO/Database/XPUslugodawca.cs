@@ -1119,8 +1119,7 @@ namespace FENLETEC.Classes.XPO.Database
                 {
                     Session.RollbackTransaction();
                 }
-                else
-                    throw e;
+                throw;
             }
         }
 
