@@ -73,8 +73,7 @@ namespace FENLETEC.Classes.XPO.Database
             {
                 if (!inTransaction)
                     Session.RollbackTransaction();
-                else
-                    throw;
+                throw;
             }
         }
 
@@ -115,8 +114,7 @@ namespace FENLETEC.Classes.XPO.Database
             {
                 if (!inTransaction)
                     Session.RollbackTransaction();
-                else
-                    throw;
+                throw;
             }
         }
 
