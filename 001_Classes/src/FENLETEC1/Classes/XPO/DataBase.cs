@@ -180,6 +180,8 @@ namespace FENLETEC.Classes.XPO
 		{
 			Session.GlobalSuppressExceptionOnReferredObjectAbsentInDataStore = true;
 			_session = new Session();
+			_dictionary = new ReflectionDictionary();
+			_dictionary.GetDataStoreSchema(persistentTypes);
 
 			if (RepertoriumConfiguration.AutoLogin)
 			{
@@ -403,7 +405,7 @@ namespace FENLETEC.Classes.XPO
 		public bool DeleteDB(string name)
 		{
 			Connect(false);
-			int r = 0;
+			int r = -1;
 			try
 			{
 				r = Session.ExecuteNonQuery("DROP DATABASE " + QuoteName(name) + ";");
@@ -411,7 +413,7 @@ namespace FENLETEC.Classes.XPO
 			catch (Exception)
 			{
 			}
-			return r == 1;
+			return r >= 0;
 		}
 		public string TableName(string className)
 		{
