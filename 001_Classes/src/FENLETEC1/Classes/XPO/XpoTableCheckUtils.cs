@@ -170,7 +170,7 @@ namespace FENLETEC.Classes.XPO
 					missingdb.Add(cols);
 				}
 			}
-			if (missingc.Count >= 0 || missingdb.Count >= 0)
+			if (missingc.Count > 0 || missingdb.Count > 0)
 			{
 				if (mode <= CheckMode.RepairIndexes)
 				{
@@ -179,7 +179,7 @@ namespace FENLETEC.Classes.XPO
 				}
 
 			}
-			if (missingc.Count == 0 && missingdb.Count > 0 && mode == CheckMode.DelUnusesColsTables || mode > CheckMode.DelUnusesColsTables)
+			if (missingc.Count == 0 && missingdb.Count > 0 && mode >= CheckMode.DelUnusesColsTables)
 			{
 				//parsing cols moze byc za slabe na przypadki tabel w ktorych cos jest zmieniane typu AFTER etc...
 				foreach (var cols in missingdb)
@@ -191,7 +191,7 @@ namespace FENLETEC.Classes.XPO
 					}
 				}
 			}
-			else
+			else if (missingc.Count > 0)
 			{
 				Logger.Log(Logger.Level.Info, "Problem z tabelą " + tivc.Name + " - zła struktura"); return false;
 			}
