@@ -135,7 +135,7 @@ namespace FENLETEC.Classes.XPO.Database
         public static string[] SQL_UpdateTo_4_1_5()
         {
             return new string[]{
-                "ALTER IGNORE TABLE `powiazanie_czynnosc_faktura` DROP KEY (`id_powiazania`) USING BTREE",
+                "ALTER IGNORE TABLE `powiazanie_czynnosc_faktura` DROP KEY `id_powiazania`",
                 "ALTER IGNORE TABLE `powiazanie_czynnosc_faktura` ADD PRIMARY KEY (`id_powiazania`) USING BTREE",
                 "ALTER IGNORE TABLE `powiazanie_czynnosc_faktura` ADD INDEX `id_czynnosci` (`id_czynnosci`) USING BTREE",
                 "ALTER IGNORE TABLE `powiazanie_czynnosc_faktura` ADD INDEX `id_faktury` (`id_faktury`) USING BTREE",
