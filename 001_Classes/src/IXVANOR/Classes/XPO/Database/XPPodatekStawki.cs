@@ -93,7 +93,7 @@ namespace FENLETEC.Classes.XPO.Database
             if (tylkoAktywne) crit = "[Aktywna] = 'Y'" ;
             if (dodatkowe?.Count > 0)
             {
-                if (crit.Length > 0) crit += " && ";
+                if (crit.Length > 0) crit += " || ";
                 crit += "[Oid] In (";
                 foreach (var r in dodatkowe) crit += r.Oid.ToString() + ",";
                 crit = crit.TrimEnd(',');
