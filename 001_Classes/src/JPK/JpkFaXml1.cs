@@ -307,6 +307,7 @@ namespace FENLETEC.Classes.JPK
             }
             catch (Exception)
             {
+                throw;
             }
             return s;
 
