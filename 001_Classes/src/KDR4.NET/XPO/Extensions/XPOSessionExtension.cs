@@ -73,6 +73,7 @@ namespace FENLETEC.Classes.XPO.Extensions {
 			}
 			catch (SqlExecutionErrorException ex) {
 				if (!ignore) {
+					ret = false;
 					Classes.SimpleLogger.Logger.Log(Classes.SimpleLogger.Logger.Level.Error, "Problemz SQL:\r\n" + sql + "\r\nException:\r\n" + ex.InnerException?.ToString());
 				}
 			}
@@ -117,6 +118,12 @@ namespace FENLETEC.Classes.XPO.Extensions {
 		}
 		
 		public static int DeleteRows<ClassType>(this Session s, CriteriaOperator criteria = null) where ClassType: XPBaseObject {
+			if (!ReferenceEquals(criteria, null)) {
+				XPCollection<ClassType> objs = new XPCollection<ClassType>(s, criteria);
+				int cnt = objs.Count;
+				s.Delete(objs);
+				return cnt;
+			}
 			string deleteSql = string.Format("DELETE FROM {0}", s.GetClassInfo<ClassType>().TableName);
 			
 			return s.ExecuteNonQuery(deleteSql);
