@@ -100,7 +100,7 @@ namespace FENLETEC.Classes.XPO.Database {
 				aktywnoscNa = DateTime.Now;
 			}
 			
-			string[] xnames = names.Trim().Split(new char[] { ',', ' ', ';' });
+			string[] xnames = names.Trim().Split(new char[] { ',', ' ', ';' }, StringSplitOptions.RemoveEmptyEntries);
 			string of = "";
 			List<object> prms = new List<object>();
 			foreach (string xname in xnames) {

@@ -40,7 +40,7 @@ namespace FENLETEC.Classes.XPO.Database
                 aktywnoscNa = DateTime.Now;
 
             names = names.Trim();
-            string[] tmp = names.Split(",; ".ToCharArray());
+            string[] tmp = names.Split(",; ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
             string filter = "";
             List<object> parameters = new List<object>();
             foreach (string t in tmp)
