@@ -236,5 +236,32 @@ namespace Notaris.Tests
             Assert.Equal(new[] { "2026-03-05", "2026-03-20" }, wiersze.Skip(4).Take(2).Select(w => w.ValueGet(JpkFieldEnum.DataWystawienia)));
             Assert.Equal(new[] { "2026-03-05", "2026-03-20" }, wiersze.Skip(4).Take(2).Select(w => w.ValueGet(JpkFieldEnum.DataSprzedazy)));
         }
+
+        [Fact]
+        public void FakturyInnegoNotariuszaNieWchodzaDoJpkNotariusza()
+        {
+            var drugi = new XPUslugodawca(s) { Imie = "Piotr", Nazwisko = "Zieliński" };
+            drugi.Save();
+            var obca = Faktura("7/03/2026", new DateTime(2026, 3, 10), NipPesel.Pesel, k => { k.Imie = "Ewa"; k.Nazwisko = "Zielińska"; k.Miejscowosc = "Kraków"; }, Wiersz(7, 1, 500));
+            obca.Uslugodawca = drugi;
+            obca.Save();
+
+            var fa = new JpkFaXml1();
+            fa.SetUslugodawca(Uslugodawca.GetById(notariusz.Id_uslugodawcy));
+            fa.SetUS(notariusz.KodUS);
+            fa.SetSellData(Marzec, notariusz.Id_uslugodawcy);
+            var vat = new JpkVatXml2();
+            vat.SetUslugodawca(Uslugodawca.GetById(notariusz.Id_uslugodawcy));
+            vat.SetSellData(Marzec, notariusz.Id_uslugodawcy);
+            var csv = new JpkFileCsv();
+            csv.SetUslugodawca(FENLETEC.Classes.DataBase.Uslugodawca.Create(notariusz.Id_uslugodawcy));
+            csv.SetUS(notariusz.KodUS);
+            csv.SetSellData(Marzec, notariusz.Id_uslugodawcy);
+
+            Assert.Equal(new[] { "1/03/2026", "2/03/2026" }, Elementy(fa.ToXmlString(), "P_2A").Select(e => e.Value));
+            Assert.Equal(new[] { "1/03/2026", "2/03/2026" }, Elementy(vat.Serialize(), "DowodSprzedazy").Select(e => e.Value));
+            Assert.Equal(new[] { 1400m, 306m, 1400m, 306m }, new[] { fa.Netto, fa.Podatek, vat.Netto, vat.Podatek });
+            Assert.Equal(306, csv.SumVat, 2);
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace FENLETEC.Classes.JPK
                         FROM faktura AS f
                         JOIN powiazanie_czynnosc_faktura AS pcf ON f.id_faktury = pcf.id_faktury OR f.id_korygowanej = pcf.id_faktury
                         JOIN klient_archiwum AS k USING(id_klienta)
-                        WHERE f.data_faktury >= '" + dataOdS + @"' AND f.data_faktury <= '" + dataDoS + @"' AND id_stawki IN(5,6,7)
+                        WHERE f.data_faktury >= '" + dataOdS + @"' AND f.data_faktury <= '" + dataDoS + @"' AND id_stawki IN(5,6,7)" + (uslugodawca != null && uslugodawca.IdUslugodawcy > 0 ? " AND f.id_uslugodawcy = " + uslugodawca.IdUslugodawcy : "") + @"
                         ORDER BY f.data_faktury, f.id_faktury, pcf.id_powiazania");
                 int liczbaFaktur = 0;
                 int liczbaWierszy = 0;

@@ -83,7 +83,12 @@ namespace FENLETEC.Classes.JPK
                 DataMiesiac = data;
 
                 
-                DataTable dt = BD.SExQueryDT("SELECT k.id_klienta, TRIM(CONCAT(k.nazwa,' ',k.imie,' ',k.nazwisko)) as nazwa, TRIM(CONCAT(k.ulica,' ',k.numer_domu,' ',k.numer_lokalu,' ,',k.kod_pocztowy,' ',k.miejscowosc)) as adres, k.nip, k.pesel, f.id_faktury, numer_faktury, nip_pesel, f.id_korygowanej, f.data_faktury as dataWystawienia, f.data_faktury as dataSprzedazy, pcf.id_stawki, ROUND(pcf.wynagrodzenie_netto,2) * IF(f.id_faktury = pcf.id_faktury,1,-1) AS netto, ROUND(pcf.wynagrodzenie_netto * pcf.procent_podatku/100,2) * IF(f.id_faktury = pcf.id_faktury,1,-1) AS podatek, pcf.ilosc, pcf.tytul_oplaty FROM faktura AS f JOIN powiazanie_czynnosc_faktura AS pcf ON f.id_faktury = pcf.id_faktury OR f.id_korygowanej = pcf.id_faktury JOIN klient_archiwum AS k USING(id_klienta) WHERE f.data_faktury >= '" + firstDayStr + "' AND f.data_faktury <= '" + lastDayStr + "' AND id_stawki IN(5,6,7) ORDER BY f.data_faktury, f.id_faktury, pcf.id_powiazania");
+                string sql = "SELECT k.id_klienta, TRIM(CONCAT(k.nazwa,' ',k.imie,' ',k.nazwisko)) as nazwa, TRIM(CONCAT(k.ulica,' ',k.numer_domu,' ',k.numer_lokalu,' ,',k.kod_pocztowy,' ',k.miejscowosc)) as adres, k.nip, k.pesel, f.id_faktury, numer_faktury, nip_pesel, f.id_korygowanej, f.data_faktury as dataWystawienia, f.data_faktury as dataSprzedazy, pcf.id_stawki, ROUND(pcf.wynagrodzenie_netto,2) * IF(f.id_faktury = pcf.id_faktury,1,-1) AS netto, ROUND(pcf.wynagrodzenie_netto * pcf.procent_podatku/100,2) * IF(f.id_faktury = pcf.id_faktury,1,-1) AS podatek, pcf.ilosc, pcf.tytul_oplaty FROM faktura AS f JOIN powiazanie_czynnosc_faktura AS pcf ON f.id_faktury = pcf.id_faktury OR f.id_korygowanej = pcf.id_faktury JOIN klient_archiwum AS k USING(id_klienta) WHERE f.data_faktury >= '" + firstDayStr + "' AND f.data_faktury <= '" + lastDayStr + "' AND id_stawki IN(5,6,7)";
+                if (uslugodawca != null && uslugodawca.IdUslugodawcy > 0)
+                {
+                    sql += " AND f.id_uslugodawcy = " + uslugodawca.IdUslugodawcy;
+                }
+                DataTable dt = BD.SExQueryDT(sql + " ORDER BY f.data_faktury, f.id_faktury, pcf.id_powiazania");
 
                 int numer = 0;
 

@@ -163,7 +163,7 @@ namespace FENLETEC.Classes.JPK
                             "FROM faktura AS f " +
                             "JOIN powiazanie_czynnosc_faktura AS pcf ON f.id_faktury = pcf.id_faktury OR f.id_korygowanej = pcf.id_faktury " +
                             "JOIN klient_archiwum AS k USING(id_klienta) " +
-                            "WHERE f.data_faktury >= '" + df + "' AND f.data_faktury <= '" + dt + "' AND id_stawki IN(5,6,7) " +
+                            "WHERE f.data_faktury >= '" + df + "' AND f.data_faktury <= '" + dt + "' AND id_stawki IN(5,6,7) " + (idUslugodawcy > 0 ? "AND f.id_uslugodawcy = " + idUslugodawcy + " " : "") +
                             "GROUP BY f.id_faktury " +
                             "ORDER BY f.data_faktury, f.id_faktury");
                     RowsSell.Clear();
