@@ -76,9 +76,9 @@ namespace FENLETEC.Classes.DataBase
                 return new Queries("INSERT INTO Osoba_GIIF VALUES " +
                                     "('','" +
                                     this.idUslugodawcy.ToString() + "','" +
-                                    this.imie.Replace("'", "\\'") + "','" +
-                                    this.nazwisko.Replace("'", "\\'") + "','" +
-                                    this.stanowisko.Replace("'", "\\'") + "','" +
+                                    this.imie.Replace("\\", "\\\\").Replace("'", "\\'") + "','" +
+                                    this.nazwisko.Replace("\\", "\\\\").Replace("'", "\\'") + "','" +
+                                    this.stanowisko.Replace("\\", "\\\\").Replace("'", "\\'") + "','" +
                                     Convertions.StringToMysqlString(this.telefon) + "','" +
                                     Convertions.StringToMysqlString(this.faks) + "','" +
                                     Convertions.StringToMysqlString(this.telefonKomorkowy) + "','" +
@@ -87,9 +87,9 @@ namespace FENLETEC.Classes.DataBase
             else
                 return new Queries("UPDATE Osoba_GIIF SET " +
                                     "id_uslugodawcy='" + this.idUslugodawcy.ToString() + "', " +
-                                    "imie='" + this.imie.Replace("'", "\\'") + "', " +
-                                    "nazwisko='" + this.nazwisko.Replace("'", "\\'") + "', " +
-                                    "stanowisko='" + this.stanowisko.Replace("'", "\\'") + "', " +
+                                    "imie='" + this.imie.Replace("\\", "\\\\").Replace("'", "\\'") + "', " +
+                                    "nazwisko='" + this.nazwisko.Replace("\\", "\\\\").Replace("'", "\\'") + "', " +
+                                    "stanowisko='" + this.stanowisko.Replace("\\", "\\\\").Replace("'", "\\'") + "', " +
                                     "telefon='" + Convertions.StringToMysqlString(this.telefon) + "', " +
                                     "faks='" + Convertions.StringToMysqlString(this.faks) + "', " +
                                     "telefon_komorkowy='" + Convertions.StringToMysqlString(this.telefonKomorkowy) + "', " +
