@@ -337,6 +337,7 @@ namespace FENLETEC.Classes.JPK
             }
             catch (Exception)
             {
+                throw;
             }
             return xml_str;
         }

@@ -282,6 +282,7 @@ namespace FENLETEC.Classes.JPK
             }
             catch (Exception)
             {
+                throw;
             }
             return xml_str;
         }
