@@ -627,6 +627,12 @@ namespace FENLETEC.Classes.BasicData
             else
                 this.uslugodawca = new Uslugodawca();
 
+            if (czynnosc.zastepcaUslugodawcy != null)
+                this.zastepcaUslugodawcy = new Uslugodawca(czynnosc.zastepcaUslugodawcy);
+
+            if (czynnosc.referentCzy != null)
+                this.referentCzy = new Uslugodawca(czynnosc.referentCzy);
+
             this.oplaty = new ListaOplat(czynnosc.oplaty, same);
             this.klienci = new ListaKlientowArchiwum(czynnosc.klienci, same);
             this.rodzaje = new ListaRodzajow(czynnosc.rodzaje);
