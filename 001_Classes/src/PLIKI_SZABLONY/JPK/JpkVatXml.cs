@@ -169,7 +169,9 @@ namespace FENLETEC.Classes.JPK
                     "JOIN klient_archiwum AS k USING(id_klienta) " +
                     "WHERE " +
                     "f.data_faktury >= '" + oDza + "' AND f.data_faktury <= '" + oDzk + "' " +
-                    "AND id_stawki IN(5,6,7) ORDER BY f.data_faktury, f.id_faktury, pcf.id_powiazania");
+                    "AND id_stawki IN(5,6,7) " +
+                    ((u != null && u.IdUslugodawcy > 0) ? " AND f.id_uslugodawcy = " + u.IdUslugodawcy + " " : "") +
+                    "ORDER BY f.data_faktury, f.id_faktury, pcf.id_powiazania");
 
                 int LpSprzedazy = 0;
                 int ostIdFa = 0;

@@ -102,7 +102,7 @@ namespace FENLETEC.Classes.JPK
 
             try
             {
-                Uslugodawca.GetById(idUslugodawcy);
+                Uslugodawca u = Uslugodawca.GetById(idUslugodawcy);
 
                 DateTime dataOd = data.MonthFirstDayDate();
                 DateTime dataDo = data.MonthLastDayDate();
@@ -126,6 +126,7 @@ namespace FENLETEC.Classes.JPK
                 "JOIN klient_archiwum AS k USING(id_klienta) " +
                 "WHERE f.data_faktury >= '" + DATA_OD + "' AND f.data_faktury <= '" + DATA_DO + "' " +
                 "AND id_stawki IN(5,6,7) " +
+                ((u != null && u.IdUslugodawcy > 0) ? "AND f.id_uslugodawcy = " + u.IdUslugodawcy + " " : "") +
                 "ORDER BY f.data_faktury, f.id_faktury, pcf.id_powiazania");
 
                 int LiczbaWierszySprzedazy = 0;
