@@ -22,7 +22,7 @@ namespace FENLETEC.Classes.XPO.Database
             set { SetPropertyValue<long>("Id_powiazania", ref fId_powiazania, value); }
         }
         [Indexed(Name = "id_czynnosci")]
-        [Association]
+        [Association, Delayed]
         [Persistent("id_czynnosci")]
         public XPCzynnosc Czynnosc
         {
