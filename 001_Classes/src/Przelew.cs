@@ -31,19 +31,19 @@ namespace FENLETEC.Classes.DataBase
             Queries qr = new Queries();
 
             if(this.id==0)
-                qr.Add("INSERT INTO przelew VALUES('','" + Convertions.StringToMysqlString(this.typ) + "','" + this.nazwa.Replace("'", "\\'") + "'" +
-                        ",'" + this.k00.Replace("'", "\\'") + "','" + this.k01.Replace("'", "\\'") + "','" + this.k02.Replace("'", "\\'") + "','" + this.k03.Replace("'", "\\'") + "','" + this.k04.Replace("'", "\\'") + "'" +
-                        ",'" + this.k05.Replace("'", "\\'") + "','" + this.k06.Replace("'", "\\'") + "','" + this.k07.Replace("'", "\\'") + "','" + this.k08.Replace("'", "\\'") + "','" + this.k09.Replace("'", "\\'") + "'" +
-                        ",'" + this.k10.Replace("'", "\\'") + "','" + this.k11.Replace("'", "\\'") + "','" + this.k12.Replace("'", "\\'") + "','" + this.k13.Replace("'", "\\'") + "','" + this.k14.Replace("'", "\\'") + "'" +
-                        ",'" + this.k15.Replace("'", "\\'") + "','" + this.k16.Replace("'", "\\'") + "','" + this.k17.Replace("'", "\\'") + "','" + this.k18.Replace("'", "\\'") + "','" + this.k19.Replace("'", "\\'") + "'" +
-                        ",'" + this.k20.Replace("'", "\\'") + "')");
+                qr.Add("INSERT INTO przelew VALUES('','" + Convertions.StringToMysqlString(this.typ) + "','" + this.nazwa.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
+                        ",'" + this.k00.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k01.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k02.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k03.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k04.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
+                        ",'" + this.k05.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k06.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k07.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k08.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k09.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
+                        ",'" + this.k10.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k11.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k12.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k13.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k14.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
+                        ",'" + this.k15.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k16.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k17.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k18.Replace("\\", "\\\\").Replace("'", "\\'") + "','" + this.k19.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
+                        ",'" + this.k20.Replace("\\", "\\\\").Replace("'", "\\'") + "')");
             else
-                qr.Add("UPDATE przelew SET typ='" + Convertions.StringToMysqlString(this.typ) + "',nazwa='" + this.nazwa.Replace("'", "\\'") + "'" +
-                        ",k00='" + this.k00.Replace("'", "\\'") + "',k01='" + this.k01.Replace("'", "\\'") + "',k02='" + this.k02.Replace("'", "\\'") + "',k03='" + this.k03.Replace("'", "\\'") + "',k04='" + this.k04.Replace("'", "\\'") + "'" +
-                        ",k05='" + this.k05.Replace("'", "\\'") + "',k06='" + this.k06.Replace("'", "\\'") + "',k07='" + this.k07.Replace("'", "\\'") + "',k08='" + this.k08.Replace("'", "\\'") + "',k09='" + this.k09.Replace("'", "\\'") + "'" +
-                        ",k10='" + this.k10.Replace("'", "\\'") + "',k11='" + this.k11.Replace("'", "\\'") + "',k12='" + this.k12.Replace("'", "\\'") + "',k13='" + this.k13.Replace("'", "\\'") + "',k14='" + this.k14.Replace("'", "\\'") + "'" +
-                        ",k15='" + this.k15.Replace("'", "\\'") + "',k16='" + this.k16.Replace("'", "\\'") + "',k17='" + this.k17.Replace("'", "\\'") + "',k18='" + this.k18.Replace("'", "\\'") + "',k19='" + this.k19.Replace("'", "\\'") + "'" +
-                        ",k20='" + this.k20.Replace("'", "\\'") + "'" +
+                qr.Add("UPDATE przelew SET typ='" + Convertions.StringToMysqlString(this.typ) + "',nazwa='" + this.nazwa.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
+                        ",k00='" + this.k00.Replace("\\", "\\\\").Replace("'", "\\'") + "',k01='" + this.k01.Replace("\\", "\\\\").Replace("'", "\\'") + "',k02='" + this.k02.Replace("\\", "\\\\").Replace("'", "\\'") + "',k03='" + this.k03.Replace("\\", "\\\\").Replace("'", "\\'") + "',k04='" + this.k04.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
+                        ",k05='" + this.k05.Replace("\\", "\\\\").Replace("'", "\\'") + "',k06='" + this.k06.Replace("\\", "\\\\").Replace("'", "\\'") + "',k07='" + this.k07.Replace("\\", "\\\\").Replace("'", "\\'") + "',k08='" + this.k08.Replace("\\", "\\\\").Replace("'", "\\'") + "',k09='" + this.k09.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
+                        ",k10='" + this.k10.Replace("\\", "\\\\").Replace("'", "\\'") + "',k11='" + this.k11.Replace("\\", "\\\\").Replace("'", "\\'") + "',k12='" + this.k12.Replace("\\", "\\\\").Replace("'", "\\'") + "',k13='" + this.k13.Replace("\\", "\\\\").Replace("'", "\\'") + "',k14='" + this.k14.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
+                        ",k15='" + this.k15.Replace("\\", "\\\\").Replace("'", "\\'") + "',k16='" + this.k16.Replace("\\", "\\\\").Replace("'", "\\'") + "',k17='" + this.k17.Replace("\\", "\\\\").Replace("'", "\\'") + "',k18='" + this.k18.Replace("\\", "\\\\").Replace("'", "\\'") + "',k19='" + this.k19.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
+                        ",k20='" + this.k20.Replace("\\", "\\\\").Replace("'", "\\'") + "'" +
                         " WHERE id_przelewu='" + this.id.ToString() + "'");
 
             return qr;
