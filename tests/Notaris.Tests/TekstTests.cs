@@ -106,5 +106,13 @@ namespace Notaris.Tests
             Assert.Equal(TERodzajEnum.LiczbaProcent, t.Find(x => x.Text == "12,5%").Rodzaj);
             Assert.Equal("Długa 5/7", t.TextAfterFraze(new[] { "ul." }));
         }
+
+        [Fact]
+        public void TekstPoFrazieNaKoncuOpisuJestPusty()
+        {
+            var t = new TATokens("Jan Kowalski, PESEL 44051401359, ul.");
+
+            Assert.Equal("", t.TextAfterFraze(new[] { "ul." }));
+        }
     }
 }

@@ -284,7 +284,7 @@ namespace FENLETEC.Classes.TextTools
             if (found > -1)
             {
                 int znaleziono = -1;
-                znaleziono = FindIndex(found, serchLen, x => x.Rodzaj == rodzaj);
+                znaleziono = FindIndex(found, Math.Min(serchLen, Count - found), x => x.Rodzaj == rodzaj);
                 if (znaleziono > -1)
                     ret = this[znaleziono].Text;
             }
@@ -297,7 +297,7 @@ namespace FENLETEC.Classes.TextTools
             if (found > -1)
             {
                 int znaleziono = -1;
-                znaleziono = FindIndex(found, serchLen,
+                znaleziono = FindIndex(found + 1, Math.Min(serchLen, Count - found - 1),
                     x => x.Rodzaj != TERodzajEnum.Data && x.Rodzaj != TERodzajEnum.Email && x.Rodzaj != TERodzajEnum.Godzina && x.Rodzaj != TERodzajEnum.KoniecLini
                         && x.Rodzaj != TERodzajEnum.LiczbaKwota && x.Rodzaj != TERodzajEnum.Tabulacja && x.Rodzaj != TERodzajEnum.Znak);
                 if (znaleziono > -1)
@@ -309,14 +309,14 @@ namespace FENLETEC.Classes.TextTools
         {
             string ret = "";
             int found = IndexOf(wordsBefore, false);
-            if (found > -1)
+            if (found > -1 && found < Count - 1)
             {
                 found++;
                 int st = found;
                 for (int fi = 0; fi < 5; fi++)
                 {
                     if (st + fi > Count - 1) break;
-                    if (this[st].Rodzaj != TERodzajEnum.Znak)
+                    if (this[st + fi].Rodzaj != TERodzajEnum.Znak)
                     {
                         st = st + fi;
                         break;
@@ -326,8 +326,8 @@ namespace FENLETEC.Classes.TextTools
                 for (int fi = 0; fi < 10; fi++)
                 {
                     if (end + fi > Count - 1) break;
-                    if (this[end].Rodzaj != TERodzajEnum.Znak)
-                        if (this[end].Text == "," || this[end].Text == "\r" || this[end].Text == "\n")
+                    if (this[end + fi].Rodzaj == TERodzajEnum.Znak)
+                        if (this[end + fi].Text == "," || this[end + fi].Text == "\r" || this[end + fi].Text == "\n")
                         {
                             end = end + fi;
                             break;
@@ -341,7 +341,7 @@ namespace FENLETEC.Classes.TextTools
         {
             string ret = "";
             int found = IndexOfFrazeEnd(frazesBefore, false);
-            if (found > -1)
+            if (found > -1 && found < Count - 1)
             {
                 found++;
                 int st = found;
@@ -386,6 +386,11 @@ namespace FENLETEC.Classes.TextTools
             TAToken t = this[index];
             this.Text = this.Text.Remove(t.Start, t.Text.Length);
             base.RemoveAt(index);
+            for (int i = index; i < Count; i++)
+            {
+                this[i].Start -= t.Text.Length;
+                this[i].End -= t.Text.Length;
+            }
         }
         public List<TATokens> FindAll(List<TATokens> tokens)
         {
