@@ -106,6 +106,8 @@ namespace FENLETEC.Classes.DataBase
         {
             try
             {
+                if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
+                    return object.ReferenceEquals(a, b);
                 return a.Equals(b);
             }
             catch
