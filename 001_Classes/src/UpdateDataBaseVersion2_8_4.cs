@@ -18,7 +18,7 @@ namespace FENLETEC.Classes.DBQueries
 
             queries.Add("ALTER IGNORE TABLE faktura ADD COLUMN nip_pesel CHAR(1) NOT NULL DEFAULT 'N' AFTER gotowka");
 
-            queries.Add("ALTER IGNORE TABLE czynnosc ADD COLUMN analiza_uwagi TEXT NOT NULL AFTER numer_aktu, ADD COLUMN analiza_opis TEXT NOT NULL AFTER analiza_uwagi, ADD COLUMN analiza_data DATE NOT NULL DEFAULT 'NOW()' AFTER analiza_opis, ADD COLUMN analiza_id_uslugodawcy BIGINT(20) NOT NULL DEFAULT 0 AFTER analiza_data");
+            queries.Add("ALTER IGNORE TABLE czynnosc ADD COLUMN analiza_uwagi TEXT NOT NULL AFTER numer_aktu, ADD COLUMN analiza_opis TEXT NOT NULL AFTER analiza_uwagi, ADD COLUMN analiza_data DATE NOT NULL AFTER analiza_opis, ADD COLUMN analiza_id_uslugodawcy BIGINT(20) NOT NULL DEFAULT 0 AFTER analiza_data");
 
         }
         public static Queries Create()
