@@ -101,7 +101,7 @@ namespace GALLALIN.EDeklaracje
 
             byte[] bytes = Convert.FromBase64String(value);
 
-            var signatureFormatter = new RSAPKCS1SignatureFormatter((RSACryptoServiceProvider)certificate.PrivateKey);
+            var signatureFormatter = new RSAPKCS1SignatureFormatter(certificate.GetRSAPrivateKey());
             signatureFormatter.SetHashAlgorithm("SHA256");
 
             return Convert.ToBase64String(signatureFormatter.CreateSignature(bytes));
