@@ -287,7 +287,7 @@ namespace FENLETEC.Classes
 
     public sealed class RepertoriumDates : System.Collections.CollectionBase
     {
-        public DateTime this[int index] { get { return (DateTime)InnerList[index]; } set { InnerList.Insert(index, value); } }
+        public DateTime this[int index] { get { return (DateTime)InnerList[index]; } set { InnerList[index] = value; } }
 
         public RepertoriumDates()
         {

@@ -198,7 +198,7 @@ namespace FENLETEC.Classes
 
     public sealed class StringContentDataCollection : System.Collections.CollectionBase
     {
-        public StringContentData this[int index] { get { return (StringContentData)InnerList[index]; } set { InnerList.Insert(index, value); } }
+        public StringContentData this[int index] { get { return (StringContentData)InnerList[index]; } set { InnerList[index] = value; } }
 
         public StringContentDataCollection()
         {
