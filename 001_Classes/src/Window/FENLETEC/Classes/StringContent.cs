@@ -132,11 +132,15 @@ namespace FENLETEC.Classes
             SizeF size;
             int charactersPrinted;
             int linesPrinted;
+            int w = 0;
             for (int i = 0; i < this.widths.Count; i++)
             {
+                w += widths[i];
+                if (strings[i].Skip) continue;
                 String s = GetString(i, 0, (int)printed[i].Characters);
-                size = g.MeasureString(s, GraphicObjects.Font, new SizeF(widths[i], height), GetStringFormat(i), out charactersPrinted, out linesPrinted);
+                size = g.MeasureString(s, GraphicObjects.Font, new SizeF(w, height), GetStringFormat(i), out charactersPrinted, out linesPrinted);
                 if(size.ToSize().Height > retval.ToSize().Height) retval = size;
+                w = 0;
             }
 
             return retval;
