@@ -261,7 +261,7 @@ namespace FENLETEC.Classes.Xml
 
         public virtual T Clone()
         {
-            return (T)MemberwiseClone();
+            return XmlBase<T>.Deserialize(this.Serialize2());
         }
     }
 }
