@@ -278,7 +278,7 @@ namespace FENLETEC.Classes.Xml
                                 {
                                     if (tmp.Value != null)
                                     {
-                                        if (stringRes != null && stringRes.Length > 1 && stringRes.Substring(stringRes.Length - 1) != "; ")
+                                        if (stringRes != null && stringRes.Length > 0 && stringRes.Substring(stringRes.Length - 1) != "; ")
                                             stringRes += "; ";
                                         if (stringRes == null)
                                             stringRes = tmp.Value;
