@@ -141,10 +141,10 @@ namespace FENLETEC.Classes.BasicData
             return "UPDATE giif_pliki SET " +
                 "plik='" + Convertions.StringToMysqlString(Dane.Plik) + "'" +
                 ", typ='" + Dane.Typ.ToString() + "'" +
-                ", data_xml='" + Dane.DataZapisuXML.ToString("yy-MM-dd hh:mm:ss") + "'" +
-                ", data_sig='" + Dane.DataPodpisania.ToString("yy-MM-dd hh:mm:ss") + "'" +
-                ", data_mail='" + Dane.DataWyslania.ToString("yy-MM-dd hh:mm:ss") + "'" +
-                ", data_ver='" + Dane.DataZweryfikowania.ToString("yy-MM-dd hh:mm:ss") + "'" +
+                ", data_xml='" + Dane.DataZapisuXML.ToString("yy-MM-dd HH:mm:ss") + "'" +
+                ", data_sig='" + Dane.DataPodpisania.ToString("yy-MM-dd HH:mm:ss") + "'" +
+                ", data_mail='" + Dane.DataWyslania.ToString("yy-MM-dd HH:mm:ss") + "'" +
+                ", data_ver='" + Dane.DataZweryfikowania.ToString("yy-MM-dd HH:mm:ss") + "'" +
                 " WHERE id_giif_pliki='" + Dane.Id.ToString() + "'";
         }
         public string InsertQuery()
@@ -152,10 +152,10 @@ namespace FENLETEC.Classes.BasicData
             return "INSERT INTO giif_pliki VALUES ('0'," +
                 "'" + Convertions.StringToMysqlString(Dane.Plik) + "', " +
                 "'" + Dane.Typ.ToString() + "', " +
-                "'" + Dane.DataZapisuXML.ToString("yyyy-MM-dd hh:mm:ss") + "', " +
-                "'" + Dane.DataPodpisania.ToString("yy-MM-dd hh:mm:ss") + "', " +
-                "'" + Dane.DataWyslania.ToString("yy-MM-dd hh:mm:ss") + "', " +
-                "'" + Dane.DataZweryfikowania.ToString("yy-MM-dd hh:mm:ss") + "')";
+                "'" + Dane.DataZapisuXML.ToString("yyyy-MM-dd HH:mm:ss") + "', " +
+                "'" + Dane.DataPodpisania.ToString("yy-MM-dd HH:mm:ss") + "', " +
+                "'" + Dane.DataWyslania.ToString("yy-MM-dd HH:mm:ss") + "', " +
+                "'" + Dane.DataZweryfikowania.ToString("yy-MM-dd HH:mm:ss") + "')";
         }
         public string DeleteQuery() { return DeleteQuery(Dane.Id); }
 
