@@ -69,6 +69,7 @@ namespace FENLETEC.Classes.BasicData
             {
                 qcon += id.ToString() + ",";
             }
+            if (qcon.Length == 0) return;
             qcon = qcon.Remove(qcon.Length - 1);
             BD.SExNonQuery("DROP TABLE IF EXISTS t1");
             BD.SExNonQuery("CREATE TEMPORARY TABLE t1 SELECT MAX(id_giif_pliki) id_giif_pliki, id_karty FROM powiazanie_plik_karta WHERE id_karty IN(" + qcon + ") GROUP BY id_karty ORDER BY id_karty");
