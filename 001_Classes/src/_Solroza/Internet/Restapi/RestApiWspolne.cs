@@ -152,6 +152,10 @@ namespace FENLETEC.Classes.Internet
                     }
                     restRes.Err.message = (webE.Response as HttpWebResponse)?.StatusDescription ?? "";
                 }
+                else
+                {
+                    restRes.Err.message = ex.Message;
+                }
                 restRes.Err.messageStr = ex.Message;
             }
             return restRes;
@@ -194,6 +198,10 @@ namespace FENLETEC.Classes.Internet
                 }
 
                 restRes.Parse(msg.Content.ReadAsStringAsync().Result);
+                if (!msg.IsSuccessStatusCode && restRes.Ok)
+                {
+                    restRes.Err.message = msg.ReasonPhrase ?? msg.StatusCode.ToString();
+                }
             }
             catch (Exception ex)
             {
@@ -206,6 +214,10 @@ namespace FENLETEC.Classes.Internet
                         restRes.Parse(result);
                     }
                     restRes.Err.message = (webE.Response as HttpWebResponse)?.StatusDescription ?? "";
+                }
+                else
+                {
+                    restRes.Err.message = ex.Message;
                 }
                 restRes.Err.messageStr = ex.Message;
             }
