@@ -37,7 +37,7 @@ namespace FENLETEC.Classes.eDeklaracje {
             get { return kwotaD; }
             set {
                 kwotaD = value;
-                Kwota = (int)Math.Round(KwotaD, 0);
+                Kwota = (int)Math.Round(KwotaD, 0, MidpointRounding.AwayFromZero);
             }
         }
 
@@ -60,7 +60,7 @@ namespace FENLETEC.Classes.eDeklaracje {
             if (val.Length > 4) {
                 val = val.Replace("Item", "");
             }
-            return Enum.GetName(typeof(T), tVal);
+            return val;
         }
 
         internal bool TERYTToEnum<T>(string val, ref T en) where T : struct {
