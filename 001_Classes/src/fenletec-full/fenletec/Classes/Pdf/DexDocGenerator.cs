@@ -360,7 +360,7 @@ namespace FENLETEC.Classes.Pdf
             Document mainDocument = wordProcessor.Document;
             SubDocument sd = wordProcessor.Document;
             int replacedCount = 0;
-            DocumentRange[] tmplTbls = sd.FindAll(new Regex(TemplateValue.RegexObjectTable + "|" + TemplateValue.RegexXmlTable));
+            DocumentRange[] tmplTbls = sd.FindAll(new Regex(TemplateValue.RegexObjectTable + "|" + TemplateValue.RegexXmlTable), inRange);
             foreach (DocumentRange tmplRange in tmplTbls)
             {
                 object tblVal = null;
