@@ -35,7 +35,8 @@ namespace FENLETEC.Classes.Pdf
             RectangleF _rect = new RectangleF(x, y, width, height);
             if (fill) g.FillRectangle(new SolidBrush(fillColor), _rect);
 
-            g.DrawString(text, defaultFont, Brushes.Black, _rect, sFormat);
+            using (Font f = new Font(defaultFont.FontFamily, fontSize, defaultFont.Style, defaultFont.Unit, defaultFont.GdiCharSet))
+                g.DrawString(text, f, Brushes.Black, _rect, sFormat);
         }
 
         public void SavePdf(string fileName)
