@@ -59,7 +59,7 @@ namespace FENLETEC.Classes.XPO.Database
                 from XPSimcRodz c in
                     new XPCollection<XPSimcRodz>(s,
                         DevExpress.Data.Filtering.CriteriaOperator.Parse(
-                            XpoUtils.Criteria.NaDzien("AktywneOd", "AktywneDo", aktywnoscNa) + " && " + filter + " Len([Kod]) > 6",
+                            XpoUtils.Criteria.NaDzien("AktywneOd", "AktywneDo", aktywnoscNa) + " && " + filter + " Len([Kod]) > 0",
                             parameters.ToArray()),
                         new SortProperty("Nazwa", SortingDirection.Ascending),
                         new SortProperty("Oid", SortingDirection.Ascending),
@@ -221,14 +221,14 @@ namespace FENLETEC.Classes.XPO.Database
                 return false;
             List<XPSimcRodz> list = new List<XPSimcRodz>();
             DateTime data = new DateTime(1999, 1, 1);
+            SimcRodzXml simc = XmlUtils.Deserialize<SimcRodzXml>(xmlString);
+            if (simc == null ||
+                !(simc.Items?.FirstOrDefault()?.row?.Length > 0))
+                return false;
             s.ExecuteNonQuery(XpoUtils.SQL("DELETE FROM {simcRodz}",
                     new ValName[] { new ValName("XPSimcRodz", "simcRodz") }));
             s.ExecuteNonQuery(XpoUtils.SQL("ALTER TABLE {simcRodz} AUTO_INCREMENT = 1",
                     new ValName[] { new ValName("XPSimcRodz", "simcRodz") }));
-            SimcRodzXml simc = XmlUtils.Deserialize<SimcRodzXml>(xmlString);
-            if (simc == null ||
-                !(simc.Items[0]?.row?.Length > 0))
-                return false;
             foreach (SIMCCatalogRow par in simc.Items[0].row)
             {
                 XPSimcRodz simc_rodz = new XPSimcRodz(s);
