@@ -95,7 +95,7 @@ namespace FENLETEC.Classes.DataBase
         /// <returns>Queries</returns>
         public Queries Save()
         {
-            if (id <= 0) throw new Exception("Rodzaj: Id rodzaju klienta nie zostało ustawione");
+            if (id > 0) return new Queries("UPDATE rodzaj_klienta SET nazwa='" + MySqlHelper.EscapeString(nazwa.ToString()) + "' WHERE id_rodzaju='" + id + "'");
 
             return new Queries("INSERT INTO rodzaj_klienta VALUES('','" + MySqlHelper.EscapeString(nazwa.ToString()) + "')");
         }
@@ -117,7 +117,7 @@ namespace FENLETEC.Classes.DataBase
         {
             try
             {
-                DataTable reader = DB.BD.SExQueryDT("SELECT id_rodzaju, nazwa FROM oplata WHERE id_rodzaju='" + id + "'");
+                DataTable reader = DB.BD.SExQueryDT("SELECT id_rodzaju, nazwa FROM rodzaj_klienta WHERE id_rodzaju='" + id + "'");
                 if (reader.Rows.Count > 0) return Create(reader.Rows[0]);
                 throw new Exception("Oplata: Brak RodzajuKlienta o id równym '" + id + "'");
             }
