@@ -103,6 +103,43 @@ namespace Notaris.Tests
             Assert.Equal(Enumerable.Range(1, 60).Select(i => i % 2 == 0), naStronachA.Select(h => h > naStronachA.Min()));
         }
 
+        /// <summary>Teksty komórek (albo kratownic bez komórek) z kolejnych stron pola stronicowanego, pobieranych tak jak przy wydruku, sklejone kolumnami.</summary>
+        private static List<string> TekstyZeStron(PrintSquare pole)
+        {
+            var teksty = new List<string>();
+            using (var obraz = new Bitmap(10, 10))
+            using (Graphics g = Graphics.FromImage(obraz))
+                for (int strona = 0; pole.Childrens.Count > 0 && strona < 100; strona++)
+                    foreach (PrintSquare kratownica in ((IPageableSquare)pole).GetPage(g).Childrens)
+                    {
+                        var komorki = kratownica.Childrens.Count > 0 ? kratownica.Childrens.Cast<PrintSquare>().ToList() : new List<PrintSquare> { kratownica };
+                        for (int k = 0; k < komorki.Count; k++)
+                        {
+                            if (teksty.Count == k)
+                                teksty.Add("");
+                            teksty[k] += komorki[k].Text;
+                        }
+                    }
+            return teksty;
+        }
+
+        [Fact]
+        public void DlugiTekstDzielonyMiedzyStronyNieGubiZnakow()
+        {
+            string tekst = string.Join(" ", Enumerable.Range(1, 150).Select(i => "słowo" + i));
+
+            var dane = new AutoYPS("Dane") { Width = 300, Height = 60 };
+            dane.Childrens.Add(new PrintSquare("Tekst") { Text = tekst });
+            Assert.Equal(new[] { tekst }, TekstyZeStron(dane));
+
+            var wiersz = new PrintSquare("Wiersz") { ChildrenArrange = ChildrenArrangeType.Horizontall };
+            wiersz.Childrens.Add(new PrintSquare("Tresc") { Width = 150, Text = tekst });
+            wiersz.Childrens.Add(new PrintSquare("Uwagi") { Width = 150, Text = tekst.ToUpper() });
+            dane = new AutoYPS("Dane") { Width = 300, Height = 60 };
+            dane.Childrens.Add((PrintSquare)wiersz.Clone());
+            Assert.Equal(new[] { tekst, tekst.ToUpper() }, TekstyZeStron(dane));
+        }
+
         [Fact]
         public void UstawieniaWydrukuOtwierajaSieZPodanymiUstawieniami()
         {

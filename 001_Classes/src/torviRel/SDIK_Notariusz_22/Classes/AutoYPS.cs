@@ -113,6 +113,7 @@ namespace ELNEDOR.PrintLib
                         if (tmp == null)
                         {
                             children.RemoveAt(childrenIndex);
+                            childrenIndex--;
                             break;
                         }
 
@@ -179,7 +180,10 @@ namespace ELNEDOR.PrintLib
                                     float _heightNew = (int)(_height / childrenItem.Font.Height) * childrenItem.Font.Height;
 
                                     if (_heightNew == 0f)
-                                        continue;
+                                    {
+                                        pageFilled = true;
+                                        break;
+                                    }
 
                                     int charFitted = 0;
                                     int linesFilled = 0;
@@ -196,7 +200,7 @@ namespace ELNEDOR.PrintLib
 
                                     if (charFitted < childrenItem.Text.Length)
                                     {
-                                        childrenItem.Text = childrenItem.Text.Remove((charFitted - 1 < 0 ? 0 : charFitted - 1));
+                                        childrenItem.Text = childrenItem.Text.Remove(charFitted);
                                     }
 
                                     children[childrenIndex + 1].Text = children[childrenIndex + 1].Text.Remove(0, charFitted);
@@ -281,7 +285,7 @@ namespace ELNEDOR.PrintLib
 
                                     if (charFittedLoop < childrenItem.Childrens[j].Text.Length)
                                     {
-                                        childrenItem.Childrens[j].Text = childrenItem.Childrens[j].Text.Remove((charFittedLoop - 1 < 0 ? 0 : charFittedLoop - 1));
+                                        childrenItem.Childrens[j].Text = childrenItem.Childrens[j].Text.Remove(charFittedLoop);
                                     }
 
                                     children[childrenIndex + 1].Childrens[j].Text = children[childrenIndex + 1].Childrens[j].Text.Remove(0, charFittedLoop);
@@ -465,7 +469,7 @@ namespace ELNEDOR.PrintLib
 
                         if (charFittedLoop < childrenItem.Childrens[j].Text.Length)
                         {
-                            childrenItem.Childrens[j].Text = childrenItem.Childrens[j].Text.Remove((charFittedLoop - 1 < 0 ? 0 : charFittedLoop - 1));
+                            childrenItem.Childrens[j].Text = childrenItem.Childrens[j].Text.Remove(charFittedLoop);
                         }
 
                         children[childrenIndex + 1].Childrens[j].Text = children[childrenIndex + 1].Childrens[j].Text.Remove(0, charFittedLoop);
@@ -483,7 +487,7 @@ namespace ELNEDOR.PrintLib
 
                         if (charFittedLoop < childrenItemB.Childrens[j].Text.Length)
                         {
-                            childrenItemB.Childrens[j].Text = childrenItemB.Childrens[j].Text.Remove((charFittedLoop - 1 < 0 ? 0 : charFittedLoop - 1));
+                            childrenItemB.Childrens[j].Text = childrenItemB.Childrens[j].Text.Remove(charFittedLoop);
                         }
 
                         childrenB[childrenIndex + 1].Childrens[j].Text = childrenB[childrenIndex + 1].Childrens[j].Text.Remove(0, charFittedLoop);
