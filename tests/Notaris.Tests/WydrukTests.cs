@@ -138,6 +138,10 @@ namespace Notaris.Tests
             dane = new AutoYPS("Dane") { Width = 300, Height = 60 };
             dane.Childrens.Add((PrintSquare)wiersz.Clone());
             Assert.Equal(new[] { tekst, tekst.ToUpper() }, TekstyZeStron(dane));
+
+            var tabela = new TableDataPS("Kwoty") { Width = 300, Height = 60 };
+            tabela.Childrens.Add((PrintSquare)wiersz.Clone());
+            Assert.Equal(new[] { tekst, tekst.ToUpper() }, TekstyZeStron(tabela));
         }
 
         [Fact]

@@ -184,7 +184,7 @@ namespace ELNEDOR.PrintLib
 
                         if (charFittedLoop < childrenItem.Childrens[j].Text.Length)
                         {
-                            childrenItem.Childrens[j].Text = childrenItem.Childrens[j].Text.Remove((charFittedLoop - 1 < 0 ? 0 : charFittedLoop - 1));
+                            childrenItem.Childrens[j].Text = childrenItem.Childrens[j].Text.Remove(charFittedLoop);
                         }
 
                         children[childrenIndex + 1].Childrens[j].Text = children[childrenIndex + 1].Childrens[j].Text.Remove(0, charFittedLoop);
