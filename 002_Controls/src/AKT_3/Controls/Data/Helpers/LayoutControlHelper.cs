@@ -424,7 +424,7 @@ namespace FENLETEC.Controls.Dex.Helpers
                     {
                         var ce = (te as ButtonEdit);
                         item.ControlMinSize = new System.Drawing.Size((item.ControlMaxSize.Width < 50 ? item.ControlMaxSize.Width : 50), te.Size.Height);
-                        item.ControlMaxSize = new System.Drawing.Size(130 + (ce.Properties.Buttons.Count > 0 ? ce.Properties.Buttons.Count * ce.Properties.Buttons[0].ImageOptions.Image.Width : 0), te.Size.Height);
+                        item.ControlMaxSize = new System.Drawing.Size(130 + (ce.Properties.Buttons.Count > 0 && ce.Properties.Buttons[0].ImageOptions.Image != null ? ce.Properties.Buttons.Count * ce.Properties.Buttons[0].ImageOptions.Image.Width : 0), te.Size.Height);
                     }
                     else
                     {
