@@ -156,7 +156,7 @@ namespace FENLETEC.Controls.Dex.Helpers
             DispAttribute attr = AttributeUtils.From<DispAttribute>(fiedLambda);
             if (attr != null)
             {
-                dict.UpdateDispAttribute(attr);
+                dict?.UpdateDispAttribute(attr);
                 ctrl.Text = attr.Name;
             }
             else
