@@ -21,8 +21,8 @@ namespace FENLETEC.Controls.Repertorium
 			timer.Elapsed += (s, args) => 
 			{
 				action.Invoke();
-				timer.Stop();
-				timer.Dispose();
+				((Timer)s).Stop();
+				((Timer)s).Dispose();
 			};
 			
 			timer.Start();
