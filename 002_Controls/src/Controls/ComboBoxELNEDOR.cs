@@ -35,7 +35,7 @@ namespace FENLETEC.Controls
             {
                 string s = this.GetItemText(this.Items[e.Index]);
                 e.DrawBackground();
-                e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor),
+                e.Graphics.DrawString(s, e.Font, new SolidBrush(e.ForeColor),
                  e.Bounds);
                 if (e.Graphics.MeasureString(s, e.Font).Width > e.Bounds.Width)
                 {
