@@ -15,7 +15,7 @@ namespace FENLETEC.Controls
 			{
 				try
 				{
-					return	Convert.ToInt32(Text);
+					return	(int)Convert.ToDecimal(Text);
 
 				}
 				catch
