@@ -129,6 +129,24 @@ namespace Notaris.Tests
         }
 
         [Fact]
+        public void KlientWybranyDwuklikiemTrafiaDoStronCzynnosci()
+        {
+            long idCzynnosci = GiifTests.CzynnoscZDwiemaStronami();
+            RejestrTests.ZapiszCzynnosc(new DateTime(2026, 1, 5), 0, "testament", 200, "Wiśniewski");
+            OperationDetails ekran = Ekran(idCzynnosci);
+
+            ZOknem(f => f is KlientForm26, okno =>
+            {
+                Pierwsza<TextBox>(okno).Text = "Wiśniewski";
+                var klienci = Pierwsza<ListView>(okno);
+                klienci.Items[0].Selected = true;
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(klienci, new object[] { EventArgs.Empty });
+            }, () => Przycisk(ekran, "dodajKlientaTSButton").PerformClick());
+            Assert.Equal(new[] { "Kowalski", "", "Wiśniewski" }, Pole<ListView>(ekran.FindForm(), "strony").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
+            ekran.FindForm().Dispose();
+        }
+
+        [Fact]
         public void WniosekEkwCzynnosciZapisanyOtwartyPonownieIWyslany()
         {
             long idCzynnosci = GiifTests.CzynnoscZDwiemaStronami();

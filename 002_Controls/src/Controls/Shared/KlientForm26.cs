@@ -59,7 +59,7 @@ namespace FENLETEC.Controls.Shared
 
             szukajTB.TextChanged += (o, e) => Szukaj();
             klienciLV.SelectedIndexChanged += (o, e) => okButton.Enabled = klienciLV.SelectedIndices.Count > 0;
-            klienciLV.DoubleClick += (o, e) => { if (okButton.Enabled) { DialogResult = DialogResult.OK; Close(); } };
+            klienciLV.DoubleClick += (o, e) => { if (okButton.Enabled && klienciLV.SelectedIndices.Count > 0) { klient = klienci[klienciLV.SelectedIndices[0]]; DialogResult = DialogResult.OK; Close(); } };
             okButton.Click += (o, e) => klient = klienciLV.SelectedIndices.Count > 0 ? klienci[klienciLV.SelectedIndices[0]] : null;
         }
 
