@@ -204,6 +204,18 @@ namespace Notaris.Tests
         }
 
         [Fact]
+        public void OplataSDOdejmujeKwoteZwolnionaTylkoGdyZaznaczona()
+        {
+            var sd = new CalcOplataSDPanel { WartoscPrzedmiotu = 100000 };
+            Kontrolka<PriceTextBox>(sd, "kwotaZwolnionaPTBox").Text = "36120";
+            Assert.Equal(CalcOplaty.FCalcSD(100000, 1, 0), sd.KwotaSD);
+
+            Kontrolka<CheckBox>(sd, "kwotaZwChBox").Checked = true;
+            Assert.Equal(CalcOplaty.FCalcSD(100000, 1, 36120), sd.KwotaSD);
+            Assert.True(sd.KwotaSD < CalcOplaty.FCalcSD(100000, 1, 0));
+        }
+
+        [Fact]
         public void LiteraWKwocieNieZostajePrzyjeta()
         {
             var pcc = new CalcOplataPCCPanel();

@@ -68,7 +68,7 @@ namespace FENLETEC.Controls
                         gr = 3;
                     }
 
-            KwotaSD = kwotaPTBox.Value = CalcOplaty.FCalcSD(wartPrzedmiotuPTBox.Value, gr, kwotaZwolnionaPTBox.Value);
+            KwotaSD = kwotaPTBox.Value = CalcOplaty.FCalcSD(wartPrzedmiotuPTBox.Value, gr, kwotaZwChBox.Checked ? kwotaZwolnionaPTBox.Value : 0);
             KwotaBrutto = 0;
             KwotaPodatku = 0;
         }
