@@ -249,8 +249,9 @@ namespace FENLETEC.Controls.Repertorium
 		#region CHILD CONTROLS
 		private void GrupaPodatkowa_TextChanged(object sender, EventArgs e)
 		{
-			PriceRow_PriceChanged( this.WartoscPrzedmiotu, 
-				new PriceChangedEventArgs( 0.0, FENLETEC.Classes.Enumerators.ColumnName.GrupaPodatkowa ) );
+			if ( PriceChanged != null )
+				PriceChanged( this.WartoscPrzedmiotu, 
+					new PriceChangedEventArgs( 0.0, FENLETEC.Classes.Enumerators.ColumnName.GrupaPodatkowa ) );
 		}
 
 		private void StawkaPodatku_TextChanged(object sender, EventArgs e)
