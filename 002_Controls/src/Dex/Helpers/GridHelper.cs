@@ -56,7 +56,7 @@ namespace FENLETEC.Controls.Dex.Helpers
                     if (eventInfo != null)
                     {
                         // Dodaj obsługę zdarzenia do obiektu FindEdit dynamicznie
-                        eventInfo.AddEventHandler(findPanel.FindEdit, eventAction);
+                        eventInfo.AddEventHandler(findPanel.FindEdit, Delegate.CreateDelegate(eventInfo.EventHandlerType, eventAction, eventAction.GetType().GetMethod("Invoke")));
                         return true;
                        
                     }
@@ -107,8 +107,8 @@ namespace FENLETEC.Controls.Dex.Helpers
             if (cfg.HasFlag(GridCfg.ReadOnly))
             {
                 grid.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
-                grid.OptionsBehavior.AllowAddRows = DefaultBoolean.True;
-                grid.OptionsBehavior.AllowDeleteRows = DefaultBoolean.True;
+                grid.OptionsBehavior.AllowAddRows = DefaultBoolean.False;
+                grid.OptionsBehavior.AllowDeleteRows = DefaultBoolean.False;
             }
         }
         static void grid_InvalidValueException(object sender, InvalidValueExceptionEventArgs e)
@@ -194,7 +194,7 @@ namespace FENLETEC.Controls.Dex.Helpers
                     {
                         col.GroupFormat.FormatType = FormatType.Custom;
                         col.GroupFormat.FormatString = "F0";
-                        col.Summary.Add(new GridColumnSummaryItem(sumType, "Kwota", "{0:F0}"));
+                        col.Summary.Add(new GridColumnSummaryItem(sumType, fieldName, "{0:F0}"));
                     }
                     if (editable)
                     {
@@ -208,7 +208,7 @@ namespace FENLETEC.Controls.Dex.Helpers
                     {
                         col.GroupFormat.FormatType = FormatType.Custom;
                         col.GroupFormat.FormatString = "F1";
-                        col.Summary.Add(new GridColumnSummaryItem(sumType, "Kwota", "{0:F1}"));
+                        col.Summary.Add(new GridColumnSummaryItem(sumType, fieldName, "{0:F1}"));
                     }
                     if (editable)
                     {
