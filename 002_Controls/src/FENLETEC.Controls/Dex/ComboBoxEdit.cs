@@ -39,6 +39,7 @@ namespace FENLETEC.Controls.Dex.Base
                 xpUslugodawca.Load();
                 foreach (var obj in xpUslugodawca)
                 {
+                    this.Values.Add(obj);
                     Properties.Items.Add(new StringValuePair<XPUslugodawca>() { Value = obj, ValueToStringFunc = X => X.IdString });
                 }
                 Properties.Items.EndUpdate();
