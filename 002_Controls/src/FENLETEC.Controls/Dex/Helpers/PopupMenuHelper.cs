@@ -40,7 +40,7 @@ namespace FENLETEC.Controls.Dex.Helpers
 
         public void ValuesUpdateChecked(T val, bool check)
         {
-            if ((object)Values().Find(x => (object)x == (object)val) == null)
+            if (!Values().Exists(x => EqualityComparer<T>.Default.Equals(x, val)))
             {
                 ValuesAddChecked(val, check);
             }
@@ -116,7 +116,7 @@ namespace FENLETEC.Controls.Dex.Helpers
 
         public void ValuesUpdateMulti(T val)
         {
-            if ((object)Values().Find(x => (object)x == (object)val) == null)
+            if (!Values().Exists(x => EqualityComparer<T>.Default.Equals(x, val)))
             {
                 ValuesAddMulti(val);
             }
