@@ -37,6 +37,9 @@ namespace FENLETEC.Controls.Dex.Helpers {
         DXButtonGroupItem cntItem = new DXButtonGroupItem();
 
         public BarMultiItem() {
+            cntItem.Items.Add(new DXMenuItem(string.Empty, DecButtonClick, decImage));
+            cntItem.Items.Add(new DXMenuItem(string.Empty));
+            cntItem.Items.Add(new DXMenuItem(string.Empty, IncButtonClick, incImage));
             Item = cntItem;
         }
         public int Cnt {

@@ -25,13 +25,25 @@ namespace DevExpress.Utils.Menu
 
     public class DXMenuItem
     {
+        public DXMenuItem()
+        {
+        }
+
+        public DXMenuItem(string caption, EventHandler click = null, System.Drawing.Image image = null)
+        {
+            Caption = caption;
+            Click += click;
+            Image = image;
+        }
+
         public string Caption { get; set; } = "";
+        public System.Drawing.Image Image { get; set; }
         public DXMenuItemCollection Collection { get; internal set; }
         public event EventHandler Click;
 
         internal virtual ToolStripItem ToToolStrip()
         {
-            var t = new ToolStripMenuItem(Caption);
+            var t = new ToolStripMenuItem(Caption, Image);
             t.Click += (o, e) => OnClick();
             return t;
         }
