@@ -341,7 +341,7 @@ namespace FENLETEC.Controls.Shared
 
 		private void ustawieniaLView_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if(ustawieniaLView.SelectedItems.Count>0&&ustawieniaLView.SelectedItems[0].Index<ustawieniaLView.Items.Count)
+			if(dt!=null&&ustawieniaLView.SelectedItems.Count>0&&ustawieniaLView.SelectedItems[0].Index<dt.Rows.Count)
 			{
 				otworzUstTSButton.Enabled=true;
 				usunUstTSButton.Enabled=true;
