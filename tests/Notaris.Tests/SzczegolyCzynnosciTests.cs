@@ -86,6 +86,20 @@ namespace Notaris.Tests
         }
 
         [Fact]
+        public void TrescWpisanaTrafiaDoCzynnosciAEkranBezCzynnosciJestPusty()
+        {
+            OperationDetails ekran = Ekran(GiifTests.CzynnoscZDwiemaStronami());
+            var tresc = Pole<RichTextBox>(ekran.FindForm(), "tresc");
+            tresc.Text = "AKT NOTARIALNY";
+            Assert.Equal("AKT NOTARIALNY", ekran.Czynnosc.Dane.Tresc);
+
+            ekran.Czynnosc = null;
+            Assert.Equal("", tresc.Text);
+            Assert.Empty(Pole<ListView>(ekran.FindForm(), "strony").Items);
+            ekran.FindForm().Dispose();
+        }
+
+        [Fact]
         public void ZalacznikZPlikuZapisanyPrzyCzynnosciOdczytanyIUsuniety()
         {
             long idCzynnosci = GiifTests.CzynnoscZDwiemaStronami();

@@ -255,7 +255,8 @@ namespace FENLETEC.Controls.Repertorium {
     /// <param name="sender">Obiekt inicjujący zdarzenie</param>
     /// <param name="e">Parametry zdarzenia</param>
     private void tresc_TextChanged(object sender, EventArgs e) {
-      czynnosc.Dane.Tresc = tresc.Text;
+      if(czynnosc != null)
+        czynnosc.Dane.Tresc = tresc.Text;
     }
     /// <summary>
     /// Ustawia czcionkę pola tekstowego krótkiej treści czynności notarialnej
