@@ -413,7 +413,7 @@ namespace EKW.Classes.TextTools
             if (ix > -1)
             {
                 int i0 = -1;
-                i0 = FindIndex(ix, serchLen, x => x.Rodzaj == rodzaj);
+                i0 = FindIndex(ix, Math.Min(serchLen, Count - ix), x => x.Rodzaj == rodzaj);
                 if (i0 > -1)
                     wordAfter = this[i0].Text;
             }
@@ -436,7 +436,7 @@ namespace EKW.Classes.TextTools
             if (ix > -1)
             {
                 int i0 = -1;
-                i0 = FindIndex(ix, serchLen, x => x.Rodzaj!=TERodzajEnum.Data&& x.Rodzaj != TERodzajEnum.Email && 
+                i0 = FindIndex(ix + 1, Math.Min(serchLen, Count - ix - 1), x => x.Rodzaj!=TERodzajEnum.Data&& x.Rodzaj != TERodzajEnum.Email && 
                     x.Rodzaj != TERodzajEnum.Godzina && x.Rodzaj != TERodzajEnum.KoniecLini && 
                     x.Rodzaj != TERodzajEnum.LiczbaKwota && x.Rodzaj != TERodzajEnum.Tabulacja && 
                     x.Rodzaj != TERodzajEnum.Znak);
@@ -456,14 +456,14 @@ namespace EKW.Classes.TextTools
         {
             string textAfter = "";
             int ix = IndexOf(wordsBefore, false);
-            if (ix > -1)
+            if (ix > -1 && ix + 1 < this.Count)
             {
                 int i0=ix+1;
                 for (int i=0;i<5;i++)
                 {
                     if (i0+i > (this.Count - 1))
                         break;
-                    if (this[i0].Rodzaj != TERodzajEnum.Znak)
+                    if (this[i0+i].Rodzaj != TERodzajEnum.Znak)
                     {
                         i0 = i0 + i;
                         break;
@@ -476,9 +476,9 @@ namespace EKW.Classes.TextTools
                 {
                     if ((i1+i) > (this.Count-1))
                         break;
-                    if (this[i1].Rodzaj != TERodzajEnum.Znak)
+                    if (this[i1+i].Rodzaj == TERodzajEnum.Znak)
                     {
-                        if (this[i1].Text == "," || this[i1].Text=="\r" || this[i1].Text == "\n")
+                        if (this[i1+i].Text == "," || this[i1+i].Text=="\r" || this[i1+i].Text == "\n")
                         {
                             i1 = i1 + i;
                             break;
@@ -502,7 +502,7 @@ namespace EKW.Classes.TextTools
         {
             string textAfter = "";
             int ix = IndexOfFrazeEnd(frazesBefore, false);
-            if (ix > -1)
+            if (ix > -1 && ix + 1 < this.Count)
             {
                 int i0 = ix + 1;
                 for (int i = 0; i < 5; i++)
@@ -556,6 +556,11 @@ namespace EKW.Classes.TextTools
             var temp = this[index];
             Text=Text.Remove(temp.Start, temp.Text.Length);
             base.RemoveAt(index);
+            for (int i = index; i < Count; i++)
+            {
+                this[i].Start -= temp.Text.Length;
+                this[i].End -= temp.Text.Length;
+            }
         }
 
         /// <summary>
