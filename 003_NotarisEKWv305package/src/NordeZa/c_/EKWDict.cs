@@ -372,7 +372,7 @@ namespace NordeZa.Typy
                         desc.Description = d.Value;
                         if (sp.LenMin > 0 || sp.LenMax > 0)
                         {
-                            if (d.Kod.Length >= sp.LenMin && d.Kod.Length <= sp.LenMax)
+                            if (d.Kod.Length >= sp.LenMin && (sp.LenMax == 0 || d.Kod.Length <= sp.LenMax))
                             {
                                 sp.Values.Add(desc);
                             }
@@ -441,7 +441,7 @@ namespace NordeZa.Typy
 
                     if (da.Regex.Length == 0 && dict.Pattern.Length > 0) da.Regex = dict.Pattern;
 
-                    if (da.Values == null || da.Values.Count == 0)
+                    if (da.Values != null && da.Values.Count == 0)
                     {
                         da.Values.AddRange(dict.Values);
                     }
@@ -496,7 +496,7 @@ namespace NordeZa.Typy
                     List<ValueDesc> li = GetValues(da.Typ);
                     if (li.Count > 0)
                     {
-                        return (ValueDesc<T>)li[0];
+                        return (ValueDesc<T>)li.Find(x => x.ValueO != null && x.ValueO.Equals(value));
                     }
                 }
             }
