@@ -186,8 +186,8 @@ namespace NotarisEKW
             n.daneAktuNotarialnego.numerRepertorium = numerRepTB.Text;
             n.daneAktuNotarialnego.dataSporzadzenia = dataSporzadzeniaDTP.Value.Date;
             decimal oplata;
-            decimal.TryParse(oplataTB.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out oplata);
-            if (oplata > 0 || n.daneOOplacieNotariusz != null)
+            bool oplataPoprawna = decimal.TryParse(oplataTB.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out oplata) || oplataTB.Text.Trim().Length == 0;
+            if (oplataPoprawna && (oplata > 0 || n.daneOOplacieNotariusz != null))
             {
                 if (n.daneOOplacieNotariusz == null)
                     n.daneOOplacieNotariusz = new InformacjeOOplacieTyp();
