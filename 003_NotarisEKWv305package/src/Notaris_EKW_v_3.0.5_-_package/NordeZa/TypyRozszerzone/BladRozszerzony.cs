@@ -27,7 +27,7 @@ namespace NordeZa.TypyRozszerzone
             {
                 this.Skrot = "Pole Numer REGON musi mieć 9 albo 14 cyfr.";
             }
-            else if (this.Opis.IndexOf("wn.r0014") > -1)
+            else if (this.Opis.IndexOf("wn.r0014") > -1 && this.Opis.IndexOf("wn.r0014I") == -1)
             {
                 this.Skrot = "Jeżeli podmiot niebędący osobą fizyczną nie posiada ani numeru REGON ani numeru KRS, to pola innego identyfikatora (Rodzaj, identyfikator) muszą być wypełnione.";                
             }
@@ -47,7 +47,7 @@ namespace NordeZa.TypyRozszerzone
             {
                 this.Skrot = "";                
             }
-            else if (this.Opis.IndexOf("wn.r0028") > -1)
+            else if (this.Opis.IndexOf("wn.r0028") > -1 && this.Opis.IndexOf("wn.r0028B") == -1 && this.Opis.IndexOf("wn.r0028L") == -1)
             {
                 this.Skrot = "Identyfikator działki należy wpisać zgodnie z formatem: WWPPGG_R.XXXX.NRDZ lub w wyjątkowych przypadkach WWPPGG_R.XXXX.AR_NR.NRDZ";                
             }
