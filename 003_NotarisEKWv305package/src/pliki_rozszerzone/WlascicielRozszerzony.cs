@@ -66,6 +66,7 @@ namespace NordeZa
         private void Wczytaj()
         {
             lp = wlasciciel.lp.ToString();
+            udzial = null;
 
             if (wlasciciel.Item != null)
             {
