@@ -211,7 +211,7 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna
     {
 		public new Adres Adres
 		{
-			get { return (Adres)(object)base.Adres; }
+			get { return (Adres)base.Adres; }
 			set { base.Adres = value; }
 		}
 
@@ -340,14 +340,14 @@ namespace FENLETEC.Classes.GiiF.TrNotarialna
 		[Disp(Name = "Adres zamieszkania", Description = "Adres zamieszkania.", Required = false)]
 		public new Adres AdresZamieszkania
 		{
-			get { return (Adres)(object)base.AdresZamieszkania; }
+			get { return (Adres)base.AdresZamieszkania; }
 			set { base.AdresZamieszkania = value; }
 		}
 
 		[Disp(Name = "Działalność gospodarcza", Description = "Działalność gospodarcza (pole należy wypełnic jeśli klient lub nie klient prowadzi dzialalność gospodarcza a Instytucja posiada dane)", Required = false)]
 		public new DzialalnoscGosp DzialalnoscGosp
         {
-			get { return (DzialalnoscGosp)(object)base.DzialalnoscGosp; }
+			get { return (DzialalnoscGosp)base.DzialalnoscGosp; }
 			set { base.DzialalnoscGosp = value; }
 		}
 
