@@ -70,13 +70,13 @@ namespace FENLETEC.Classes.XPO.Database
         [NonPersistent]
         public KpWierszRodzajEnum RodzajKP
         {
-            get { int val = Rodzaj; return (KpWierszRodzajEnum)Rodzaj; }
+            get { return (KpWierszRodzajEnum)Rodzaj; }
             set { Rodzaj = (int)value; }
         }
         [NonPersistent]
         public KwWierszRodzajEnum RodzajKW
         {
-            get { int val = Rodzaj; return (KwWierszRodzajEnum)Rodzaj; }
+            get { return (KwWierszRodzajEnum)Rodzaj; }
             set { Rodzaj = (int)value; }
         }
 
