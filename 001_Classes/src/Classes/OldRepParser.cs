@@ -333,14 +333,14 @@ namespace FENLETEC.Classes
 						if( parsedData.Akt == 1 )
 							importowanaCzynnoscRepertorium.Dane.NumerAktu = -5;
 
-						string qwe = "";
+						string numerRepertorium = "";
 						string lastId = zOstatnieId.IdCzynnosci.ToString();
 						int len = 255 - lastId.Length - 1;
 
 						if( nazwaDokumentu.Length > len )
 							nazwaDokumentu = nazwaDokumentu.Substring(0, len);
 
-						qwe = nazwaDokumentu+"_"+lastId;
+						numerRepertorium = nazwaDokumentu+"_"+lastId;
 
 						Queries zQueries = new Queries();
 						zQueries.Add("SET @a=0");
@@ -694,25 +694,25 @@ namespace FENLETEC.Classes
 							if( parsedData.Akt == 1 )
 								importowanaCzynnoscRepertorium.Dane.NumerAktu = -5;
 
-							string qwe = "";
+							string nazwaParsowana = "";
 							string lastId = zOstatnieId.IdCzynnosci.ToString();
 							int len = 255 - lastId.Length - 1;
 
 							if( nazwaDokumentu.Length > len )
 								nazwaDokumentu = nazwaDokumentu.Substring(0, len);
 
-							qwe = parsedData.NazwaDokumentu;
+							nazwaParsowana = parsedData.NazwaDokumentu;
 
 							Queries zQueries = new Queries();
 							zQueries.Add("SET @a=0");
-							zQueries.Add("SELECT @a:=id_czynnosci FROM czynnosc WHERE numer_repertorium LIKE '"+ escapeSql( qwe ) + @"\_%'");
+							zQueries.Add("SELECT @a:=id_czynnosci FROM czynnosc WHERE numer_repertorium LIKE '"+ escapeSql( nazwaParsowana ) + @"\_%'");
 							zQueries.Add("DELETE FROM Czynnosc WHERE id_czynnosci=@a");
 							zQueries.Add("DELETE FROM Oplata WHERE id_czynnosci=@a");
 							zQueries.Add("DELETE FROM Powiazanie_czynnosc_wypis WHERE id_czynnosci=@a OR id_wypisu=@a");
 							zQueries.Add("DELETE FROM Powiazanie_czynnosc_rodzaj WHERE id_czynnosci=@a");
 							zQueries.Add("DELETE FROM Powiazanie_czynnosc_klient WHERE id_czynnosci=@a");
 
-							zQueries.AddRange( importowanaCzynnoscRepertorium.Save( zOstatnieId, qwe + "_" + lastId ) );
+							zQueries.AddRange( importowanaCzynnoscRepertorium.Save( zOstatnieId, nazwaParsowana + "_" + lastId ) );
 
 							BD.SExNonQuery( zQueries, 15 );
 							zOstatnieId.Save();
@@ -1236,17 +1236,17 @@ namespace FENLETEC.Classes
 				// 2x
 				bReader.BaseStream.Position += 2;
 
-				int qwe = -1;
-				while( (qwe = bReader.ReadByte()) != 0 )
+				int numerStatystyki = -1;
+				while( (numerStatystyki = bReader.ReadByte()) != 0 )
 				{
-					if( qwe > 0 && qwe < 47 )
-						qwe += 100;
-					else if( qwe > 46 && qwe < 51 )
-						qwe += 254;
-					else if( qwe == 51)
-						qwe += 350;
+					if( numerStatystyki > 0 && numerStatystyki < 47 )
+						numerStatystyki += 100;
+					else if( numerStatystyki > 46 && numerStatystyki < 51 )
+						numerStatystyki += 254;
+					else if( numerStatystyki == 51)
+						numerStatystyki += 350;
 
-					statystyka.Add( qwe );
+					statystyka.Add( numerStatystyki );
 				}
 
 				if( type == 10 )
