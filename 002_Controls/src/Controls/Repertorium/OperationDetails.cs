@@ -564,7 +564,7 @@ namespace FENLETEC.Controls.Repertorium {
         if(zalEdit != null)
           wniosek = EKWTool.DeSerializeWniosek(zalEdit.GetString());
 
-        wniosekFRM.UstawDane(wniosek, sign, webServiceURL, snot, zdos, zdls, (DaneNaglowek)null);
+        wniosekFRM.UstawDane(wniosek, sign, webServiceURL, snot, zdos, zdls, null);
         wniosekFRM.Show(null);
         ret = true;
       }

@@ -70,14 +70,14 @@ namespace FENLETEC.Controls.Dex.Helpers
             if (e.DesiredType.IsSubclassOf(typeof(XPBaseObject)))
             {
                 if (e.Value is XPCollection)
-                    e.Value = ((object)(sender as Binding).BindableComponent)
+                    e.Value = (sender as Binding).BindableComponent
                                 .GetPropertyValue("SelectedValue");
             }
             else
             if (e.DesiredType == typeof(XPCollection))
             {
                 Binding bind = sender as Binding;
-                e.Value = ((object)bind.Control).GetPropertyValue("Values");
+                e.Value = bind.Control.GetPropertyValue("Values");
             }
             else
             if (e.DesiredType == typeof(string))
@@ -202,9 +202,9 @@ namespace FENLETEC.Controls.Dex.Helpers
             if (inside)
             {
                 if (left)
-                    EP.SetIconPadding(ctrl, (int)18);
+                    EP.SetIconPadding(ctrl, 18);
                 else
-                    EP.SetIconPadding(ctrl, (int)-18);
+                    EP.SetIconPadding(ctrl, -18);
             }
             EP.SetError(ctrl, err);
         }
