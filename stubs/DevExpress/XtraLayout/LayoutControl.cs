@@ -329,8 +329,7 @@ namespace DevExpress.XtraLayout
                 if (!zmiana)
                     break;
             }
-            var wynik = w.Select(x => (int)Math.Round(x)).ToArray();
-            return wynik;
+            return w.Select(x => (int)Math.Round(x)).ToArray();
         }
 
         protected override void OnLayout(LayoutEventArgs levent)

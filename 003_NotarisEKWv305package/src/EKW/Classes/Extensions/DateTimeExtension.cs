@@ -11,8 +11,7 @@ namespace EKW.Classes.Extensions
         /// <returns></returns>
         public static DateTime MonthFirstDayDate(this DateTime value)
         {
-            DateTime d = new DateTime(value.Year, value.Month, 1);
-            return d;
+            return new DateTime(value.Year, value.Month, 1);
         }
 
         /// <summary>
@@ -37,8 +36,7 @@ namespace EKW.Classes.Extensions
         /// <returns></returns>
         public static DateTime YearFirstDayDate(this DateTime value)
         {
-            DateTime d = new DateTime(value.Year, 1, 1);
-            return d;
+            return new DateTime(value.Year, 1, 1);
         }
 
         /// <summary>
