@@ -14,7 +14,7 @@ namespace FENLETEC.Controls
         private System.Windows.Forms.RadioButton stalaChkBox;
         private FENLETEC.Controls.Common.PriceTextBox wartPrzedmiotuPCBox;
         private System.Windows.Forms.Label label2;
-        private GroupBox fgf;
+        private GroupBox stalaGroupBox;
         private GroupBox groupBox2;
         private FENLETEC.Controls.Common.PriceTextBox stalaPCBox;
         private RadioButton p20Radio;
@@ -109,14 +109,14 @@ namespace FENLETEC.Controls
             this.stalaChkBox = new System.Windows.Forms.RadioButton();
             this.wartPrzedmiotuPCBox = new FENLETEC.Controls.Common.PriceTextBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.fgf = new System.Windows.Forms.GroupBox();
+            this.stalaGroupBox = new System.Windows.Forms.GroupBox();
             this.stalaPCBox = new FENLETEC.Controls.Common.PriceTextBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.p1Radio = new System.Windows.Forms.RadioButton();
             this.p20Radio = new System.Windows.Forms.RadioButton();
             this.p10Radio = new System.Windows.Forms.RadioButton();
             this.p5Radio = new System.Windows.Forms.RadioButton();
-            this.fgf.SuspendLayout();
+            this.stalaGroupBox.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -168,16 +168,16 @@ namespace FENLETEC.Controls
             this.label2.TabIndex = 31;
             this.label2.Text = "wart. przedmiotu";
             // 
-            // fgf
+            // stalaGroupBox
             // 
-            this.fgf.Controls.Add(this.stalaPCBox);
-            this.fgf.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.fgf.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.fgf.Location = new System.Drawing.Point(450, 19);
-            this.fgf.Name = "fgf";
-            this.fgf.Size = new System.Drawing.Size(113, 32);
-            this.fgf.TabIndex = 33;
-            this.fgf.TabStop = false;
+            this.stalaGroupBox.Controls.Add(this.stalaPCBox);
+            this.stalaGroupBox.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.stalaGroupBox.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.stalaGroupBox.Location = new System.Drawing.Point(450, 19);
+            this.stalaGroupBox.Name = "stalaGroupBox";
+            this.stalaGroupBox.Size = new System.Drawing.Size(113, 32);
+            this.stalaGroupBox.TabIndex = 33;
+            this.stalaGroupBox.TabStop = false;
             // 
             // stalaPCBox
             // 
@@ -242,7 +242,7 @@ namespace FENLETEC.Controls
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.kwotaPCBox);
-            this.Controls.Add(this.fgf);
+            this.Controls.Add(this.stalaGroupBox);
             this.Controls.Add(this.wartPrzedmiotuPCBox);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.stalaChkBox);
@@ -256,10 +256,10 @@ namespace FENLETEC.Controls
             this.Controls.SetChildIndex(this.stalaChkBox, 0);
             this.Controls.SetChildIndex(this.groupBox2, 0);
             this.Controls.SetChildIndex(this.wartPrzedmiotuPCBox, 0);
-            this.Controls.SetChildIndex(this.fgf, 0);
+            this.Controls.SetChildIndex(this.stalaGroupBox, 0);
             this.Controls.SetChildIndex(this.kwotaPCBox, 0);
-            this.fgf.ResumeLayout(false);
-            this.fgf.PerformLayout();
+            this.stalaGroupBox.ResumeLayout(false);
+            this.stalaGroupBox.PerformLayout();
             this.groupBox2.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -27,11 +27,11 @@ namespace FENLETEC.Controls.Repertorium
         /// </summary>
         public void FillOperations()
         {
-            int indexsss=0;
-            string QQQ = "SELECT COUNT(*) FROM czynnosc";
-            int Quantity = Convert.ToInt32(SBD.ExQueryDT(QQQ).Rows[0][0].ToString());
-            QQQ = "SELECT * FROM czynnosc LIMIT 0,100";
-            var dt = SBD.ExQueryDT(QQQ);
+            int lp=0;
+            string sql = "SELECT COUNT(*) FROM czynnosc";
+            int Quantity = Convert.ToInt32(SBD.ExQueryDT(sql).Rows[0][0].ToString());
+            sql = "SELECT * FROM czynnosc LIMIT 0,100";
+            var dt = SBD.ExQueryDT(sql);
             list.Scrollable = false;
             list.BeginUpdate();
             list.View = View.Details;
@@ -52,7 +52,7 @@ namespace FENLETEC.Controls.Repertorium
             list.Items.Clear();
             foreach (System.Data.DataRow row in dt.Rows)
             {
-                string[] items = new string[] { (indexsss++).ToString(), row[0].ToString(), row[2].ToString()};
+                string[] items = new string[] { (lp++).ToString(), row[0].ToString(), row[2].ToString()};
                 var pdim = new ListViewItem(items);
                 list.Items.Add(pdim);
             }

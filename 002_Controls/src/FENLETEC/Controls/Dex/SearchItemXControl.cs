@@ -47,16 +47,16 @@ namespace FENLETEC.Controls.Dex
                 //Poll the cancellation token, this will throw an exception if the process has been cancelled
                 cancellation.ThrowIfCancellationRequested();
                 
-                Session aa = NotarisXDB.SesionNew(false, false);
+                Session session = NotarisXDB.SesionNew(false, false);
                 
                 var querystring = "[Imie] like ? OR [Nazwisko] like ? OR [Nazwa] like ? ";
                 var pattern = "%" + text + "%";
 
-                List<XPKlient> aa1 = new XPCollection<XPKlient>(
-                aa, CriteriaOperator.Parse(querystring, pattern, pattern, pattern), new SortProperty("Nazwisko", DevExpress.Xpo.DB.SortingDirection.Descending), new SortProperty("Imie", DevExpress.Xpo.DB.SortingDirection.Descending), new SortProperty("Nazwa", DevExpress.Xpo.DB.SortingDirection.Descending)
+                List<XPKlient> klienci = new XPCollection<XPKlient>(
+                session, CriteriaOperator.Parse(querystring, pattern, pattern, pattern), new SortProperty("Nazwisko", DevExpress.Xpo.DB.SortingDirection.Descending), new SortProperty("Imie", DevExpress.Xpo.DB.SortingDirection.Descending), new SortProperty("Nazwa", DevExpress.Xpo.DB.SortingDirection.Descending)
                 ).ToList();
-                aa.Disconnect();
-                return aa1;
+                session.Disconnect();
+                return klienci;
             }
             );
         }
