@@ -76,9 +76,9 @@ namespace FENLETEC.Classes.DataBase
                 return new Queries("INSERT INTO Osoba_GIIF VALUES " +
                                     "('','" +
                                     this.idUslugodawcy.ToString() + "','" +
-                                    this.imie.Replace("\\", "\\\\").Replace("'", "\\'") + "','" +
-                                    this.nazwisko.Replace("\\", "\\\\").Replace("'", "\\'") + "','" +
-                                    this.stanowisko.Replace("\\", "\\\\").Replace("'", "\\'") + "','" +
+                                    Convertions.StringToMysqlString(this.imie) + "','" +
+                                    Convertions.StringToMysqlString(this.nazwisko) + "','" +
+                                    Convertions.StringToMysqlString(this.stanowisko) + "','" +
                                     Convertions.StringToMysqlString(this.telefon) + "','" +
                                     Convertions.StringToMysqlString(this.faks) + "','" +
                                     Convertions.StringToMysqlString(this.telefonKomorkowy) + "','" +
@@ -87,9 +87,9 @@ namespace FENLETEC.Classes.DataBase
             else
                 return new Queries("UPDATE Osoba_GIIF SET " +
                                     "id_uslugodawcy='" + this.idUslugodawcy.ToString() + "', " +
-                                    "imie='" + this.imie.Replace("\\", "\\\\").Replace("'", "\\'") + "', " +
-                                    "nazwisko='" + this.nazwisko.Replace("\\", "\\\\").Replace("'", "\\'") + "', " +
-                                    "stanowisko='" + this.stanowisko.Replace("\\", "\\\\").Replace("'", "\\'") + "', " +
+                                    "imie='" + Convertions.StringToMysqlString(this.imie) + "', " +
+                                    "nazwisko='" + Convertions.StringToMysqlString(this.nazwisko) + "', " +
+                                    "stanowisko='" + Convertions.StringToMysqlString(this.stanowisko) + "', " +
                                     "telefon='" + Convertions.StringToMysqlString(this.telefon) + "', " +
                                     "faks='" + Convertions.StringToMysqlString(this.faks) + "', " +
                                     "telefon_komorkowy='" + Convertions.StringToMysqlString(this.telefonKomorkowy) + "', " +

@@ -5,7 +5,6 @@ using MySql.Data.MySqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 
 namespace FENLETEC.Classes
 {
@@ -190,7 +189,7 @@ namespace FENLETEC.Classes
                         Convert.ToInt32(dt.Rows[i]["id_uslugodawcy"].ToString()) + ", '" +
                         MySqlHelper.EscapeString(dt.Rows[i]["numer_repertorium"].ToString()) + "', " +
                         Convert.ToInt32(dt.Rows[i]["rodzina_oplat"].ToString()) + ", '" +
-                        Convert.ToDateTime(dt.Rows[i]["data"]).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "', '" + Convert.ToDateTime(dt.Rows[i]["znacznik_czasu"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) +
+                        Convertions.DateRToM(Convert.ToDateTime(dt.Rows[i]["data"])) + "', '" + Convertions.DateTimeRToM(Convert.ToDateTime(dt.Rows[i]["znacznik_czasu"])) +
                         "', '" + MySqlHelper.EscapeString(currStrony) + "', '" + MySqlHelper.EscapeString(dt.Rows[i]["tresc"].ToString()) + "', '" +
                         MySqlHelper.EscapeString(dt.Rows[i]["potwierdzenie_odbioru"].ToString()) + "', '" +
                         MySqlHelper.EscapeString(dt.Rows[i]["dane_faktury"].ToString()) + "', '" + MySqlHelper.EscapeString(dt.Rows[i]["uwagi"].ToString()) + "', '" +
