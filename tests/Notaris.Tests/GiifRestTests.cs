@@ -117,6 +117,11 @@ namespace Notaris.Tests
             using (var sha = SHA256.Create())
                 skrot = string.Concat(sha.ComputeHash(File.ReadAllBytes(plik + ".sig.enc")).Select(b => b.ToString("x2")));
             Assert.Contains("<upo:skrotSHA256>" + skrot + "</upo:skrotSHA256>", upo.UPO);
+
+            // bez certyfikatu szyfrowania openssl zawodzi: karta nie idzie, także z pliku .sig.enc poprzedniej wysyłki
+            File.Delete(GIIFConstants.GiifCertificateFileTest);
+            BazaDanychTests.ZOdpowiedziaTak(() => wyslany = GIIFRest.SendTransactions(plik, "karta-notarialna.xml", Nip));
+            Assert.Single(usluga.ReceivedFiles);
         }
 
         [Fact]

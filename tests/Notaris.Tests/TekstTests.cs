@@ -72,10 +72,12 @@ namespace Notaris.Tests
             const string opis = "Jan Kowalski, PESEL 44051401359, NIP: 5260250274, zamieszkały w 31-147 Kraków, ul. Długa nr 5 m. 7, legitymujący się dowodem osobistym ABC 123456";
             OpisParser ustawienia = RepertoriumConfiguration2.Repertorium.AutoOpis;
             RepertoriumConfiguration2.Repertorium.AutoOpis = new OpisParser();
-            klientWspPol pola;
+            const string opisDowodu = "Anna Nowak, legitymująca się dowodem osobistym 123456789";
+            klientWspPol pola, dowod;
             try
             {
                 pola = OpisOsobyParser.OpisNaPola(opis);
+                dowod = OpisOsobyParser.OpisNaPola(opisDowodu);
             }
             finally
             {
@@ -91,6 +93,8 @@ namespace Notaris.Tests
             Assert.Equal("5", tekst(pola.nrDomu));
             Assert.Equal("7", tekst(pola.nrLokalu));
             Assert.Equal("ABC 123456", tekst(pola.nrDokumentu));
+            Assert.Equal("123456789", opisDowodu.Substring(dowod.nrDokumentu.start, dowod.nrDokumentu.Lenght()));
+            Assert.True(dowod.nrDokumentu.ok);
             Assert.Null(tekst(pola.regon));
         }
 
@@ -105,6 +109,8 @@ namespace Notaris.Tests
             Assert.Equal(TERodzajEnum.LiczbaNaturalna, t[7].Rodzaj);
             Assert.Equal(TERodzajEnum.LiczbaProcent, t.Find(x => x.Text == "12,5%").Rodzaj);
             Assert.Equal("Długa 5/7", t.TextAfterFraze(new[] { "ul." }));
+            Assert.Equal("Długa 5", new TATokens("Jan Kowalski, ul. Długa 5").TextAfterFraze(new[] { "ul." }));
+            Assert.Equal("Długa 5 m. 7 w", new TATokens("ul. Długa 5 m. 7 w Krakowie przy rynku").TextAfterFraze(new[] { "ul." }));
         }
 
         [Fact]

@@ -211,7 +211,7 @@ namespace FENLETEC.Classes
             daysDeclined.Add(19, "dziewiętnastego");
         }
 
-        static public void SetDates(DateTime fromDate, DateTime toDate, DateTime currentDate, ZakresDat dateTupe)
+        static public void SetDates(ref DateTime fromDate, ref DateTime toDate, DateTime currentDate, ZakresDat dateTupe)
         {
             double tmp = (int)currentDate.DayOfWeek;
             if (tmp < 3)

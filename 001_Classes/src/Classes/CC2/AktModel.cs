@@ -26,7 +26,7 @@ namespace FENLETEC.Classes.CC2
         {
             CzynnoscRepertoriumZWypisami czynnoscRepertoriumZWypisami = new CzynnoscRepertoriumZWypisami
             {
-                Dane = { Data = data.value.value, NumerAktu = -5 }
+                Dane = { Data = data?.value?.value ?? System.DateTime.Now, NumerAktu = -5 }
             };
             czynnoscRepertoriumZWypisami.Dane.Tytul = rodzajUmowy?.value?.value ?? "";
             czynnoscRepertoriumZWypisami.Dane.Tresc = opis?.value?.value ?? "";

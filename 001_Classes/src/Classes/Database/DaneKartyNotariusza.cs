@@ -206,7 +206,7 @@ namespace FENLETEC.Classes.DataBase
             try
             {
                 if (!this.locked)
-                    this.locked = true;
+                    this.locked = BD.SExQueryS("SELECT GET_LOCK('dane_karty_notariusza', 10)") == "1";
             }
             catch (Exception ex) { throw ex; }
         }
@@ -219,7 +219,10 @@ namespace FENLETEC.Classes.DataBase
             try
             {
                 if (this.locked)
+                {
+                    BD.SExQueryS("SELECT RELEASE_LOCK('dane_karty_notariusza')");
                     this.locked = false;
+                }
             }
             catch (Exception ex) { throw ex; }
         }

@@ -15,7 +15,7 @@ namespace FENLETEC.Classes.DigitalSign
         {
             if (!File.Exists(fileNameEx + ".sig")) return false;
 
-            if (ExeHelper.Run(@"openssl\bin\openssl.exe", $@"cms -encrypt -aes256 -binary -outform DER -in ""{fileNameEx}.sig"" -out ""{fileNameEx}.sig.enc"" ""{(GIIFRest.UseUrlType == GiifRestUrlType.Prod ? "SIGIIF-2024.crt" : "SIGIIF-TEST-2019.crt")}""", false, false, true).Length > 0)
+            if (ExeHelper.Run(@"openssl\bin\openssl.exe", $@"cms -encrypt -aes256 -binary -outform DER -in ""{fileNameEx}.sig"" -out ""{fileNameEx}.sig.enc"" ""{(GIIFRest.UseUrlType == GiifRestUrlType.Prod ? "SIGIIF-2024.crt" : "SIGIIF-TEST-2019.crt")}""", false, true, true).Length > 0)
             {
                 return false;
             }

@@ -266,6 +266,7 @@ namespace FENLETEC.Classes {
 							if(end > index) {
 								dane.nrDokumentu.start = index;
 								dane.nrDokumentu.koniec = end;
+								dane.nrDokumentu.ok = true;
 
 							}
 						}

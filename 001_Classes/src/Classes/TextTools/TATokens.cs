@@ -356,9 +356,9 @@ namespace FENLETEC.Classes.TextTools
                 }
                 int end = st;
                 bool endFound = false;
-                for (int fi = 0; fi < 10; fi++)
+                for (int fi = 0; fi <= 10; fi++)
                 {
-                    if (end + fi > Count - 1)
+                    if (fi == 10 || end + fi > Count - 1)
                     {
                         end = end + fi - 1;
                         break;
@@ -375,7 +375,7 @@ namespace FENLETEC.Classes.TextTools
                         break;
                 }
 
-                ret = Text.Substring(this[st].Start, this[end].Start - this[st].Start);
+                ret = Text.Substring(this[st].Start, (endFound ? this[end].Start : this[end].End) - this[st].Start);
             }
             if (ret.Length > 0)
                 return ret;

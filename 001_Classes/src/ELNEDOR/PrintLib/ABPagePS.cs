@@ -32,5 +32,13 @@ namespace ELNEDOR.PrintLib
             get { return base.Height; }
             set { base.Height = value; PageA.Height = value; PageB.Height = value; }
         }
+
+        public override object Clone()
+        {
+            ABPagePS clone = (ABPagePS)base.Clone();
+            clone.PageA = (OnePagePS)PageA.Clone();
+            clone.PageB = (OnePagePS)PageB.Clone();
+            return clone;
+        }
     }
 }

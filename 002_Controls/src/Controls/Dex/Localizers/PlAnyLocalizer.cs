@@ -204,23 +204,23 @@ namespace FENLETEC.Controls.Dex.Localizers
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionRelativeTomorrow:
                             return "Jutro";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionRelativeNextWeek:
-                            return "Poprzedni tydzień";
+                            return "Następny tydzien";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionRelativeWeek:
                             return "Bierzący tydzień";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionRelativeLastWeek:
-                            return "Następny tydzien";
+                            return "Poprzedni tydzień";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionRelativeNextMonth:
-                            return "Poprzedni miesiąc";
+                            return "Następny miesiąc";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionRelativeMonth:
                             return "Bierzący miesiąc";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionRelativeLastMonth:
-                            return "Następny miesiąc";
+                            return "Poprzedni miesiąc";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionBeforeNextYear:
-                            return "Poprzedni rok";
+                            return "Następny rok";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionRelativeYear:
                             return "Bierzący rok";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionRelativeLastYear:
-                            return "Następny rok";
+                            return "Poprzedni rok";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.DateElementCriterionRelativeYearToDate:
                             return "Rok do dnia";
                         case DevExpress.Utils.Filtering.Internal.FilterUIElementLocalizerStringId.CriterionCapDates:

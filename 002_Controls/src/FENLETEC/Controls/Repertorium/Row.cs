@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using FENLETEC.Classes;
 using FENLETEC.Controls.Delegates;
 using FENLETEC.Controls.Common;
@@ -105,17 +106,25 @@ namespace FENLETEC.Controls.Repertorium
         {
             try
             {
-                DB.BD.SExNonQuery
+                DB.BD.SBD.polacz();
+                MySqlCommand command = new MySqlCommand
                 (
                     "UPDATE Czynnosc " +
-                    "SET strony='" +
-                    data.StronyControl.Text.Replace("\\", "\\\\").Replace("'", "\\'") + "', " +
-                    "tresc='" + data.TrescCzynnosciControl.Text.Replace("\\", "\\\\").Replace("'", "\\'") + "', " +
-                    "potwierdzenie_odbioru='" + final.PotwierdzenieOdbioruControl.Text.Replace("\\", "\\\\").Replace("'", "\\'") + "', " +
-                    "uwagi='" + final.UwagiControl.Text.Replace("\\", "\\\\").Replace("'", "\\'") + "', " +
-                    "dane_faktury='" + final.NrIDataFakturyVATControl.Text.Replace("\\", "\\\\").Replace("'", "\\'") + "' " +
-                    "WHERE numer_repertorium='" + number.Replace("\\", "\\\\").Replace("'", "\\'") + "'"
+                    "SET strony=?strony, " +
+                    "tresc=?tresc, " +
+                    "potwierdzenie_odbioru=?potwierdzenie, " +
+                    "uwagi=?uwagi, " +
+                    "dane_faktury=?faktura " +
+                    "WHERE numer_repertorium=?numer",
+                    DB.BD.SBD.GetConnection()
                 );
+                command.Parameters.AddWithValue("?strony", data.StronyControl.Text);
+                command.Parameters.AddWithValue("?tresc", data.TrescCzynnosciControl.Text);
+                command.Parameters.AddWithValue("?potwierdzenie", final.PotwierdzenieOdbioruControl.Text);
+                command.Parameters.AddWithValue("?uwagi", final.UwagiControl.Text);
+                command.Parameters.AddWithValue("?faktura", final.NrIDataFakturyVATControl.Text);
+                command.Parameters.AddWithValue("?numer", number);
+                command.ExecuteNonQuery();
                 price.Save();
             }
             catch

@@ -519,9 +519,9 @@ namespace EKW.Classes.TextTools
 
                 int i1 = i0;
                 bool endMarkFound = false;
-                for (int i = 0; i < 10; i++)
+                for (int i = 0; i <= 10; i++)
                 {
-                    if ((i1 + i) > (this.Count - 1))
+                    if (i == 10 || (i1 + i) > (this.Count - 1))
                     {
                         i1 = i1 + i - 1;
                         break;
@@ -541,7 +541,7 @@ namespace EKW.Classes.TextTools
                             break;
                     }
                 }
-                textAfter = this.Text.Substring(this[i0].Start, this[i1].Start - this[i0].Start);
+                textAfter = this.Text.Substring(this[i0].Start, (endMarkFound ? this[i1].Start : this[i1].End) - this[i0].Start);
             }
             return textAfter;
         }

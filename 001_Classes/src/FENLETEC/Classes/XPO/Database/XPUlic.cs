@@ -369,7 +369,7 @@ namespace FENLETEC.Classes.XPO.Database
                     n.Kod = zmiana.IdentyfikatorNazwyUlicyPo?.Length > 0 ? zmiana.IdentyfikatorNazwyUlicyPo : ulic?.Kod?.Length > 0 ? ulic.Kod : zmiana?.IdentyfikatorNazwyUlicyPrzed ?? "";
                     n.KodSimc = zmiana.IdentyfikatorMiejscowosciPo?.Length > 0 ? zmiana.IdentyfikatorMiejscowosciPo : ulic?.KodSimc?.Length > 0 ? ulic.KodSimc : zmiana?.IdentyfikatorMiejscowosciPrzed ?? "";
                     n.KodTerc = tercPo.Length > 0 ? tercPo : ulic?.KodTerc.Length > 0 ? ulic.KodTerc : tercPrzed;
-                    n.RodzajUlicy = zmiana.RodzPo.Length > 0 ? zmiana.RodzPo : ulic?.RodzajUlicy.Length > 0 ? ulic.RodzajUlicy : "";
+                    n.RodzajUlicy = zmiana.CechaPo?.Length > 0 ? zmiana.CechaPo : ulic?.RodzajUlicy.Length > 0 ? ulic.RodzajUlicy : "";
                     n.Nazwa1 = zmiana.Nazwa1Po?.Length > 0 ? zmiana.Nazwa1Po : ulic?.Nazwa1?.Length > 0 ? ulic.Nazwa1 : "";
                     n.Nazwa2 = zmiana.Nazwa2Po?.Length > 0 ? zmiana.Nazwa2Po : ulic?.Nazwa2?.Length > 0 ? ulic.Nazwa2 : "";
                     if (n.Kod.Length == 0 || n.KodTerc.Length == 0)
